@@ -1,0 +1,43 @@
+using GameEngine.Core;
+
+namespace GameEngine.Behavior.Tree
+{
+    public class Repeater : Decorator
+    {
+        private int amount;
+        private int counter;
+
+        public Repeater(int amount, BehaviorNode node) : base(node)
+        {
+            this.amount = amount;
+        }
+
+        public Repeater(BehaviorNode node) : base(node)
+        {
+        }
+
+        public override GameEngine.Core.NodeStatus Update(Microsoft.Xna.Framework.GameTime gameTime)
+        {
+            // An amount of zero repeats forever. Otherwise the last run passes the child's status
+            // straight through, so with amount 3 the child runs twice and then reports its own
+            // status on the third update.
+            if (amount != 0 && counter + 1 >= amount)
+                return node.Update(gameTime);
+
+            NodeStatus result = node.Update(gameTime);
+            // A failing child stops the repetition without counting, and the counter is kept until
+            // Reset.
+            if (result == NodeStatus.Failure)
+                return result;
+
+            counter++;
+            return NodeStatus.Running;
+        }
+
+        public override void Reset()
+        {
+            counter = 0;
+            node.Reset();
+        }
+    }
+}

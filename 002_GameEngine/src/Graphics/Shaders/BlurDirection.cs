@@ -1,0 +1,11 @@
+namespace GameEngine.Graphics.Shaders
+{
+    /// <summary>
+    /// Axis along which a blur pass runs.
+    /// </summary>
+    public enum BlurDirection
+    {
+        Vertical,
+        Horizontal
+    }
+}

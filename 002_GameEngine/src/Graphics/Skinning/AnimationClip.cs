@@ -1,0 +1,7 @@
+using Microsoft.Xna.Framework;
+using GameEngine.ContentPipeline;
+using Microsoft.Xna.Framework.Content;
+
+namespace GameEngine.Graphics.Skinning
+{
+}

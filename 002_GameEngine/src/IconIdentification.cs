@@ -1,0 +1,14 @@
+namespace GameEngine
+{
+    public enum IconIdentification
+    {
+        Lemon,
+        Star,
+        Cherry,
+        Watermelon,
+        Grape,
+        Seven,
+        Plum,
+        Orange
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameEngine.Input
+{
+    /// <summary>
+    /// Action run for an input event's argument.
+    /// </summary>
+    public interface IInputAction
+    {
+        void Execute(IInputEventArgument inputEvent);
+    }
+}

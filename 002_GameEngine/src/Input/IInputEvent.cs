@@ -1,0 +1,10 @@
+namespace GameEngine.Input
+{
+    /// <summary>
+    /// Input event carrying an argument.
+    /// </summary>
+    public interface IInputEvent
+    {
+        IInputEventArgument Argument { get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace GameEngine.Input
+{
+    /// <summary>
+    /// The three mouse buttons.
+    /// </summary>
+    public enum MouseButton
+    {
+        LEFT,
+        MIDDLE,
+        RIGHT
+    }
+}

@@ -1,0 +1,11 @@
+using GameEngine.ContentPipeline;
+
+namespace GameEngine.Physics
+{
+    /// <summary>
+    /// Loads a Heightmap through the shared game content reader.
+    /// </summary>
+    public class HeightmapReader : GameContentReader<Heightmap>
+    {
+    }
+}

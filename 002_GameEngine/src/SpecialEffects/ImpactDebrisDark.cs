@@ -1,0 +1,82 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace GameEngine.SpecialEffects
+{
+    /// <summary>
+    /// One-shot effect that marks itself dead once its animation finishes.
+    /// </summary>
+    public class ImpactDebrisDark : ISpecialEffect
+    {
+        private AnimationHelper animationHelper;
+
+        public string ID { get; set; }
+
+        public int X { get; set; }
+        public int Y { get; set; }
+
+        public int Direction { get; set; }
+
+        public bool IsDead { get; set; }
+
+        public void Initialize(string id, int x, int y, int direction)
+        {
+            ID = id;
+            X = x;
+            Y = y;
+            Direction = direction;
+
+            // Clones the shared helper so this effect keeps its own frame timing.
+            animationHelper = SpecialEffectHandler.AnimationHelpers["SpecialEffects"].Clone();
+            animationHelper.SetState("Impact_Debris_Dark");
+        }
+
+        public void Draw(SpriteBatch spriteBatch)
+        {
+            Draw(spriteBatch, GameManager.camera.Position);
+        }
+
+        public void Draw(SpriteBatch spriteBatch, Vector2 cameraPosition)
+        {
+            AnimationFrame frame = animationHelper.GetCurrentFrame();
+            SpriteEffects spriteEffects = SpriteEffects.None;
+            int drawX = frame.OffsetX;
+
+            // Direction 1 mirrors the sprite and the frame's X offset so the effect faces left.
+            if (Direction == 1)
+            {
+                spriteEffects = SpriteEffects.FlipHorizontally;
+                drawX *= -1;
+            }
+
+            int spriteCenterX = frame.SourceRect.Width / 2;
+            int spriteCenterY = frame.SourceRect.Height / 2;
+
+
+            // The origin is the frame center, so X and Y mark the middle of the sprite; Y is moved
+            // 2 pixels down.
+            spriteBatch.Draw(
+                        SpecialEffectHandler.SpriteSheet,
+                        new Rectangle(X - (int)cameraPosition.X + drawX, Y - (int)cameraPosition.Y + 2 + frame.OffsetY, frame.SourceRect.Width, frame.SourceRect.Height),
+                        frame.SourceRect,
+                        MapHandler.Hue,
+                        0.0f,
+                        new Vector2(spriteCenterX, spriteCenterY),
+                        spriteEffects,
+                        0.0f);
+        }
+
+
+
+        public void Update(GameTime gameTime)
+        {
+            animationHelper.Update(gameTime);
+
+            if (animationHelper.AnimationIsDone())
+            {
+                // Only sets the flag; removing the effect is left to whoever owns the list.
+                IsDead = true;
+            }
+        }
+    }
+}

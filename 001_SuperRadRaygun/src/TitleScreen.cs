@@ -6,7 +6,6 @@ namespace SuperRadRaygun
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Media;
     using GameEngine;
-    using GameEngine.MapEntities.Player;
     using GameEngine.PresetPalettes;
     using GameEngine.Sounds;
 

@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Factories;
 
 namespace GameEngine
 {

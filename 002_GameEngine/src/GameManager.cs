@@ -9,7 +9,6 @@ using GameEngine.Audio;
 using GameEngine.Behavior;
 using GameEngine.Core;
 using GameEngine.Graphics;
-using GameEngine.Graphics.Lights;
 using GameEngine.Input;
 
 namespace GameEngine

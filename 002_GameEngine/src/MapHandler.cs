@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using GameEngine.Helpers;
-using GameEngine.Effects;
 using GameEngine.Enemies;
-using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Input;
-using GameEngine.Items;
-using GameEngine.Weapons;
 using GameEngine.Cutscenes;
-using GameEngine.GameModes;
 
 namespace GameEngine
 {

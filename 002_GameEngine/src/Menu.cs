@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 using GameEngine.Sounds;
-using GameEngine.Helpers;
 
 namespace GameEngine
 {

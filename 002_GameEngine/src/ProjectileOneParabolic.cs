@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;

@@ -7,14 +7,12 @@ using System.IO;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using System.Xml.Linq;
-using FarseerPhysics.Common.Decomposition;
 using System.Globalization;
 using FarseerPhysics.Common;
 using GameEngine.Enemies;
 #if IOS
 using FarseerPhysics.Common.PolygonManipulation;
 #else
-using FarseerPhysics.Factories;
 using FarseerPhysics.Common.PolygonManipulation;
 #endif
 

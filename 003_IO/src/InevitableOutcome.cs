@@ -13,7 +13,6 @@ using System.IO;
 
 using GameEngine;
 using GameEngine.Behavior.Tree;
-using GameEngine.Behavior.Tree.Composite;
 using GameEngine.Behavior.Graphics;
 using GameEngine.Behavior.Input;
 using GameEngine.Behavior.Physics;
@@ -22,7 +21,6 @@ using GameEngine.Behavior.Audio;
 
 using GameEngine.Core;
 using GameEngine.Scene;
-using GameEngine.Scene.Props;
 using GameEngine.Graphics;
 using GameEngine.Graphics.Drawables;
 using GameEngine.Graphics.RenderableManagers;

@@ -1,9 +1,7 @@
-using GameEngine.Animation;
 using GameEngine.Behavior.Game;
 using GameEngine.Core;
 using GameEngine.Physics;
 using GameEngine.Scene;
-using GameEngine.Utilities;
 using Microsoft.Xna.Framework;
 
 namespace GameEngine.Behaviours

@@ -1,8 +1,5 @@
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Enemies;
-using GameEngine.Debug;
-using GameEngine.Events;
-using GameEngine.Objects;
 
 namespace GameEngine.Bestiary
 {

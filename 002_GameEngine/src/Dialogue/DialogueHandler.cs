@@ -1,15 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using GameEngine.Collectables;
 using GameEngine.Cutscenes;
 using GameEngine.Enemies;
-using GameEngine.Enemies.Computers;
-using GameEngine.Enemies.Fortresses.Fortress5;
 using GameEngine.Entities;
-using GameEngine.Projectiles;
-using GameEngine.Suits;
-using GameEngine.Tiles;
 using GameEngine.WorldMap;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
@@ -17,8 +11,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using System;
-using Microsoft.Xna.Framework.Storage;
-using GameEngine.Shop;
 
 namespace GameEngine.Dialogue
 {

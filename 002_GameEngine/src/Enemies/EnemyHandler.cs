@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using UserInterface;
 
 namespace GameEngine.Enemies
 {

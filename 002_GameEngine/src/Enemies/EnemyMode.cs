@@ -1,9 +1,6 @@
 using Microsoft.Xna.Framework;
 using System;
 using FarseerPhysics.Dynamics;
-using FarseerPhysics.Factories;
-using FarseerPhysics;
-using FarseerPhysics.Dynamics.Contacts;
 using GameEngine.Dialogue;
 namespace GameEngine.Enemies
 {

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using FarseerPhysics.Factories;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Enemies.Scrap;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Dynamics.Joints;
 
 namespace GameEngine.Enemies
 {

@@ -7,8 +7,6 @@ using Microsoft.Xna.Framework.Media;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GameEngine.Extensions;
-using GameEngine.Packets;
 
 
 namespace GameEngine.Enemies

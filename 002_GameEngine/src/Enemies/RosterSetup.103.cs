@@ -1,19 +1,13 @@
 using System;
 using System.Collections.Generic;
-using FarseerPhysics.Dynamics.Contacts;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Microsoft.Xna.Framework.Audio;
-using GameEngine.Enemies.Pickups;
 using GameEngine.Enemies.Scrap;
-using GameEngine.Utils;
-using FarseerPhysics.Common;
-using FarseerPhysics.Factories;
 
 namespace GameEngine.Enemies
 {

@@ -7,18 +7,8 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Factories;
-using FarseerPhysics.DebugViewXNA;
-using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics;
-using FarseerPhysics.Collision;
-using GameEngine.Tiles;
 using GameEngine.Enemies.Scrap;
 using GameEngine.Enemies;
-using GameEngine.Emitters;
-using GameEngine.Roster;
 
 namespace GameEngine.Enemies
 {

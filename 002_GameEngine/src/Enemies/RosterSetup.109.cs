@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GameEngine.Suits.Attachables;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

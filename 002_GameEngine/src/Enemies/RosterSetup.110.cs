@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Collision.Shapes;
 
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;

@@ -1,4 +1,3 @@
-using GameEngine.Enemies.Bullets;
 using GameEngine.Enemies.Scrap;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

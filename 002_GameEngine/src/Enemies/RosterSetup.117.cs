@@ -4,14 +4,9 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System.Collections.Generic;
-using GameEngine.Display;
 using GameEngine.Input;
-using GameEngine.GameWorld;
-using GameEngine.Settings;
 using GameEngine.Enemies.Scrap;
-using GameEngine.GameWorld.Items;
 
-using GameEngine.Theming;
 
 #endregion
 

@@ -5,12 +5,9 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using FarseerPhysics.Dynamics;
 
 using GameEngine.Physics;
 using GameEngine.Particles;
-using GameEngine.LevelManagement;
-using GameEngine.Weapons;
 using GameEngine.Enemies.Scrap; 
 
 namespace GameEngine.Enemies

@@ -7,9 +7,6 @@ namespace GameEngine.Enemies
     using Microsoft.Xna.Framework.Content;
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Input;
-    using GameEngine.Helpers;
-    using GameEngine.Models;
-    using GameEngine.Systems;
 
     /// <summary>
     /// Sets up enemies that spawn in the game

@@ -5,7 +5,6 @@ namespace GameEngine.Enemies
     using Microsoft.Xna.Framework;
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Graphics;
-    using Microsoft.Xna.Framework.Storage;
 
     public static partial class RosterSetup
     {

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using GameEngine.Enemies.Scrap;
 using GameEngine.Particles;
-using GameEngine.Drops;
 using Microsoft.Xna.Framework.Audio;
 
 namespace GameEngine.Enemies

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using GameEngine.Helpers;
-using GameEngine.SubSystems;
-using GameEngine.Objects;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Enemies

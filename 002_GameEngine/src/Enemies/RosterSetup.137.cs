@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GameEngine.Enemies.Scrap;
-using GameEngine.Suits;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

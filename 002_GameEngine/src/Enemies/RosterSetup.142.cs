@@ -1,18 +1,9 @@
 using System;
 using System.Collections.Generic;
-using C3.XNA;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using GameEngine.Effects;
-using GameEngine.Data;
-using GameEngine.Tiles;
-using GameEngine.Items;
 using GameEngine.Particles;
-using GameEngine.Players;
-using GameEngine.Suits;
-using GameEngine.Challengers;
-using GameEngine.Helpers;
 using GameEngine.Enemies;
 
 namespace GameEngine.Enemies

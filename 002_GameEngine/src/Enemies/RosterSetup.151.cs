@@ -6,11 +6,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
-using FarseerPhysics;
-using FarseerPhysics.Common;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Contacts;
 
 namespace GameEngine.Enemies
 {

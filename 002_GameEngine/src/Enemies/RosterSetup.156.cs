@@ -4,20 +4,14 @@ using Microsoft.Xna.Framework.Graphics;
 
 #region UsingDeclarations
 
-using GameEngine.Collision;
 using GameEngine;
-using GameEngine.Hazards;
 using GameEngine.Enemies.Scrap;
-using GameEngine.Items;
-using GameEngine.Enemies.Movement;
-using SYDAVAN.Graphics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using System.Xml.Serialization;
-using GameEngine.Loader;
 using System.Xml.XPath;
 
 #endregion UsingDeclarations

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
-using FarseerPhysics.Factories;
-using GameEngine.Collision;
 
 namespace GameEngine.Enemies
 {

@@ -4,8 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using GameEngine.Enemies.Scrap;
-using GameEngine.Helpers;
-using GameEngine.Logos;
 
 namespace GameEngine.Enemies
 {

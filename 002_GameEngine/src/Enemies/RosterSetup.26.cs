@@ -3,14 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using FarseerPhysics;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Controllers;
-using FarseerPhysics.Common.Decomposition;
-using FarseerPhysics.Common;
-using GameEngine.Sprites;
 using GameEngine.Enemies;
 
 namespace GameEngine.Enemies

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using GameEngine.DataMangers;
 using Microsoft.Xna.Framework;
 using GameEngine;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Enemies.Scrap;
 using Microsoft.Xna.Framework.Audio;
-using GameEngine.ParticleEffects;
 
 
 namespace GameEngine.Enemies

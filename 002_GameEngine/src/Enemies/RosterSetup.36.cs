@@ -1,17 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using CraftyUtils;
-using GameEngine.CollisionDetection;
 using GameEngine.Enemies;
-using GameEngine.Levels;
-using GameEngine.Interactives;
-using GameEngine.UI;
 using GameEngine.Enemies.Scrap;
-using GameEngine.Spriteset;
 
 namespace GameEngine.Enemies
 {

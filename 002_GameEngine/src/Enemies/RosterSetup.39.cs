@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
-using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Common;
-using GameEngine.Suits;
-using GameEngine.Tiles;
-using GameEngine.LevelEditor;
 
 
 

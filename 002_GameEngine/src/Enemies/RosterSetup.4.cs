@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ContentSerialization;
-using GameEngine.Screens;
 using GameEngine.Enemies;
-using GameEngine.Pickups;
-using GameEngine.CharacterClasses;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;

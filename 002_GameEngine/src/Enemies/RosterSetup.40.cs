@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using GameEngine.Particles;
-using GameEngine.Tiles;
 using GameEngine.Powerups;
 using GameEngine.Enemies.Scrap;
 

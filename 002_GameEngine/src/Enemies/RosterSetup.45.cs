@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using GameEngine.Setup;
-using GameEngine.Static;
 using GameEngine.Enemies.Scrap;
 
 namespace GameEngine.Enemies

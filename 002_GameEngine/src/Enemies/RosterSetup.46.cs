@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GameEngine.Animations;
 using GameEngine.Enemies.Scrap;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using FarseerPhysics;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Joints;
-using Scarlet.Collision;
-using Scarlet.Utility;
-using Scarlet.IO;
 
 namespace GameEngine.Enemies
 {

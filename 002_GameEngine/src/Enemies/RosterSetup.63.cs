@@ -4,26 +4,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
-using GameEngine.Suits;
-using GameEngine.Suits.MoveSuits;
-using GameEngine.Loaders;
-using GameEngine.Data;
-using GameEngine.Weapons;
-using GameEngine.Weapons.Projectiles;
-using GameEngine.ParticleEffects;
-using GameEngine.Menus;
-using GameEngine.CollisionTiles;
-using GameEngine.CollisionTiles.Polygons;
-using GameEngine.Interactables;
-using GameEngine.LevelLoaders;
-using GameEngine.TiledTransition;
-using GameEngine.Interactables.Props;
-using GameEngine.EngineDebug;
-using GameEngine.Enemies.Platforms;
-using GameEngine.Enemies.Crusher;
 using GameEngine.Enemies.Scrap;
-using GameEngine.Enemies.Spawner;
-using GameEngine.Enemies.Health;
 
 namespace GameEngine.Enemies
 {

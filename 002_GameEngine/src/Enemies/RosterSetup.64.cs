@@ -3,19 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Samples.Xna.ViewportAdapter;
-using FarseerPhysics;
-using FarseerPhysics.Collision;
-using FarseerPhysics.Controllers;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.Dynamics.Joints;
-using FarseerPhysics.Common;
-using FarseerPhysics.Collision.Shapes;
-using FarseerPhysics.Factories;
-using FarseerPhysics.SamplesFramework;
-using GameEngine.Tiles;
-using GameEngine.Enemies.AI;
 
 namespace GameEngine.Enemies
 {

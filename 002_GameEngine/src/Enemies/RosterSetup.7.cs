@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Enemies.Scrap;
-using GameEngine.SpecialEnemies;
-using GameEngine.Suits;
-using GameEngine.DarkWorld.Enemies;
-using GameEngine.Screens;
-using Character = GameEngine.Screens.TransitionScreen.Character;
 
 namespace GameEngine.Enemies
 {

@@ -5,12 +5,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using GameEngine;
-using GameEngine.Helpers;
-using GameEngine.Tiles;
-using GameEngine.Attacks;
-using GameEngine.GameSettings;
 using GameEngine.Enemies;
-using GameEngine.Worlds;
 
 namespace GameEngine.Enemies
 {

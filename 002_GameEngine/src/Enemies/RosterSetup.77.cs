@@ -4,11 +4,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 
 using GameEngine.Enemies;
-using GameEngine.Projectiles;
-using GameEngine.Management;
 
 namespace GameEngine.Enemies
 {

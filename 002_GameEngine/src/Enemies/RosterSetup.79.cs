@@ -1,5 +1,3 @@
-using GameEngine.Utilities;
-using GameEngine.Base;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 

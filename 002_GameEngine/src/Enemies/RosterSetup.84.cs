@@ -1,5 +1,4 @@
 using GameEngine.Enemies.Scrap;
-using InputHelper;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using FarseerPhysics.Common;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using GameEngine.SpriteHelpers;
-using GameEngine.Collections;
 
 namespace GameEngine.Enemies
 {

@@ -3,17 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using FarseerPhysics;
-using FarseerPhysics.Controllers;
-using FarseerPhysics.DebugView;
-using FarseerPhysics.SamplesFramework;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.Collision;
-using FarseerPhysics.Common;
-using FarseerPhysics.Factories;
-using FarseerPhysics.TestBed.Tests;
-using FarseerPhysics.TestBed;
 
 namespace GameEngine.Enemies
 {

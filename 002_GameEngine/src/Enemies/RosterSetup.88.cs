@@ -8,7 +8,6 @@ namespace GameEngine.Enemies
     using Microsoft.Xna.Framework.Graphics;
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Media;
-    using GameEngine.Sprites;
     
     public static class RosterSetup
     {

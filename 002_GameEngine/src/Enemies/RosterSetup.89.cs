@@ -1,15 +1,7 @@
 using System;
 using System.Collections.Generic;
-using GameEngine.Entites;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using FarseerPhysics;
-using FarseerPhysics.Factories;
-using FarseerPhysics.Dynamics;
-using FarseerPhysics.Collision;
-using FarseerPhysics.Common;
-using FarseerPhysics.Dynamics.Contacts;
-using FarseerPhysics.DebugViews;
 using GameEngine.Particles;
 using GameEngine;
 using GameEngine.Enemies.Scrap;

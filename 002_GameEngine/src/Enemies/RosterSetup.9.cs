@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GameEngine.Enemies;
 using Microsoft.Xna.Framework.Graphics;
-using GameEngine.AnimationHelpers;
 using System;
 
 namespace GameEngine.Enemies

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using FarseerPhysics;
-using FarseerPhysics.Factories;
 using GameEngine;
-using GameEngine.Gameplay;
 using GameEngine.Particles;
 using GameEngine.Enemies.Scrap;
 namespace GameEngine.Enemies

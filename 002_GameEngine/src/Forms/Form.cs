@@ -5,9 +5,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using GameEngine.Sounds;
-using GameEngine.GameAssets;
-using GameEngine.Persistence;
-using GameEngine.Gameplay;
 using GameEngine.Dialogue;
 
 namespace GameEngine.Forms

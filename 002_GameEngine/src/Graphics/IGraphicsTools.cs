@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 using GameEngine.Graphics.Shaders;
 using GameEngine.Graphics.RenderableManagers;
-using GameEngine.Graphics.Scene;
 using GameEngine.Graphics.Drawables;
 
 namespace GameEngine.Graphics

@@ -5,9 +5,7 @@ using Microsoft.Xna.Framework.Input;
 
 using GameEngine.Sounds;
 
-using GameEngine.Helpers;
 
-using GameEngine.RandomHandler;
 
 namespace GameEngine.Jukebox
 {

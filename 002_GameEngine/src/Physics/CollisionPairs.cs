@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 
 using GameEngine.Physics.Algorithms;
-using GameEngine.Utilities;
 namespace GameEngine.Physics
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using FarseerPhysics;
 using FarseerPhysics.Dynamics;
 using FarseerPhysics.Dynamics.Contacts;
 using FarseerPhysics.Factories;

@@ -1,4 +1,3 @@
-using GameEngine.Projectiles;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -3,11 +3,9 @@ using Microsoft.Xna.Framework.Graphics;
 
 using System.Collections.Generic;
 
-using GameEngine.Menus;
 
 using GameEngine.Dialogue;
 
-using GameEngine.Sprites;
 
 namespace GameEngine.Powerups
 {

@@ -1,4 +1,3 @@
-using GameEngine.Projectiles;
 using GameEngine.Sounds;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

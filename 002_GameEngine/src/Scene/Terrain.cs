@@ -3,7 +3,6 @@ using GameEngine.Graphics;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Graphics.Resources;
 using GameEngine.Graphics.RenderableManagers;
-using GameEngine.HelperMethods;
 using GameEngine.Physics;
 using GameEngine.Physics.Geometries;
 using Microsoft.Xna.Framework;

@@ -1,22 +1,14 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 
-using GameEngine.Mapping;
-using GameEngine.Tiles;
 using GameEngine.Entities;
-using GameEngine.Entities.People;
-using GameEngine.Entities.Projectiles;
 
-using GameEngine.Sprites;
 
-using GameEngine.Enums;
 
-using GameEngine.DynamicBackgrounds;
 
 namespace GameEngine.SpecialEffects
 {

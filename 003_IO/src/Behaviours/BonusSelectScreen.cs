@@ -8,7 +8,6 @@ using GameEngine.Behavior.Game;
 using GameEngine.Graphics;
 using Microsoft.Xna.Framework;
 using IO.Entities;
-using IO.Behaviours.Weapons;
 
 namespace IO.Behaviours
 {

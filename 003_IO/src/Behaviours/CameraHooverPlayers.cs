@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using GameEngine;
 using GameEngine.Core;
-using GameEngine.Flow;
 using GameEngine.Scene;
 using GameEngine.Behavior.Graphics;
 

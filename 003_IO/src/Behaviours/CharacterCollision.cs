@@ -2,7 +2,6 @@
 
 
 using GameEngine;
-using GameEngine.Flow;
 using GameEngine.Physics;
 using GameEngine.Behavior.Physics;
 using IO.Actors;

@@ -7,21 +7,13 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 
 using GameEngine;
 using GameEngine.Core;
 using GameEngine.Physics;
 using GameEngine.Scene;
 using GameEngine.Graphics;
-using GameEngine.Graphics.Batchers;
 using GameEngine.Input;
-using GameEngine.TerrainGenerator;
-using GameEngine.Flow;
-using GameEngine.Input.Keyboard;
-using GameEngine.Input.GamePadInput;
-using GameEngine.Behavior.Actor;
-using GameEngine.Debug;
 
 using IO.Actors;
 using Color = Microsoft.Xna.Framework.Graphics.Color;

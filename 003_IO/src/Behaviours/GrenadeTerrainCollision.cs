@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework;
 using GameEngine;
 using GameEngine.Core;
 using GameEngine.Scene;
-using GameEngine.TerrainGenerator;
 using GameEngine.Physics;
 using GameEngine.Behavior.Physics;
 

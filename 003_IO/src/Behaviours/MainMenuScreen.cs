@@ -13,7 +13,6 @@ using GameEngine.Core;
 using Microsoft.Xna.Framework.Input;
 using GameEngine.Graphics;
 using GameEngine.Behavior.Graphics;
-using GameEngine.Sound;
 using GameEngine.Entities;
 using IO.Behaviours.UI;
 

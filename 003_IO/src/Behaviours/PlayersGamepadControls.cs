@@ -4,7 +4,6 @@ using IO.Actors;
 using GameEngine.Core;
 using GameEngine.Behavior.Input;
 using Microsoft.Xna.Framework;
-using GameEngine.Behavior.Trigger;
 using GameEngine.Entities;
 using GameEngine.Entities.Scene;
 using GameEngine.Behavior.Game;
@@ -14,8 +13,6 @@ using GameEngine.Behavior.Audio;
 using GameEngine.Behavior.Graphics;
 using GameEngine.Physics;
 using GameEngine.Input;
-using GameEngine.Input.XBox;
-using GameEngine.Behaviors;
 
 namespace IO.Behaviours
 {

@@ -12,7 +12,6 @@ using GameEngine.Physics;
 
 using IO.Actors;
 using Microsoft.Xna.Framework.Input;
-using GameEngine.Flow;
 
 #endregion
 

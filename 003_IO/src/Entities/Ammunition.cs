@@ -11,7 +11,6 @@ using GameEngine.Physics.Geometries;
 using GameEngine.Scene;
 using IO.Behaviours;
 using IO.Actors;
-using IO.Entities.Effects;
 using GameEngine.Entities;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,7 +1,6 @@
 namespace IO.Entities
 {
     using GameEngine.Behavior.Graphics;
-    using GameEngine.Behavior.Graphics.Instancing;
     using GameEngine.Core;
     using GameEngine.Graphics;
     using GameEngine.Graphics.Resources;

@@ -10,7 +10,6 @@ using GameEngine.Graphics.Skinning;
 using GameEngine.Physics;
 using IO.Actors;
 using IO.Behaviours;
-using GameEngine.Graphics.Spatial;
 using GameEngine.Physics.Geometries;
 using Microsoft.Xna.Framework;
 

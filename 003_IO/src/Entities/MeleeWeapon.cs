@@ -5,16 +5,13 @@ using Microsoft.Xna.Framework;
 using GameEngine.Behavior.Game;
 using GameEngine.Behavior.Input;
 using GameEngine.Input;
-using GameEngine.Physics.Geometries.Meshes;
 using GameEngine.Behavior;
 using GameEngine.Graphics.Skinning;
 using GameEngine.Behavior.Graphics;
-using GameEngine.Behavior.Creation;
 using GameEngine.Behavior.Physics;
 using GameEngine.Physics.Geometries;
 using IO.Actors;
 using GameEngine.Physics;
-using GameEngine.Entities.Scene.Effects;
 using IO.Behaviours;
 using Microsoft.Xna.Framework.Audio;
 

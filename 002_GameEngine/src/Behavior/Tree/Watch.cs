@@ -1,10 +1,8 @@
 using GameEngine.Core;
 using Microsoft.Xna.Framework;
-using GameEngine.Physics.Query;
 using GameEngine.Graphics.Resources;
 using GameEngine.Physics;
 using GameEngine.Entities;
-using GameEngine.Composition;
 
 
 namespace GameEngine.Behavior.Tree

@@ -6,8 +6,6 @@ using GameEngine.Scene;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Net;
-using Microsoft.Xna.Framework.GamerServices;
 
 namespace GameEngine.Entities.Game
 {

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using GameEngine.Gui;
 using GameEngine.Graphics.RenderableManagers;
 using GameEngine.Graphics;
 using GameEngine.Core;
@@ -8,7 +7,6 @@ using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Behavior.Graphics;
 
 using System.Xml.Linq;
-using GameEngine.HelperMethods;
 
 namespace GameEngine.Entities.Scene
 {

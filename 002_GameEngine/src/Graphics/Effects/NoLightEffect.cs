@@ -1,10 +1,8 @@
 using GameEngine.Graphics.Shaders;
 using Microsoft.Xna.Framework.Content;
-using GameEngine.ShaderGraph;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
-using ShaderGraph.Library;
 
 
 namespace GameEngine.Graphics.Effects

@@ -4,7 +4,6 @@ using GameEngine.Graphics.Drawables;
 using GameEngine.Graphics.Effects;
 using GameEngine.Graphics.Resources;
 using GameEngine.Graphics.VertexFormats;
-using GameEngine.Utilities;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;

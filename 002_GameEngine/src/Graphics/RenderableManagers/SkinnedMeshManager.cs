@@ -1,6 +1,5 @@
 using GameEngine.Core;
 using GameEngine.Graphics;
-using GameEngine.Geometric;
 using Microsoft.Xna.Framework.Graphics;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;

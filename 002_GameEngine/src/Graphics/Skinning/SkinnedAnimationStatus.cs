@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Microsoft.Xna.Framework;
-using GameEngine.Collections;
 
 namespace GameEngine.Graphics.Skinning
 {

@@ -4,7 +4,6 @@ using GameEngine.Physics.Geometries;
 using GameEngine.Physics;
 using GameEngine.Core;
 using Microsoft.Xna.Framework;
-using GameEngine.Behavior.Geometry;
 using GameEngine.Graphics;
 
 namespace GameEngine.Physics.Algorithms

@@ -2,7 +2,6 @@ using System;
 using GameEngine.Behavior;
 using GameEngine.Behavior.Tree;
 using GameEngine.Core;
-using IO.Entities.Effects;
 using Microsoft.Xna.Framework;
 using GameEngine.Graphics;
 using GameEngine.Entities.ParticleSystem;

@@ -5,14 +5,9 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using GameEngine.Input;
 using GameEngine.Behavior.Graphics;
-using GameEngine.Input.XBox;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.GamerServices;
-using GameEngine.Behavior.Actions;
-using GameEngine.Behavior.Creation;
 using GameEngine.Entities.Scene;
-using GameEngine.World.Shooter;
-using GameEngine.Networking;
 
 namespace IO.Behaviours.Menu
 {

@@ -752,7 +752,7 @@ namespace SuperRadRaygun
                                 CurrentScreen = Screen.GameOver;
                                 GameManager.PlaySong(SoundHandler.BossSongName);
                             }
-                            GameManager.Update(gameTime);
+                            GameManager.UpdateGame(gameTime);
                             break;
                         }
                     case Screen.Credits:

@@ -62,6 +62,18 @@ namespace GameEngine
 		tired_shoot
 	}
 
+    public enum ProjectileDirection
+    {
+        North,
+        NorthEast,
+        East,
+        SouthEast,
+        South,
+        SouthWest,
+        West,
+        NorthWest
+    }
+
     public enum GameDifficulty
     {
         Easy,

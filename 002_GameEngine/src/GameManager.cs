@@ -17,7 +17,7 @@ namespace GameEngine
     /// The game host, which is also an entity in its own behaviour tree; it registers settings,
     /// adds the managers as components and tracks frame rate.
     /// </summary>
-    public class GameManager : Game, IHasBehavior
+    public partial class GameManager : Game, IHasBehavior
     {
         #region properties
         public AudioManager AudioManager { get; protected set; }

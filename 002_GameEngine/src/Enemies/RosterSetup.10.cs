@@ -6,7 +6,7 @@ using GameEngine.Enemies.Scrap;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the jet-powered shooter. Its modes pass control to each other by ID string, so

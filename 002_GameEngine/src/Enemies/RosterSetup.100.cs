@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
     /// Each factory builds a fresh Enemy with its own mode list and counters, so a caller can
     /// change the result without affecting other enemies built by the same call.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// This enemy has one mode. It is invulnerablenocollision, does not move, and has no

@@ -11,7 +11,7 @@ using GameEngine.Enemies.Scrap;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a fresh boss on every call and shares no state between calls. It loads the same

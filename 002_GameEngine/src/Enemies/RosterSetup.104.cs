@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Input;
 using GameEngine;
 
 namespace GameEngine.Enemies {
-    public static class RosterSetup { 
+    public static partial class RosterSetup { 
         /// <summary>
         /// Builds the static bottom barbed-wire hazard. It has a single idle mode and no
         /// transitions.

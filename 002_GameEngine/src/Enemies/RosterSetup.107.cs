@@ -4,7 +4,7 @@ using GameEngine.Enemies.Scrap;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a fresh definition on every call, so callers never share modes or counters

@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
     /// counters those modes use. Every call returns a new instance with its own mode list and
     /// counters.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a hovering helicopter. It idles, fires in a burst, and goes back to idle. On

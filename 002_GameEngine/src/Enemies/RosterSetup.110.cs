@@ -9,7 +9,7 @@ using Microsoft.Xna.Framework.Input;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         #region Public Methods
 

@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the boss as a set of modes linked by their string IDs. Every transition target

@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 
 

@@ -5,7 +5,7 @@ namespace GameEngine.Enemies {
 	/// other only by their ID strings, so renaming an ID means updating every transition that names
 	/// it.
 	/// </summary>
-	public static class RosterSetup {
+	public static partial class RosterSetup {
 
 		/// <summary>
 		/// Invisible hazard with a single "idle" mode. It deals no contact damage (DamagePoints is

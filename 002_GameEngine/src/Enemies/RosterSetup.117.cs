@@ -13,7 +13,7 @@ using GameEngine.Enemies.Scrap;
 namespace GameEngine.Enemies{
 	
 
-	public static class RosterSetup{
+	public static partial class RosterSetup{
      		
 		//---------------------------------------------------------
 		

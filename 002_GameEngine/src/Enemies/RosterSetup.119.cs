@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
     /// <summary>
     /// Sets up enemies that spawn in the game
     /// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 	    /// <summary>
 	    /// Gets spawnable enemy "Luggage"

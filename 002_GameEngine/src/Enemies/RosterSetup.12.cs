@@ -13,7 +13,7 @@ namespace GameEngine.Enemies
     /// Each factory builds a fresh Enemy from scratch on every call, so callers get independent
     /// instances whose modes and counters are not shared.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Bystander with three modes: idle, run and die. Idle and run switch by the string IDs

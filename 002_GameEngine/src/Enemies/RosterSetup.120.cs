@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
 	/// Each factory returns a fresh Enemy with its own mode list and counters, so instances built
 	/// from the same call share no mode or counter state.
 	/// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		/// <summary>
 		/// Builds the bomber. It has two modes: "idle" hands over to "firing" after 450 ms, and

@@ -12,7 +12,7 @@ namespace GameEngine.Enemies
     /// call builds a new Enemy and a new sprite sheet, so instances do not share mode or counter
     /// state.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the talking character. It idles while facing the player, switches to "talking"

@@ -1,6 +1,6 @@
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the Pop Czar boss. All of its behaviour is a graph of EnemyMode objects. Each

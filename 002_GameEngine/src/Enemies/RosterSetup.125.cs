@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Enemies {
-    public static class RosterSetup {
+    public static partial class RosterSetup {
 
     /// <summary>
     /// Builds the fighter-jet boss and all of its modes. Modes point to each other only by ID

@@ -10,7 +10,7 @@ namespace GameEngine.Enemies
 	/// through the given GraphicsDevice, so the device must be ready before any of these are
 	/// called.
 	/// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		/// <summary>
 		/// Builds an invisible end marker. It drains 999 every DrainDamageInterval (1) but never

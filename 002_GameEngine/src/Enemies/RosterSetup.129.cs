@@ -8,7 +8,7 @@ using System;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         #region 2007
         /// <summary>

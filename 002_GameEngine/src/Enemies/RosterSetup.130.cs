@@ -5,7 +5,7 @@ namespace GameEngine.Enemies
     using System.Collections.Generic;
     using GameEngine.Enemies;
 
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         #region Report For Duty
 

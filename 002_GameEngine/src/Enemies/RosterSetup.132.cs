@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Audio;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 		/// <summary>
 		/// Builds a fresh rock enemy on each call. Its modes form one chain: idle, fall1, bounc2,

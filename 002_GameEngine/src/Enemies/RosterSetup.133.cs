@@ -10,7 +10,7 @@ using Microsoft.Xna.Framework.Audio;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a fresh Enemy for the oil barrel on every call and shares no state between calls.

@@ -8,7 +8,7 @@ namespace GameEngine.Enemies
     /// <summary>
     /// RosterSetup.
     /// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		public static Enemy GetHind(GraphicsDevice graphics)
 		{

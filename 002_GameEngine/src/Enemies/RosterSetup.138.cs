@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Input;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds one wall-gun enemy from scratch on every call, so each caller gets its own Enemy,

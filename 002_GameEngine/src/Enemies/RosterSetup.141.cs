@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
     /// Factory methods that each build a fresh Enemy definition. Every call loads its own sprite
     /// sheet and animation helper, so callers get separate instances rather than shared ones.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Ground enemy with five modes: idle, shoot, reload, damage and dying. Every transition

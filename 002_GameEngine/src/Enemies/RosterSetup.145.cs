@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
     /// (for example "fall", "sustain", "dead"), so renaming an ID means updating every
     /// AfterXMilliseconds or OnAnimationEnded value that names it.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the horizontal nail: a single looping "idle" mode that moves at a constant 12 on

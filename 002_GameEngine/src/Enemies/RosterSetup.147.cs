@@ -15,7 +15,7 @@ namespace GameEngine.Enemies
     /// modes in code, and the modes are linked to one another by ID strings rather than by
     /// references.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the Herr Metal boss. Each call creates a new Enemy with its own Modes list and

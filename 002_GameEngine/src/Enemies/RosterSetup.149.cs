@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {        
         /// <summary>
         /// Builds the wall gun "berlingun1" with all of its modes. Each call returns a new Enemy

@@ -13,7 +13,7 @@ using Microsoft.Xna.Framework.Media;
 
 namespace GameEngine.Enemies
 {
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		
 		/// <summary>

@@ -14,7 +14,7 @@ namespace GameEngine.Enemies
     /// with its own mode list and counters, so callers can change one instance without affecting
     /// the others.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 		
 		/// <summary>

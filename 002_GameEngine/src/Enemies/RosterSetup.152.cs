@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
     /// strings, so renaming an ID means updating every AfterXMilliseconds, OnCondition,
     /// OnCollisionBottom, OnDamaged, OnHitRad and OnXPixelsFromRad value that names it.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Pogo ball preset with four modes forming a jump loop: idle goes to smallJump, smallJump

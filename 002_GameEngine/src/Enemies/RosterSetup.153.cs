@@ -10,7 +10,7 @@ namespace GameEngine.Enemies
     /// Each method builds a fresh Enemy with all fields set, including its list of modes. Every
     /// mode string is either "none" or another mode's ID from the same enemy.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a burst effect that has no gravity and does not move. It plays "idle" once and

@@ -11,7 +11,7 @@ using Microsoft.Xna.Framework.Input.Touch;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Returns a new Enemy on every call, so callers can change fields on the result without

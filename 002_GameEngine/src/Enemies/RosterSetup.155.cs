@@ -15,7 +15,7 @@ namespace GameEngine.Enemies
     /// <summary>
     /// Rosters Enemies
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         #region Get Boss Punk Rawk
         /// <summary>

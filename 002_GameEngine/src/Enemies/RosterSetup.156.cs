@@ -17,7 +17,7 @@ using System.Xml.XPath;
 #endregion UsingDeclarations
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the whole boss definition on each call and returns a new Enemy, with no shared

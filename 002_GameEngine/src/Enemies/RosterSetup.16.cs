@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
 
     using GameEngine.Enemies.Scrap; 
 
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the ceiling oil dripper: four invulnerable, stationary modes that cycle idle,

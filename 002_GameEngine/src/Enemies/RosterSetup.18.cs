@@ -12,7 +12,7 @@ namespace GameEngine.Enemies
     /// <summary>
     /// High-level roster setup info.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds one enemy and wires its six modes: idle, walk, attack, falling, deadFall and

@@ -12,7 +12,7 @@ namespace GameEngine.Enemies
 	/// instance with its own counters and mode list, so callers can change the result without
 	/// affecting other enemies.
 	/// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		/// <summary>
 		/// Sets up the warning marker. It stays invulnerable and deals no damage. After 1200 ms in

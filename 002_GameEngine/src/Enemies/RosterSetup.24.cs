@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a fresh truck on each call, with its sprites loaded from the given device.

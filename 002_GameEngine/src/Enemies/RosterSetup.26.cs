@@ -7,7 +7,7 @@ using GameEngine.Enemies;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         public static Enemy Getinsurgent(GraphicsDevice graphics)
         {

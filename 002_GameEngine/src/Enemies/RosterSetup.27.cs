@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace GameEngine.Enemies
 {
-    public  static class RosterSetup
+    public  static partial class RosterSetup
     {
         /// <summary>
         /// Builds a ground slime that cycles idle, then move, then back to idle, and goes into

@@ -12,7 +12,7 @@ namespace GameEngine.Enemies {
 /// Modes list and Counters. Modes talk to each other only through ID strings, so renaming an ID
 /// means updating every AfterXMilliseconds or OnAnimationEnded that names it.
 /// </summary>
-public static class RosterSetup {
+public static partial class RosterSetup {
     /// <summary>
     /// Soldier-style enemy that cycles idle, walk, attack and back to idle on timers. One full
     /// cycle takes 1000 + 2000 + 2010 = 5010 ms. The attack mode fires a projectile, and death

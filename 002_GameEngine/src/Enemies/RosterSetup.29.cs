@@ -8,7 +8,7 @@ using Microsoft.Xna.Framework.Audio;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 
         public static Enemy Getchina_soldier(GraphicsDevice graphics)

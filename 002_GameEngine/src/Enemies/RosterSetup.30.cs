@@ -13,7 +13,7 @@ namespace GameEngine.Enemies
     /// match the ID of a mode added to the same enemy. Renaming an ID without updating every string
     /// that points at it silently breaks that transition.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         // Get bullet_nailHorzGas
         public static Enemy Getbullet_nailHorzGas(GraphicsDevice graphics)

@@ -1,6 +1,6 @@
 using System; using System.Collections.Generic; using System.Linq; using System.Text; using Microsoft.Xna.Framework.Graphics;
 namespace GameEngine.Enemies {
-	public static class RosterSetup {
+	public static partial class RosterSetup {
 		/// <summary>
 		/// Builds a fresh boss on every call and wires up its modes. Modes move to one another only
 		/// through string targets that must match a mode ID exactly as written, so renaming an ID

@@ -13,7 +13,7 @@ namespace GameEngine.Enemies
 	/// counters or mode lists. The presets all follow one shape: base properties, then the four
 	/// shared counters, then each mode followed by its own counter.
 	/// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		public static Enemy GetinvisibleWarsawCheckpoint(GraphicsDevice graphics)
 		{

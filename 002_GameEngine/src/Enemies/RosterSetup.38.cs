@@ -8,7 +8,7 @@ namespace GameEngine.Enemies
 	/// Factory for enemy definitions. Every method builds a fresh Enemy with its own counters and
 	/// mode list, so callers can change one instance without affecting another.
 	/// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
     /// <summary>
     /// Builds the rocket soldier. Its mode cycle is idle, fire, shieldDown, reload and back to

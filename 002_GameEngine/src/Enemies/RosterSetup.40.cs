@@ -14,7 +14,7 @@ using GameEngine.Enemies.Scrap;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the thrown sickle as an enemy with two modes: it flies one way in "idle", then

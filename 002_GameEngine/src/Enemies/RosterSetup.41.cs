@@ -15,7 +15,7 @@ namespace GameEngine.Enemies
     /// instance with its own mode list and counters, so callers can change the result without
     /// affecting later calls.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a boss that stays in place and cannot be damaged. It has two modes: "idle", which

@@ -5,7 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Enemies.Scrap;
 
 namespace GameEngine.Enemies;
-public static class RosterSetup {
+public static partial class RosterSetup {
 /// <summary>
 /// Builds a fresh lava monster on each call. Its modes hand control to one another by ID string:
 /// idle goes to walk, walk goes to attack, attack goes to face, and face goes back to walk. deadA

@@ -8,7 +8,7 @@ using GameEngine;
 
 namespace GameEngine.Enemies
 {
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		/// <summary>
 		/// This builds a new Enemy on each call and loads its sprite sheet through the given

@@ -12,7 +12,7 @@ namespace GameEngine.Enemies
     /// Factory for two preset enemies. Each call builds a new Enemy and new EnemyMode objects, so
     /// callers never share mode or counter state between spawned instances.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a one-mode projectile. It moves sideways at a fixed speed without gravity, hurts

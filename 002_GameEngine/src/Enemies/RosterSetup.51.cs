@@ -14,7 +14,7 @@ namespace GameEngine.Enemies
     /// counters or mode lists between instances. Modes refer to one another only by their ID
     /// strings, so every transition value must match some mode's ID exactly.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the floating pickup. It has two modes, "idle" and "stick", which switch back and

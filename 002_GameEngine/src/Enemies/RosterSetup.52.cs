@@ -1,6 +1,6 @@
 namespace GameEngine.Enemies
 {
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		/// <summary>
 		/// Builds a falling bullet with one mode, "idle", that never hands over to another. It is

@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
     /// Factory for preset enemy configurations; each call builds a fresh Enemy, so callers may
     /// mutate the result without affecting other instances.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the Bouncer: five modes (idle, guard, jump, damage, shooting) linked by mode IDs.

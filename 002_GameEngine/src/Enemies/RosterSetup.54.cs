@@ -10,7 +10,7 @@ namespace GameEngine.Enemies
     /// Builds enemy definitions in code. Each one is a set of flat property assignments plus a list
     /// of modes that name one another by ID string.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 
         /// <summary>

@@ -5,7 +5,7 @@ using GameEngine;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds one tank per call. Each call gets its own mode objects and counters, so tanks do

@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Enemies
 {
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 		/// <summary>
 		/// Builds the charging ground enemy. It has four modes: idle, dead, active and face. The

@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Input;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the homing rocket as three modes: idle, then falling, then dead. With no

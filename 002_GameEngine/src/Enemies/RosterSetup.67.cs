@@ -7,7 +7,7 @@ namespace GameEngine.Enemies
     /// <summary>
     /// Declares the roster of enemies the player will face in the game.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Generates a Sickle Bro villain.

@@ -8,7 +8,7 @@ namespace GameEngine.Enemies
     /// <summary>
     ///     A collection of predefined enemy classes that can utilized by a level.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         ///     Creates and attaches all the resources needed for an oil monster enemy.

@@ -8,7 +8,7 @@ namespace GameEngine.Enemies
     /// Factory for three actor definitions. Each method builds a new Enemy on every call, so
     /// callers never share counters or mode lists between spawned actors.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the civilian child. It idles facing the player, runs away once the player comes

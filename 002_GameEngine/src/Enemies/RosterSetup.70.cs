@@ -12,7 +12,7 @@ namespace GameEngine.Enemies
     /// Static factory class; each call builds a new, independent enemy definition, so callers can
     /// change one result without affecting another.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the puck enemy and its mode graph. Modes refer to each other by ID string, not by

@@ -7,7 +7,7 @@ namespace GameEngine.Enemies
     /// Static factory for enemy definitions. Each call builds a fresh Enemy, so instances never
     /// share mode lists or counters.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the wall laser. It cycles idle, charge, attackStart, attackMaintain, attackEnd

@@ -7,7 +7,7 @@ namespace GameEngine.Enemies
     /// data at run time. Its methods take no shared state, so they can be called as often as
     /// needed, and each call returns a separate Enemy.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Returns this enemy fully configured and ready to place. The graphics device is used only

@@ -10,7 +10,7 @@ namespace GameEngine.Enemies
     /// data, stats, counters and list of behaviour modes. Every call returns a new Enemy, so
     /// callers never share one instance.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds a ground enemy that cycles through six modes: idle, crouchWait, crouchBranch,

@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
     /// Factory methods that each build one enemy type in full. Modes name each other by their ID
     /// strings, so renaming an ID means updating every field that targets it in the same method.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Cycle: idle, then attackWindup, then attackEnd, then cooldownn, then back to idle. The

@@ -8,7 +8,7 @@ namespace GameEngine.Enemies
 	/// modes and counters. Mode changes are named by string, and each target such as "damaged",
 	/// "explode" or "destroyed" must match the ID of a mode added to the same enemy.
 	/// </summary>
-	public static class RosterSetup
+	public static partial class RosterSetup
 	{
 
 

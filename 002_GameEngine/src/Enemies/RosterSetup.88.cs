@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
     using Microsoft.Xna.Framework.Input;
     using Microsoft.Xna.Framework.Media;
     
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds one boss enemy: base stats first, then fourteen behaviour modes, each added to

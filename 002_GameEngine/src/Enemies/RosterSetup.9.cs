@@ -5,7 +5,7 @@ using System;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         public static Enemy GetdeadBoss_MadDonna(GraphicsDevice graphics)
         {

@@ -5,7 +5,7 @@ namespace GameEngine.Enemies
     /// never share mode lists or counters with another enemy. Modes link to each other only by
     /// string IDs, so every target string must match an ID added in the same method.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
 		/// <summary>
 		/// Short effect: it plays its idle animation once, then switches to the dead mode. There is

@@ -9,7 +9,7 @@ using Microsoft.Xna.Framework.Media;
 
 namespace GameEngine.Enemies
 {
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the lightning hazard as a fixed chain of modes: idle, then setPosition after 1000

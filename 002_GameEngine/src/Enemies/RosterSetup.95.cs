@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
     /// Static factory for enemy definitions; each method builds a new Enemy with all its modes and
     /// returns it.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the Deceivicon boss. Modes link to each other only through the ID strings set

@@ -9,7 +9,7 @@ namespace GameEngine.Enemies
     /// Static factory methods that each build one fully configured enemy. Every property is set
     /// explicitly, so each method works as a complete reference for that enemy's settings.
     /// </summary>
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /// <summary>
         /// Builds the vertically bobbing orb. It has a single idle mode, no gravity, ignores world

@@ -11,7 +11,7 @@ namespace GameEngine.Enemies
      * initialize the enemies in code instead.
      * 
      * ***/
-    public static class RosterSetup
+    public static partial class RosterSetup
     {
         /* Snake that moves horizontally */
         public static Enemy Getsnake(Microsoft.Xna.Framework.Graphics.GraphicsDevice graphics)

@@ -5,12 +5,6 @@ namespace GameEngine.Enemies
     public static partial class RosterSetup
     {
         /// <summary>
-        /// Maps an enemy name to its factory. Nothing here fills it, so it stays null until
-        /// assigned, and a lookup before that fails.
-        /// </summary>
-        public static Dictionary<string, GetEnemyDelegate> Roster;
-
-        /// <summary>
         /// Builds a drifting virus with one looping "idle" mode. One hit kills it, and touching it
         /// from any side deals 1 damage. Each call returns a new Enemy, so instances share no
         /// counters or modes.

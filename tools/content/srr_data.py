@@ -1,0 +1,159 @@
+#!/usr/bin/env python3
+"""Writes 001_SuperRadRaygun's plainest working data files (no story): animation XMLs and
+their sheets, the enemy roster and .enmy files, the WashingtonDC map, its tileset, dialogue,
+artwork, bestiary and particle data. Usage: tools/content/srr_data.py <program dir>
+PNG sheets come from tools/content/placeholders.py (png lines it adds to its spec)."""
+import os
+import sys
+
+sys.path.insert(0, os.path.dirname(os.path.abspath(__file__)))
+from placeholders import png  # noqa: E402
+
+root = sys.argv[1]
+
+
+def put(path, text):
+    full = os.path.join(root, path)
+    os.makedirs(os.path.dirname(full), exist_ok=True)
+    with open(full, 'wb') as f:
+        f.write(text if isinstance(text, bytes) else text.encode())
+
+
+def animations(path, sheet, w, h, cols, anims):
+    """anims: [(state, frames)]; frames laid out left to right, top to bottom, w x h each."""
+    # <bitmapPath> sits beside <animations>: every child of <animations> is read as an animation.
+    out, k = ['<spritesheet>', '  <bitmapPath>%s</bitmapPath>' % sheet, '  <animations>'], 0
+    for state, n in anims:
+        out.append('  <%s><layer1>' % state)
+        for _ in range(n):
+            x, y = (k % cols) * w, (k // cols) * h
+            out.append('    <frame><sourceRect>rect(%d, %d, %d, %d)</sourceRect><duration>100</duration>'
+                       '<offset>point(0, 0)</offset></frame>' % (x + 1, y + 1, x + w + 1, y + h + 1))
+            k += 1
+        out.append('  </layer1></%s>' % state)
+    out.append('  </animations>')
+    out.append('</spritesheet>')
+    put(path, '\n'.join(out) + '\n')
+    put(sheet, png(cols * w, ((k + cols - 1) // cols) * h))
+
+
+PLAYER_STATES = ('none damage damage_8D damage_air idle duck dash_back dash_slide run fly jump_ascend jump_peak '
+                 'jump_fall climb pick entering attack damaged killed ladder laddershoot ladderLocked shoot runshoot '
+                 'jump_shoot jump_fall_shoot jump_peak_shoot jump_ascend_shoot duck_shoot dead dead_water dead_flight '
+                 'arc_up arc_down arc_straight swimIdle swimShoot start8D jetPackIdle jetpackUp jetpackDown '
+                 'jetPackidleShoot jetpackUpShoot jetpackDownShoot freefall freefallShoot tired_idle tired_run '
+                 'tired_runshoot tired_jump tired_jumpshoot tired_shoot').split()
+
+# Title: 320x180 frames drawn at 4x; "transition" needs frames 3 and 5 (its sounds).
+animations('animations/titlesequenceanimations.xml', 'animations/titlesequence.png', 320, 180, 4,
+           [('intro', 4), ('idle', 1), ('transition', 7)])
+# Rad: one 32x32 frame per animState (radNEW_SS.xnb is 256x256 = 8x8 frames).
+animations('animations/newradanimations.xml', 'animations/newrad.png', 32, 32, 8, [(s, 1) for s in PLAYER_STATES])
+for name in ('dialogue', 'artwork', 'pressup'):
+    animations('animations/%sanimations.xml' % name, 'animations/%s.png' % name, 16, 16, 2, [('idle', 2)])
+animations('animations/goombainfantryanimations.xml', 'animations/goombainfantry.png', 32, 32, 4,
+           [('idle', 1), ('walk', 2), ('dead', 1)])
+
+# Enemies: the roster and one plain walker (every required element present).
+put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n</roster>\n')
+MODE = {'xspeed': '-1', 'yspeed': '0', 'resetcounters': 'false', 'hasgravity': 'true', 'alwaysfacerad': 'false',
+        'actascollisiontile': 'false', 'xreverseoncollision': 'true', 'xreverseatedge': 'true',
+        'xreverseonhitrad': 'false', 'xreverseondamage': 'false', 'xreverseatscreenedge': 'false',
+        'yreverseoncollision': 'false', 'yreverseatedge': 'false', 'yreverseonhitrad': 'false',
+        'yreverseondamage': 'false', 'yreverseatscreenedge': 'false', 'xfollowrad': 'false', 'yfollowrad': 'false',
+        'jumpforce': '0', 'jumpinterval': '0', 'ondamaged': 'none', 'onanimationended': 'none', 'onhitrad': 'none',
+        'sinxperiod': '0', 'sinxradius': '0', 'sinyperiod': '0', 'sinyradius': '0', 'vulnerability': 'vulnerable'}
+mode = ''.join('<%s>%s</%s>' % (k, v, k) for k, v in MODE.items())
+mode += ('<animation loop="true">walk</animation>'
+         '<afterxmilliseconds milliseconds="0">none</afterxmilliseconds>'
+         '<onhitpointpercent percent="0">none</onhitpointpercent>'
+         '<onxpixelsfromrad pixels="0" front="false" back="false">none</onxpixelsfromrad>'
+         '<onypixelsfromrad pixels="0" above="false" below="false">none</onypixelsfromrad>'
+         '<onxpixelsawayrad pixels="0" front="false" back="false">none</onxpixelsawayrad>'
+         '<onypixelsawayrad pixels="0" above="false" below="false">none</onypixelsawayrad>'
+         '<spawnafterxmilliseconds direction="left" x="0" y="0" offsetx="0" offsety="0" milliseconds="0" sound="">'
+         'none</spawnafterxmilliseconds>'
+         '<oncondition counter="jumpcount" operator="=" value="0">none</oncondition>')
+put('enemies/goombainfantry.enmy', '''<enemy>
+  <name>GOOMBA INFANTRY</name>
+  <spritebuddyxml>animations/goombainfantryanimations.xml</spritebuddyxml>
+  <width>64</width><height>64</height><offsetx>0</offsetx><offsety>0</offsety>
+  <destroyoncollision>false</destroyoncollision><dieoncollisionwithrad>false</dieoncollisionwithrad>
+  <hitpoints>2</hitpoints><shakescreenondeath>false</shakescreenondeath>
+  <damage top="false" bottom="true" front="true" back="true">1</damage>
+  <hasgravity>true</hasgravity><mass>1</mass>
+  <damageeffect>none</damageeffect><damagesound>damage</damagesound><deathsound>bigDeath</deathsound>
+  <modes>
+    <mode id="walk">%s</mode>
+  </modes>
+</enemy>
+''' % mode)
+
+# Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
+FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
+           'storytext': 4, 'artwork': 4, 'palettes': 4}
+put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
+for f, n in FOLDERS.items():
+    put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8)))
+
+# Map WASHINGTONDC: 32 x 9 cells of 80 px (ground on the bottom row, walls at both ends).
+W, H = 32, 9
+
+
+def layer(cells):
+    rows = [[''] * W for _ in range(H)]
+    for (x, y), v in cells.items():
+        rows[y][x] = v
+    return ''.join(','.join(r) + '\n' for r in rows)
+
+
+solid = {(x, H - 1): 'ground:1' for x in range(W)}
+solid.update({(0, y): 'ground:1' for y in range(H)})
+solid.update({(W - 1, y): 'ground:1' for y in range(H)})
+entity = {(2, H - 2): 'player:1',          # player start
+          (4, H - 2): 'dialoguetext:1',    # dialogue
+          (6, H - 2): 'storytext:1',       # story text
+          (8, H - 2): 'artwork:1',         # artwork viewer (Up)
+          (10, H - 2): 'player:19',        # upgrade shop (Up)
+          (12, H - 2): 'player:33',        # jukebox
+          (14, H - 2): 'player:34',        # bestiary
+          (16, H - 2): 'powerups:1:battery1',  # battery
+          (18, H - 2): 'particles:1:smoke1',   # particle emitter
+          (22, H - 2): 'enemies:1:goomba1',    # enemy
+          (24, H - 2): 'enemies:1:goomba2',
+          (29, H - 2): 'player:11'}        # exit: end of level
+for suffix, text in (('tileset', 'washingtondc'), ('plx', layer({})), ('bgd', layer(solid)), ('cls', layer(solid)),
+                     ('ent', layer(entity)), ('fgd', layer({}))):
+    put('maps/washingtondc_%s.dat' % suffix, text)
+
+# Dialogue, artwork, bestiary (images are blank PNGs).
+put('dialoguetext.xml', '''<dialogue>
+  <item tilename="dialoguetext:1" playertriggered="false" skip="true">
+    <line align="left" image="rad" text="PLACEHOLDER DIALOGUE." />
+  </item>
+  <item tilename="dialoguetext:4">
+    <line align="left" image="rad" text="PLACEHOLDER: BATTERY." />
+  </item>
+</dialogue>
+''')
+put('artwork/artwork.xml', '<artwork>\n  <item tilename="artwork:1" textcolor="white" artist="PLACEHOLDER" '
+    'image="artwork/artwork1.png" />\n</artwork>\n')
+put('artwork/artwork1.png', png(320, 180))
+put('bestiary/bestiary.xml', '<bestiary>\n  <beast tilename="enemies:1" hp="2" damage="1" name="GOOMBA INFANTRY" '
+    'info="PLACEHOLDER." image="goombainfantry.png" />\n</bestiary>\n')
+put('bestiary/goombainfantry.png', png(32, 32))
+put('bestiary/beastlocked.png', png(32, 32))
+
+# Particles: one image, one emitter ("particles:1").
+put('particles/images/index.txt', 'smoke.png\n')
+put('particles/images/smoke.png', png(8, 8))
+put('particles/emitters.xml', '<emitters>\n  <emitter tilename="particles:1" file="particles/smoke.xml" />\n</emitters>\n')
+EMIT = {'trigger': 'none', 'playsound': 'none', 'pulsepalettecolor1': 'none', 'pulsepalettecolor2': 'none',
+        'pulsepalettecolor3': 'none', 'pulsepalettecolor4': 'none', 'pulsetime': '0', 'repeatcount': '0',
+        'offsetx': '0', 'offsety': '0', 'lifespan': '1000', 'lifespanvariance': '200', 'emitterrate': '1',
+        'flowdelay': '200', 'emitup': 'true', 'emitdown': 'false', 'emitleft': 'false', 'emitright': 'false',
+        'angularvelocity': '0', 'xvelocity': '0', 'yvelocity': '-1', 'tolerance': '5', 'randomizescale': 'false',
+        'reverseorder': 'false', 'gravity': '0', 'minoffsetx': '0', 'maxoffsetx': '0', 'minoffsety': '0',
+        'maxoffsety': '0'}
+put('particles/smoke.xml', '<emitter>\n  <textures><texture>images\\smoke.png</texture></textures>\n' +
+    ''.join('  <%s>%s</%s>\n' % (k, v, k) for k, v in EMIT.items()) + '</emitter>\n')

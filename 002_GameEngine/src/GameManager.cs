@@ -227,11 +227,11 @@ namespace GameEngine
             else
             {
                 frameCounter++;
-                frameTimer += (float)gameTime.ElapsedRealTime.TotalMilliseconds;
+                frameTimer += (float)gameTime.ElapsedGameTime.TotalMilliseconds;
             }
 
             // The time of the last frame in real milliseconds, truncated to a whole number.
-            FrameTime.SetValue((int)gameTime.ElapsedRealTime.TotalMilliseconds);
+            FrameTime.SetValue((int)gameTime.ElapsedGameTime.TotalMilliseconds);
             base.Draw(gameTime);
         }
         #endregion

@@ -31,8 +31,7 @@ namespace GameEngine.Behavior
             // into 8 ms.
             float slowmoFactor = TimeFactor;
             if (slowmoFactor != 1)
-                gameTime = new GameTime(gameTime.TotalRealTime, new TimeSpan((long)(gameTime.ElapsedRealTime.Ticks * slowmoFactor)),
-                                        gameTime.TotalGameTime, new TimeSpan((long)(gameTime.ElapsedGameTime.Ticks * slowmoFactor)));
+                gameTime = new GameTime(gameTime.TotalGameTime, new TimeSpan((long)(gameTime.ElapsedGameTime.Ticks * slowmoFactor)));
 
 
             foreach (IHasBehavior root in entities)

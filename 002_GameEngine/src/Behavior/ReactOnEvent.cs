@@ -23,7 +23,7 @@ namespace GameEngine.Behavior
             notified = true;
         }
 
-        public override Core.NodeStatus Update(GameTime time)
+        public override GameEngine.Core.NodeStatus Update(GameTime time)
         {
             if (notified == false)
             {

@@ -19,13 +19,13 @@ namespace GameEngine.Behavior
             notified = true;
         }
 
-        public override Core.NodeStatus Update(GameTime time)
+        public override GameEngine.Core.NodeStatus Update(GameTime time)
         {
             if(notified == false)
-            return Core.NodeStatus.Running;
+            return GameEngine.Core.NodeStatus.Running;
             notified = false;
 
-            return Core.NodeStatus.Success;
+            return GameEngine.Core.NodeStatus.Success;
         }
 
     }

@@ -89,7 +89,7 @@ namespace GameEngine.Behavior
                 normal.Normalize();
 
                 Quaternion rot;
-                Extensions.CreateRotationBetweenVectors(ref normal, ref UpRB, out rot);
+                GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref normal, ref UpRB, out rot);
                 Quaternion iden = Quaternion.Identity;
                 // Applies only a tenth of the needed rotation per update, so the entity eases
                 // toward the slope.

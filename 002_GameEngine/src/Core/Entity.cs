@@ -21,6 +21,12 @@ namespace GameEngine.Core
 
         protected bool enabled = true;
 
+        protected bool _Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; }
+        }
+
         protected Entity()
             : base()
         {

@@ -7,6 +7,19 @@ namespace GameEngine.Core
     {
         Success,
         Running,
-        Failure
+        Failure,
+
+        // Other names the game's nodes answer with, each given the value its reader needs.
+        SUCCESS = Success,
+        Succeeded = Success,
+        Completed = Success,
+        TaskSucceeded = Success,
+        RUNNING = Running,
+        Active = Running,
+        TaskRunning = Running,
+        // A "Failed" answer means "not yet / not for me": the node goes on running (PlayerSelect
+        // ignores another pad's press, WaitOnAllReady keeps its Watch on the slots).
+        Failed = Running,
+        FAILED = Failure
     }
 }

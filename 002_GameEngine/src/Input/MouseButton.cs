@@ -7,6 +7,7 @@ namespace GameEngine.Input
     {
         LEFT,
         MIDDLE,
-        RIGHT
+        RIGHT,
+        Left = LEFT
     }
 }

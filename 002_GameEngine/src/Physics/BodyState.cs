@@ -65,7 +65,7 @@ namespace GameEngine.Physics
             Vector3 v1 = -Vector3.Normalize(lookAt - position);
             Vector3 forw = Forward;
             Quaternion rotation;
-            Extensions.CreateRotationBetweenVectors(ref v1, ref forw, out rotation);
+            GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref v1, ref forw, out rotation);
 
             Rotate(ref rotation);
         }

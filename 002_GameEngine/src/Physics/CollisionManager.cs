@@ -195,13 +195,13 @@ namespace GameEngine.Physics
         public override void Initialize()
         {
             Physics.Algorithms.TriangleRayCDA trayCDA = new Algorithms.TriangleRayCDA();
-            algorithms.Add(new PairID((int)collisionVolumeType.Triangle, (int)collisionVolumeType.Line), trayCDA);
+            algorithms.Add(new PairID((int)Shape.Triangle, (int)Shape.Line), trayCDA);
             // The heightmap-line test reuses the triangle-ray algorithm instance.
-            algorithms.Add(new PairID((int)collisionVolumeType.Heightmap, (int)collisionVolumeType.Line), new Algorithms.HightmapLineCDA(trayCDA));
-            algorithms.Add(new PairID((int)collisionVolumeType.Aabb, (int)collisionVolumeType.Aabb), new Algorithms.AabbAabbCDA());
-            algorithms.Add(new PairID((int)collisionVolumeType.Sphere, (int)collisionVolumeType.Sphere), new Algorithms.SphereSphereCDA());
-            algorithms.Add(new PairID((int)collisionVolumeType.Sphere, (int)collisionVolumeType.Line), new Algorithms.RaySphereCDA());
-            algorithms.Add(new PairID((int)collisionVolumeType.Heightmap, (int)collisionVolumeType.Sphere), new Physics.Algorithms.HeightmapSphereCDA());  
+            algorithms.Add(new PairID((int)Shape.Hightmap, (int)Shape.Line), new Algorithms.HightmapLineCDA(trayCDA));
+            algorithms.Add(new PairID((int)Shape.AABB, (int)Shape.AABB), new Algorithms.AabbAabbCDA());
+            algorithms.Add(new PairID((int)Shape.Sphere, (int)Shape.Sphere), new Algorithms.SphereSphereCDA());
+            algorithms.Add(new PairID((int)Shape.Sphere, (int)Shape.Line), new Algorithms.RaySphereCDA());
+            algorithms.Add(new PairID((int)Shape.Hightmap, (int)Shape.Sphere), new Physics.Algorithms.HeightmapSphereCDA());  
         }
     }
 }

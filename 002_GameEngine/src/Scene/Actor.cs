@@ -32,8 +32,8 @@ namespace GameEngine.Scene
         private SceneMemberDelegate deleg = delegate { };
         public event SceneMemberDelegate OnDestroyed
         {
-            add { deleg = (SceneMemberDelegate)Delegate.Combine(deleg, value); }
-            remove { deleg = (SceneMemberDelegate)Delegate.Remove(deleg, value); }
+            add { deleg = (SceneMemberDelegate)System.Delegate.Combine(deleg, value); }
+            remove { deleg = (SceneMemberDelegate)System.Delegate.Remove(deleg, value); }
         }
         private CollisionEventDelegate collided = delegate { };
         public event CollisionEventDelegate Collided

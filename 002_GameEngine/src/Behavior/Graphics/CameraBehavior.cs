@@ -3,6 +3,8 @@ using GameEngine.Scene;
 
 namespace GameEngine.Behavior.Graphics
 {
+    using Camera = GameEngine.Scene.Camera;
+
     /// <summary>
     /// Base for behaviour nodes that drive a single camera.
     /// </summary>

@@ -7,6 +7,7 @@ namespace GameEngine.Behavior.Graphics
     {
         Middle,
         Beginning,
-        End
+        End,
+        Top = Middle
     }
 }

@@ -4,6 +4,8 @@ using Microsoft.Xna.Framework;
 
 namespace GameEngine.Behavior.Graphics
 {
+    using Camera = GameEngine.Scene.Camera;
+
     /// <summary>
     /// Shifts the look-at point by however far the camera moved, so the view direction stays the
     /// same.

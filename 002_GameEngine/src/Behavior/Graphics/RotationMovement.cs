@@ -29,7 +29,7 @@ namespace GameEngine.Behavior.Graphics
 
             // Builds a rotation from the constant initial direction each tick, so the result never
             // accumulates.
-            Extensions.CreateRotationBetweenVectors(ref initialDirection, ref dir, out rotation);
+            GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref initialDirection, ref dir, out rotation);
             target.Rotate(ref rotation);
 
 

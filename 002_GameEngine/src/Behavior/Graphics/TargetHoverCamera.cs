@@ -5,6 +5,8 @@ using GameEngine.Scene;
 
 namespace GameEngine.Behavior.Graphics
 {
+    using Camera = GameEngine.Scene.Camera;
+
     /// <summary>
     /// Keeps the camera hoverDistance above the target and 10 units toward +Z, looking at the
     /// target.

@@ -62,7 +62,7 @@ namespace GameEngine.Behavior.Graphics
             dir.Normalize();
 
             Quaternion target;
-            Extensions.CreateRotationBetweenVectors(ref dir, ref cd, out target);
+            GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref dir, ref cd, out target);
 
 
             entity.Rotate(ref target);

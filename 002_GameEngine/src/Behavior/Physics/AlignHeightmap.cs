@@ -41,7 +41,7 @@ namespace GameEngine.Behavior.Physics
                 var up = entity.BodyState.InitialUp;
                 Quaternion rotation;
                 // The rotation goes from normal to InitialUp, the order the shown code uses.
-                Extensions.CreateRotationBetweenVectors(ref normal, ref up, out rotation);
+                GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref normal, ref up, out rotation);
                 entity.BodyState.Rotation = rotation;
             }
             // Off by default, so only the rotation is aligned unless this is enabled.

@@ -14,5 +14,7 @@ namespace GameEngine.Behavior.Physics
         Backward = 2,
         Left     = 4,
         Right    = 8,
+        Up       = Forward,
+        Down     = Backward,
     }
 }

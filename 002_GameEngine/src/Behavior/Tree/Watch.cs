@@ -23,13 +23,13 @@ namespace GameEngine.Behavior.Tree
 		}
 
 		/// <summary>
-		/// A Running condition ends this node with Success without updating the child; any other
+		/// A Success condition ends this node with Success without updating the child; any other
 		/// result runs the child.
 		/// </summary>
 		public override NodeStatus Update(GameTime gameTime)
 		{
 			NodeStatus status = condition(entity, gameTime);
-			if (status == NodeStatus.Running)
+			if (status == NodeStatus.Success)
 			{
 				return NodeStatus.Success;
 			}
@@ -45,13 +45,13 @@ namespace GameEngine.Behavior.Tree
 			this.condition = condition;
 		}
 		/// <summary>
-		/// Running from the condition means stop watching and report Success; otherwise the child
+		/// Success from the condition means stop watching and report Success; otherwise the child
 		/// is updated.
 		/// </summary>
 		public override NodeStatus Update(GameTime gameTime)
 		{
 			NodeStatus status = condition(gameTime);
-			if (status == NodeStatus.Running)
+			if (status == NodeStatus.Success)
 			{
 				return NodeStatus.Success;
 			}

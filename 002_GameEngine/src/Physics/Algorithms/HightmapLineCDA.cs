@@ -8,6 +8,8 @@ using GameEngine.Graphics;
 
 namespace GameEngine.Physics.Algorithms
 {
+    using Line = GameEngine.Physics.Geometries.Line;
+
     /// <summary>
     /// Line-against-heightmap test: only the triangles under the line's bounding box are tested
     /// against the line, and the nearest hit is kept.

@@ -5,6 +5,8 @@ using Microsoft.Xna.Framework;
 
 namespace GameEngine.Physics.Algorithms
 {
+    using Line = GameEngine.Physics.Geometries.Line;
+
     /// <summary>
     /// Finds where a line segment first meets a sphere by solving the quadratic for the parameter
     /// along the line direction.

@@ -1,0 +1,12 @@
+namespace GameEngine.Core
+{
+    public static class Helper
+    {
+        public static void Swap<T>(ref T a, ref T b)
+        {
+            T temp = a;
+            a = b;
+            b = temp;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GameEngine.Input
+{
+    /// <summary>
+    /// Marks the argument an input event carries.
+    /// </summary>
+    public interface IInputEventArgument
+    {
+    }
+}

@@ -40,6 +40,7 @@ using IO.Behaviours.Menu;
 using IO.Entities;
 
 using Action = GameEngine.Behavior.Tree.Action;
+using Camera = GameEngine.Scene.Camera;
 
 namespace IO
 {
@@ -472,7 +473,7 @@ namespace IO
 
             // The count comes from ActivePlayers, which LoadPlayers fills, so this must run after
             // LoadPlayers.
-            int players = ActivePlayers.Count;
+            int players = ((List<IOPlayer>)ActivePlayers).Count;
 
             float width = terrain.Heightmap.Width;
             float height = terrain.Heightmap.Height;
@@ -514,7 +515,7 @@ namespace IO
         private NodeStatus FullWeaponHealth(GameTime gametime)
         {
 
-            var allPlayers = Players;
+            List<IOPlayer> allPlayers = Players;
 
             foreach (var player in allPlayers)
             {
@@ -598,7 +599,7 @@ namespace IO
             var daycycle = Behavior.AccessBehavior<DayCycle>();
             var highscoremenu = Behavior.AccessBehavior<HighscoreScreen>();
             
-            var players = Players;
+            List<IOPlayer> players = Players;
 
             try
             {
@@ -659,7 +660,7 @@ namespace IO
         private NodeStatus AllPlayersDead(GameTime gametime)
         {
             int count = 0;
-            var players = Players;
+            List<IOPlayer> players = Players;
             foreach (var player in players)
             {
                 if (player.Health <= 0)
@@ -673,7 +674,7 @@ namespace IO
 
         protected NodeStatus PlayerInactive(IOPlayer player, GameTime time)
         {
-            var activePlayers = ActivePlayers;
+            List<IOPlayer> activePlayers = ActivePlayers;
             activePlayers.Remove(player);
             return NodeStatus.SUCCESS;
         }
@@ -682,9 +683,9 @@ namespace IO
         protected NodeStatus LoadPlayers(GameTime time)
         {
 
-            var players = Players;
-            var activePlayers = ActivePlayers;
-            var joinedplayers = JoinedPlayers;
+            List<IOPlayer> players = Players;
+            List<IOPlayer> activePlayers = ActivePlayers;
+            List<JoinedPlayer> joinedplayers = JoinedPlayers;
 
             if (players == null || joinedplayers == null)
                 return NodeStatus.FAILED;
@@ -857,7 +858,7 @@ namespace IO
 
         public NodeStatus KillPlayers(GameTime time)
         {
-            var players = Players;
+            List<IOPlayer> players = Players;
             foreach (var player in players)
             {
                 player.Health = 0;
@@ -867,9 +868,9 @@ namespace IO
 
         public NodeStatus UnloadGame(GameTime time)
         {
-            var joinedPlayers = JoinedPlayers;
-            var players = Players;
-            var activePlayers = ActivePlayers;
+            List<JoinedPlayer> joinedPlayers = JoinedPlayers;
+            List<IOPlayer> players = Players;
+            List<IOPlayer> activePlayers = ActivePlayers;
 
             // JoinedPlayers is cleared first, so PlayersSelect starts empty for the next round.
             joinedPlayers.Clear();
@@ -1107,7 +1108,7 @@ namespace IO
         /// </summary>
         public NodeStatus UpdateEnemyTarget(IOEnemy e, GameTime time)
         {
-            var players = Players;
+            List<IOPlayer> players = Players;
             Vector3 pos = e.Position;
 
             IOPlayer targ = null;

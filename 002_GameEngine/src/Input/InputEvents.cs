@@ -50,6 +50,14 @@ namespace GameEngine.Input
 		public Buttons Button;
 		public int GamePadIndex;
 
+		/// <summary>
+		/// The button on any gamepad.
+		/// </summary>
+		public GamePadButtonEvent(Buttons button, bool released)
+			: this(button, released, -1)
+		{
+		}
+
 		public GamePadButtonEvent(Buttons button, bool released, int gamePadIndex)
 		{
 			this.Button = button;
@@ -197,6 +205,14 @@ namespace GameEngine.Input
 		public int GamePadIndex;
 		public bool Left;
 		public VectorArgument VectorArgument;
+
+		/// <summary>
+		/// The right (look) stick of the given pad.
+		/// </summary>
+		public ThumbStickEvent(int gamePadIndex)
+			: this(gamePadIndex, false)
+		{
+		}
 
 		public ThumbStickEvent(int gamePadIndex, bool left)
 		{

@@ -94,6 +94,14 @@ namespace GameEngine.Scene
         }
 
         /// <summary>
+        /// Moves the camera and keeps looking at the current look-at point.
+        /// </summary>
+        public void Update(Vector3 position)
+        {
+            Update(position, _LookAt);
+        }
+
+        /// <summary>
         /// A positive amount moves the camera toward the look-at point, and a negative one moves it
         /// away.
         /// </summary>

@@ -110,7 +110,7 @@ namespace IO.Behaviours
             {
                 movementAnimationBehavior.Backwards = false;
             }
-            Extensions.CreateRotationBetweenVectors(ref initialDirection, ref direction, out legTransform);
+            GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref initialDirection, ref direction, out legTransform);
 
 
         }

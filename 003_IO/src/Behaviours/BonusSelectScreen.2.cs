@@ -268,7 +268,7 @@ namespace IO.Behaviours
             {
                 // Only preloaded weapons are scaled; two damage picks give 1.3 * 1.3 = 1.69 times
                 // damage.
-                firearm.DamageFactor *= 1.3f;
+                ((IFirearm)firearm).DamageFactor *= 1.3f;
             }
 
             return NodeStatus.Success;

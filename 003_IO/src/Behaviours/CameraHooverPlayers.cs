@@ -7,6 +7,7 @@ using GameEngine;
 using GameEngine.Core;
 using GameEngine.Scene;
 using GameEngine.Behavior.Graphics;
+using Camera = GameEngine.Scene.Camera;
 
 #endregion
 

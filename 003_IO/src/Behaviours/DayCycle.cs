@@ -16,7 +16,7 @@ using GameEngine.Graphics;
 using GameEngine.Input;
 
 using IO.Actors;
-using Color = Microsoft.Xna.Framework.Graphics.Color;
+using Color = Microsoft.Xna.Framework.Color;
 using IO.Behaviours.UI;
 
 #endregion
@@ -89,7 +89,7 @@ namespace IO.Behaviours
             Vector3 sunRotForward = new Vector3(0.01f, -1.0f, 0.01f);
             sunRotForward.Normalize();
             Vector3 sunInitialForward = light.BodyState.InitialForward;
-            Extensions.CreateRotationBetweenVectors(ref sunRotForward, 
+            GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref sunRotForward, 
                 ref sunInitialForward, out baseRot);
             light.BodyState.Rotation = baseRot;
             ambientColor = light.LightState.AmbientColor;

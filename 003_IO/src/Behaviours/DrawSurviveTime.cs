@@ -14,7 +14,7 @@ using GameEngine.Graphics;
 using GameEngine.Input;
 
 using IO.Actors;
-using Color = Microsoft.Xna.Framework.Graphics.Color;
+using Color = Microsoft.Xna.Framework.Color;
 using IO.Behaviours.UI;
 
 #endregion

@@ -53,8 +53,8 @@ namespace IO.Behaviours
 
         public GrenadeThrowing(IOPlayer entity) : base(entity)
         {
-            this.Game.EventManager.RegisterListener<ThrowArgs>("START_THROW", OnStartThrow);
-            this.Game.EventManager.RegisterListener<ThrowArgs>("END_THROW", OnEndThrow);
+            Game.EventManager.RegisterListener<ThrowArgs>("START_THROW", OnStartThrow);
+            Game.EventManager.RegisterListener<ThrowArgs>("END_THROW", OnEndThrow);
 
             animation = new SkinnedAnimationStatus(entity.Bones);
             weaponCarrierBone = entity.Bones.Where(w => w.Name == "WeaponSlot").FirstOrDefault();

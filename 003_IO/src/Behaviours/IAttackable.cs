@@ -188,7 +188,7 @@ namespace IO.Behaviours
     /// <summary>
     /// Implemented by any entity that can carry weapons.
     /// </summary>
-    public interface IWeaponCarrier : IHasPosition, ISkinnedMeshInstance
+    public interface IWeaponCarrier : IHasPosition, ISkinnedMeshInstance, GameEngine.Behavior.IHasBehavior
     {
         /// <summary>
         /// All weapons held by the carrier.

@@ -119,7 +119,7 @@ namespace IO.Behaviours
                 Vector3 initalForward = spotLight.BodyState.InitialForward;
 
                 Quaternion rotation;
-                Extensions.CreateRotationBetweenVectors(ref direction, ref initalForward, out rotation);
+                GameEngine.Core.Extensions.CreateRotationBetweenVectors(ref direction, ref initalForward, out rotation);
                 spotLight.BodyState.Rotation = rotation;
                 // Refreshed here because rotation is set after the parent transforms have already
                 // run in base.Update.

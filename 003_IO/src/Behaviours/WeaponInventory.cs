@@ -165,7 +165,7 @@ namespace IO.Behaviours
                 return;
             }
 
-            currentWeaponIndex = Extensions.GetCircularIndex(currentWeaponIndex + offset, weapons.Count);
+            currentWeaponIndex = GameEngine.Core.Extensions.GetCircularIndex(currentWeaponIndex + offset, weapons.Count);
             var firearm = weapons[currentWeaponIndex] as Entities.Firearm;
             if (firearm == null)
             {

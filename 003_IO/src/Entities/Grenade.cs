@@ -27,7 +27,7 @@ namespace IO.Entities
     /// </summary>
     public class Grenade : Actor<Mesh, RigidBodyState>,
         IMeshInstance, IHasParentBone<IOCharacter>, ISphericalDamageDealer,
-        IPoolable
+        IPoolable, ISimulatable
     {
         // Physics
         protected Sphere _BoundingSphere = new Sphere(1.0f);

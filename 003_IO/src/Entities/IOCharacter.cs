@@ -15,7 +15,7 @@ using Microsoft.Xna.Framework;
 
 namespace IO.Entities
 {
-    public class IOCharacter : DynamicActor, IMoveable, IWeaponCarrier
+    public class IOCharacter : DynamicActor, IMoveable, IWeaponCarrier, IDamageReciever
     {
       
         #region IWeaponCarrier Members

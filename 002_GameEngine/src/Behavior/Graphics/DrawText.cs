@@ -15,6 +15,11 @@ namespace GameEngine.Behavior.Graphics
         GraphicsManager graphics;
         RenderableText text;
         ISetting setting;
+        public DrawText(RenderableText text)
+            : this(text, null)
+        {
+        }
+
         public DrawText(RenderableText text, ISetting setting)
             : base()
         {

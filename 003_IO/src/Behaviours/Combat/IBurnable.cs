@@ -7,7 +7,7 @@ namespace IO.Behaviours.Combat
     /// <summary>
     /// Damageable simulated entity with a burn state.
     /// </summary>
-    public interface IBurnable : IDamageReciever, ISimulatable
+    public interface IBurnable : IDamageReciever, ISimulatable, ICollideable
     {
         BurnState BurnState { get; }
     }

@@ -14,7 +14,7 @@ using IO.Actors;
 using IO.Entities;
 using GameEngine.Behavior.Graphics;
 using GameEngine.Behavior.Physics;
-using Color = Microsoft.Xna.Framework.Graphics.Color;
+using Color = Microsoft.Xna.Framework.Color;
 #endregion
 
 namespace IO.Behaviours.Combat

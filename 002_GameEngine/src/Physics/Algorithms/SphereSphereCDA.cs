@@ -26,11 +26,11 @@ namespace GameEngine.Physics.Algorithms
             // When the centres coincide, distance is zero and the normal is not a finite unit
             // vector.
             normal = sub / distance;
-            // The normal points from sphere1 towards sphere2, and each point is taken at its
-            // sphere's radius along that line from the centre. For example, centres at 0 and 3 on
-            // the x axis with radii 2 give normal (1,0,0), point1 at x = -2 and point2 at x = 5.
-            point1 = sphere1Center - (normal * sphere1Radius);
-            point2 = sphere2Center + (normal * sphere2Radius);
+            // The normal points from sphere1 towards sphere2, and each point is on its sphere's
+            // surface facing the other. For example, centres at 0 and 3 on the x axis with radii 2
+            // give normal (1,0,0), point1 at x = 2 and point2 at x = 1.
+            point1 = sphere1Center + (normal * sphere1Radius);
+            point2 = sphere2Center - (normal * sphere2Radius);
 
             return true;
         }

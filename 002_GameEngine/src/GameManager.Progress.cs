@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
-using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Input;
 
 namespace GameEngine
 {
     /// <summary>
-    /// The 2D game's levels, progress and saving.
+    /// The 2D game's progress and level state (the methods are in GameManager.Progress.Save.cs and
+    /// GameManager.Levels.cs).
     /// </summary>
     public partial class GameManager
     {
@@ -21,24 +17,13 @@ namespace GameEngine
         public static bool BossDefeated;
         public static bool BossRushComplete;
         public static int BossRushTime;
-        public static void BuildTilesNoEffects(string a0, List<Vector2> a1) { }
-        public static short COL_ARCBLOCK;
-        public static short COL_ARCS;
-        public static short COL_BLOCK;
-        public static short COL_BOIT;
-        public static short COL_BOOM;
-        public static short COL_GROUND;
-        public static short COL_HOLE;
-        public static short COL_PLATS;
-        public static short COL_RAD;
         public static bool CompletedAgilityUpgrade;
         public static bool CompletedArcShotUpgrade;
-        public static List<string> DefeatedBosses;
-        public static void DeleteAndExplodeTiles(string a0, List<Vector2> a1) { }
+        public static List<string> DefeatedBosses = new List<string>();
         public static bool DiedInBossRush;
         public static int DrainDeathCount;
-        public static List<string> EarnedAchievements;
-        public static List<string> EnergyUnitIDs;
+        public static List<string> EarnedAchievements = new List<string>();
+        public static List<string> EnergyUnitIDs = new List<string>();
         public static bool EnteredBossRushCheatCode;
         public static bool ExplainedBatteries;
         public static bool ExplainedBits;
@@ -47,47 +32,11 @@ namespace GameEngine
         public static bool ExplainedLowEnergy;
         public static bool ExplainedPowerups;
         public static bool ExplainedProtectiveCase;
-        public static void FindLevelBatteries(Dictionary<string, TileMap> tileMap) { }
-        public static void FinishedAfghan() { }
-        public static void FinishedBerlin() { }
-        public static void FinishedCapetown() { }
-        public static void FinishedChallenger() { }
-        public static void FinishedChernobyl() { }
-        public static void FinishedChernobylFall() { }
-        public static void FinishedChina() { }
-        public static void FinishedFalklands() { }
-        public static void FinishedFalklandsDead() { }
-        public static void FinishedFlorida() { }
-        public static void FinishedFloridaClosed() { }
-        public static void FinishedGorba() { }
-        public static void FinishedGorbaClosed() { }
-        public static void FinishedGrenada() { }
-        public static void FinishedIndia() { }
-        public static void FinishedJapan() { }
-        public static void FinishedMir() { }
-        public static void FinishedMoscow() { }
-        public static void FinishedNYC() { }
-        public static void FinishedNYCBK() { }
-        public static void FinishedNYCTrain() { }
-        public static void FinishedNicaragua() { }
-        public static void FinishedNicaraguaClosed() { }
-        public static void FinishedPWS() { }
-        public static void FinishedSiberia() { }
-        public static void FinishedStHelens() { }
-        public static void FinishedTehran() { }
-        public static void FinishedTripoli() { }
-        public static void FinishedValdez() { }
-        public static void FinishedVolcano() { }
-        public static void FinishedWarsaw() { }
-        public static void FinishedWashingtonDC() { }
-        public static void ForceDestroyTiles(string a0, List<Vector2> a1) { }
-        public static void GameLoadComplete(GameData a0) { }
-        public static void GameSaveComplete() { }
-        public static int HitPointsPerLevel;
+        public static int HitPointsPerLevel = 5;
         public static bool InBossRush;
         public static bool InSwitchSequence;
         public static bool InTimeAttack;
-        public static List<string> KilledEnemies;
+        public static List<string> KilledEnemies = new List<string>();
         public static bool KilledNavCoreInBossRush;
         public static int LevelExtraLives;
         public static int LevelScrap;
@@ -95,37 +44,6 @@ namespace GameEngine
         public static int LightFadeOutTime;
         public static bool LightsFadingIn;
         public static bool LightsOut;
-        public static void LoadAfghan() { }
-        public static void LoadBerlin() { }
-        public static void LoadBossRush() { }
-        public static void LoadCapetown() { }
-        public static void LoadChallenger() { }
-        public static void LoadChernobyl() { }
-        public static void LoadChina() { }
-        public static void LoadFalklands() { }
-        public static void LoadFalklandsDead() { }
-        public static void LoadFlorida() { }
-        public static void LoadFloridaClosed() { }
-        public static void LoadGameState() { }
-        public static void LoadGorbaClosed() { }
-        public static void LoadGorbaOpen() { }
-        public static void LoadGrenada() { }
-        public static void LoadIndia() { }
-        public static void LoadIran() { }
-        public static void LoadJapan() { }
-        public static void LoadMir() { }
-        public static void LoadMoscow() { }
-        public static void LoadNYCBK() { }
-        public static void LoadNicaragua() { }
-        public static void LoadNicaraguaClosed() { }
-        public static void LoadPWS() { }
-        public static void LoadSiberia() { }
-        public static void LoadStHelens() { }
-        public static void LoadTripoli() { }
-        public static void LoadValdez() { }
-        public static void LoadVolcano() { }
-        public static void LoadWarsaw() { }
-        public static void LoadWashingtonDC() { }
         public static bool PlayedGorbaOpen;
         public static bool PlayedUSAComplete;
         public static bool PlayerArcShotEnabled;
@@ -178,7 +96,7 @@ namespace GameEngine
         public static bool PlayerKilledEnemyWithRicochetBullet;
         public static bool PlayerKilledHerrMetalInTripoli;
         public static bool PlayerListenedToEntireWorldMapSong;
-        public static int PlayerLives;
+        public static int PlayerLives = 3;
         public static int PlayerLuftballoonPopCount;
         public static bool PlayerReachedWarsawCheckpoint;
         public static int PlayerSavedPWSAnimalCount;
@@ -198,24 +116,43 @@ namespace GameEngine
         public static int PowerupAllocatedLevel_RaygunBattery;
         public static int PowerupLevel_ArcDamageBoost;
         public static int PowerupLevel_Backlight;
-        public static int PowerupLevel_DamageBoost;
-        public static int PowerupLevel_DashBattery;
-        public static int PowerupLevel_EnergyRegen;
-        public static int PowerupLevel_PowerArmor;
+        public static int PowerupLevel_DamageBoost = 1;
+        public static int PowerupLevel_DashBattery = 1;
+        public static int PowerupLevel_EnergyRegen = 1;
+        public static int PowerupLevel_PowerArmor = 1;
         public static int PowerupLevel_ProtectiveCase;
         public static int PowerupLevel_RaygunBattery;
-        public static void ResetPowerupLevels() { }
-        public static void SaveGameState() { }
         public static bool ShowBackground2Layer;
         public static int SleepTime;
-        public static void StartBuildTilesSequence(string a0, List<Vector2> a1) { }
-        public static void StartDestroyTilesSequence(string a0, List<Vector2> a1) { }
-        public static void StartTouchBuildTilesSequence(string a0, List<Vector2> a1) { }
         public static bool TimeAttackComplete;
         public static int TotalEnergyUnits;
         public static int TotalScrap;
         public static bool UnderWater;
-        public static List<string> UnlockedPalettes;
+        public static List<string> UnlockedPalettes = new List<string>();
         public static Vector2 checkPoint;
+
+        /// <summary>
+        /// True from SaveGameState until the storage reports the save complete (the world map's
+        /// "saving" indicator).
+        /// </summary>
+        public static bool SavingGameState;
+
+        /// <summary>
+        /// The uncollected batteries of the current map, by id, at their world position.
+        /// </summary>
+        public static Dictionary<string, Vector2> LevelBatteries = new Dictionary<string, Vector2>();
+
+        // Collision groups of the Farseer fixtures (Player.body_OnCollision): level geometry keeps
+        // the default group 0, the player is 10, an enemy acting as a tile 5, switch blocks 66,
+        // arc shots 88, bits 777, ladder tops 1111 and checkpoints 9999.
+        public static short COL_GROUND = 0;
+        public static short COL_RAD = 10;
+        public static short COL_BLOCK = 5;
+        public static short COL_PLATS = 66;
+        public static short COL_BOOM = 66;
+        public static short COL_ARCS = 88;
+        public static short COL_BOIT = 777;
+        public static short COL_HOLE = 1111;
+        public static short COL_ARCBLOCK = 9999;
     }
 }

@@ -260,6 +260,7 @@ namespace IO
                                 new CameraHooverPlayers(camera, 130.0f, ActivePlayers)
                                     { Min = new Vector3(-130.0f, -1000.0f, -160.0f), Max = new Vector3(130.0f, 1000.0f, 160.0f) },
                                 new PlayersGamepadControls(),
+                                new PlayerKeyboardControls(),
                                 new InputEventReactor(new GamePadButtonEvent(Buttons.Start, true), TogglePause),
                                 new DayCycle(sun, Vector3.Forward, 1.2566371f, InevitableOutcome.DayLength, InevitableOutcome.NightLength),
                                 new DynamicWaitThen(enemySpawnInterval, new Action(SpawnEnemy)),

@@ -22,7 +22,7 @@ namespace IO.Entities
     /// The ammunition fields default to int.MaxValue, so a weapon whose data sets none of them
     /// behaves as having an unlimited clip and reserve.
     /// </summary>
-    public class Firearm : StaticActor, IFirearm
+    public class Firearm : StaticActor, IFirearm, IHasParentBone<IOCharacter>
     {
         #region Fields
 

@@ -235,10 +235,9 @@ namespace IO
 
         private void SetupLight(IO.Entities.Light light)
         {
-            light.Behavior = new Parallel(new Expiration(light))
-            {
-                new If(InDebugMode, new SphereVisualization(light)),
-            };
+            // The burning light is switched on and off by Burn, so it gets no Expiration here; its
+            // sphere is shown in the debug mode only.
+            light.Behavior = new ForceRunning(new If(InDebugMode, new SphereVisualization(light)));
         }
 
         private NodeStatus StartAttackAnimation(IOCharacter character, GameTime time)

@@ -1,0 +1,177 @@
+#if IO3D
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using GameEngine.Behavior.Core;
+using GameEngine.Behavior.Tree;
+using GameEngine.Core;
+using IO;
+using IO.Actors;
+using IO.Behaviours;
+using IO.Entities;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace Tests.IO
+{
+    /// <summary>
+    /// The 003 game, started as its Initialize starts it (templates, camera, the tree, EntityCreated
+    /// subscribed). Its menu tree is held still: the tests load a level and play it as the loading
+    /// and play steps of that tree do. Needs the 003 content and a screen (DISPLAY).
+    /// </summary>
+    internal class IOGame : InevitableOutcome
+    {
+        TimeSpan clock = TimeSpan.FromSeconds(1);
+        static readonly TimeSpan Step = TimeSpan.FromMilliseconds(20);
+
+        // The responders of the play Parallel (InevitableOutcome.Initialize).
+        readonly BehaviorNode play = new Parallel
+        {
+            new GrenadeTerrainCollision(),
+            new TerrainAmmoCollision(),
+            new CharacterCollision(),
+            new AmmoEnemyCollision(),
+            new GrenadeEnemyCollision(),
+            new FlameBurnableCollision(),
+        };
+
+        public IOGame()
+        {
+            RunOneFrame();
+            Enabled = false;
+            foreach (var name in new[] { "particle_templates", "weapon_templates", "enemy_templates", "pickup_templates" })
+                new ParseTemplates(name).Update(Time);
+            new ParseEntities("level1").Update(Time);
+        }
+
+        public GameTime Time { get { return new GameTime(clock, Step); } }
+
+        /// <summary>
+        /// Unloads the last game as the end of a round does, then joins player 1 and loads it.
+        /// </summary>
+        public IOPlayer NewGame()
+        {
+            UnloadGame(Time);
+            ((List<JoinedPlayer>)JoinedPlayers).Add(new JoinedPlayer { Num = 1, PlayerIndex = PlayerIndex.One });
+            LoadPlayers(Time);
+            return ((List<IOPlayer>)Players)[0];
+        }
+
+        /// <summary>
+        /// Runs frames of the game's components (input, events, behaviour trees, collisions,
+        /// dynamics, animation) until done answers true or the frames run out.
+        /// </summary>
+        public void Frames(int count, Func<bool> done = null)
+        {
+            for (int i = 0; i < count && (done == null || !done()); i++)
+            {
+                clock += Step;
+                GameTime = Time;
+                foreach (var component in Components)
+                    if (component is IUpdateable)
+                        ((IUpdateable)component).Update(GameTime);
+                play.Update(GameTime);
+            }
+        }
+
+        public NodeStatus AllPlayersDeadCheck()
+        {
+            var method = typeof(InevitableOutcome).GetMethod("AllPlayersDead", BindingFlags.Instance | BindingFlags.NonPublic);
+            return (NodeStatus)method.Invoke(this, new object[] { Time });
+        }
+    }
+
+    public class IOGameFixture : IDisposable
+    {
+        internal readonly IOGame Game = new IOGame();
+
+        public void Dispose()
+        {
+            Game.Dispose();
+        }
+    }
+
+    [CollectionDefinition("IO game", DisableParallelization = true)]
+    public class IOGameCollection : ICollectionFixture<IOGameFixture> { }
+
+    [Collection("IO game")]
+    public class PlayTests
+    {
+        readonly IOGameFixture fixture;
+
+        public PlayTests(IOGameFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        [Fact]
+        public void AnEnemyShotByThePlayerLosesHealthDiesAndIsReturned()
+        {
+            var game = fixture.Game;
+            var player = game.NewGame();
+            game.Frames(5);
+
+            // An enemy straight ahead (the player aims along Forward, -Z), out of its reach.
+            var enemy = EntityFactory.Instance.GetInstance<IOEnemy>("Slug2");
+            enemy.Position = player.Position + new Vector3(0, 0, -25);
+            int health = enemy.Health;
+            game.Frames(2);
+            Assert.Contains(enemy, game.ActiveEnemies);
+
+            game.EventManager.TriggerEvent("START_ATTACK", new AttackArgs { WeaponCarrierID = player.ID });
+            game.Frames(100, () => enemy.Health < health);
+            Assert.True(enemy.Health < health);
+
+            game.Frames(1000, () => enemy.Health <= 0);
+            game.EventManager.TriggerEvent("END_ATTACK", new AttackArgs { WeaponCarrierID = player.ID });
+            Assert.True(enemy.Health <= 0);
+            Assert.Same(player, enemy.Killer);
+
+            // Dead: taken off the active list at once, disabled (free in the pool) after lying there.
+            game.Frames(5);
+            Assert.DoesNotContain(enemy, game.ActiveEnemies);
+            game.Frames((int)(game.EnemyCorpseTime * 50) + 10);
+            Assert.False(enemy.Enabled);
+        }
+
+        [Fact]
+        public void AMedicPackTouchedByThePlayerHealsHimAndIsGone()
+        {
+            var game = fixture.Game;
+            var player = game.NewGame();
+            game.Frames(5);
+            player.Health = 40;
+
+            var medkit = EntityFactory.Instance.GetInstance<Pickup>("MedicPackPickup");
+            medkit.Position = player.Position;
+            game.Frames(20, () => player.Health != 40);
+
+            Assert.Equal(75, player.Health);
+            game.Frames(3);
+            Assert.False(medkit.Enabled);
+            game.Frames(20);
+            Assert.Equal(75, player.Health);
+        }
+
+        [Fact]
+        public void AnEnemyKillsTheLastPlayerAndThePlayEnds()
+        {
+            var game = fixture.Game;
+            var player = game.NewGame();
+            game.Frames(5);
+            Assert.Equal(NodeStatus.Running, game.AllPlayersDeadCheck());
+
+            player.Health = 5;
+            var enemy = EntityFactory.Instance.GetInstance<IOEnemy>("Slug");
+            enemy.Position = player.Position + new Vector3(4, 0, 0);
+            game.Frames(500, () => player.Health <= 0);
+            Assert.Equal(0, player.Health);
+            Assert.Same(player, enemy.Target);
+
+            game.Frames(5);
+            Assert.Empty((List<IOPlayer>)game.ActivePlayers);
+            Assert.Equal(NodeStatus.Success, game.AllPlayersDeadCheck());
+        }
+    }
+}
+#endif

@@ -312,6 +312,7 @@ namespace IO
                     {
                         new DirectionalMovement(camera),
                         new DirectionalMovementGamePadTriggering(camera),
+                        new DirectionalMovementKeyboardTriggering(camera),
                         new InputParameterEventReactor<VectorArgument>(new ThumbStickEvent(0), MouseRotateOnMouseMove),
                         new FreeLookCamera(camera),
                         new DampBody(camera, 0.991f),

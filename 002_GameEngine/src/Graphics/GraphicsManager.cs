@@ -30,7 +30,6 @@ namespace GameEngine.Graphics
 
         public EffectIdentifier defaultEffect;
 
-        private DepthStencilBuffer DefaultDepthStencilBuffer;
         private SpriteBatch spriteBatch;
         private bool captureScreenshot = false;
         private EffectCollection effects = new EffectCollection();
@@ -84,8 +83,7 @@ namespace GameEngine.Graphics
 
         bool InitGraphicsMode(uint width, uint height, bool fullScreen)
         {
-            deviceManager.MinimumVertexShaderProfile = ShaderProfile.VS_3_0;
-            deviceManager.MinimumPixelShaderProfile = ShaderProfile.PS_3_0;
+            deviceManager.GraphicsProfile = GraphicsProfile.HiDef;
             deviceManager.PreferMultiSampling = false;
             deviceManager.PreferredBackBufferWidth = (int)width;
             deviceManager.PreferredBackBufferHeight = (int)height;
@@ -111,7 +109,7 @@ namespace GameEngine.Graphics
 
         public void RegisterVertexDeclaration(Type vertexType, VertexElement[] elements)
         {
-            vertexDeclarations[vertexType] = new VertexDeclaration(Device, elements);
+            vertexDeclarations[vertexType] = new VertexDeclaration(elements);
         }
 
         public void RegisterEffect(IEffect effect)
@@ -160,26 +158,23 @@ namespace GameEngine.Graphics
             int bbHeight = device.PresentationParameters.BackBufferHeight;
             // The G-buffer targets match the back buffer size, so a later resolution change is not
             // reflected until Initialize runs again.
-            ColorBuffer = new RenderTarget2D(device, bbWidth, bbHeight, 1, SurfaceFormat.Color, RenderTargetUsage.PlatformContents);
-            NormalBuffer = new RenderTarget2D(device, bbWidth, bbHeight, 1, SurfaceFormat.Color, RenderTargetUsage.PlatformContents);
-            DepthBuffer = new RenderTarget2D(device, bbWidth, bbHeight, 1, SurfaceFormat.Single, RenderTargetUsage.PlatformContents);
-            EffectBuffer = new RenderTarget2D(device, bbWidth, bbHeight, 1, SurfaceFormat.Color, RenderTargetUsage.PlatformContents);
+            // The first target carries the depth buffer that the G-buffer passes test against.
+            ColorBuffer = new RenderTarget2D(device, bbWidth, bbHeight, false, SurfaceFormat.Color, DepthFormat.Depth24, 0, RenderTargetUsage.PlatformContents);
+            NormalBuffer = new RenderTarget2D(device, bbWidth, bbHeight, false, SurfaceFormat.Color, DepthFormat.None, 0, RenderTargetUsage.PlatformContents);
+            DepthBuffer = new RenderTarget2D(device, bbWidth, bbHeight, false, SurfaceFormat.Single, DepthFormat.None, 0, RenderTargetUsage.PlatformContents);
+            EffectBuffer = new RenderTarget2D(device, bbWidth, bbHeight, false, SurfaceFormat.Color, DepthFormat.None, 0, RenderTargetUsage.PlatformContents);
 
             // Clears each target once so the first frame does not sample uninitialized contents.
             // Restoring target 0 to null returns drawing to the back buffer.
-            Device.SetRenderTarget(0, ColorBuffer);
+            Device.SetRenderTarget(ColorBuffer);
             device.Clear(Color.Black);
-            Device.SetRenderTarget(0, NormalBuffer);
+            Device.SetRenderTarget(NormalBuffer);
             device.Clear(Color.Black);
-            Device.SetRenderTarget(0, DepthBuffer);
+            Device.SetRenderTarget(DepthBuffer);
             device.Clear(Color.Black);
-            Device.SetRenderTarget(0, EffectBuffer);
+            Device.SetRenderTarget(EffectBuffer);
             device.Clear(Color.Black);
-            Device.SetRenderTarget(0, null);
-
-            // Taken after the device exists, because it is the automatic depth buffer requested in
-            // PreparingDeviceSettings.
-            RenderState.DefaultDepthBuffer = device.DepthStencilBuffer;
+            Device.SetRenderTarget(null);
 
             Lights = new List<ILightSource>();
 
@@ -187,9 +182,9 @@ namespace GameEngine.Graphics
             Effect deferredShading = ContentManager.Load<Effect>(@"Effects\DeferredShading");
             standardShaders = ContentManager.Load<Effect>(@"Effects\BasicTechniques");
             
-            RegisterVertexDeclaration(typeof(VertexPositionColor), VertexPositionColor.VertexElements);
-            RegisterVertexDeclaration(typeof(VertexPositionColorTexture), VertexPositionColorTexture.VertexElements);
-            RegisterVertexDeclaration(typeof(VertexPositionTexture), VertexPositionTexture.VertexElements);
+            RegisterVertexDeclaration(typeof(VertexPositionColor), VertexPositionColor.VertexDeclaration.GetVertexElements());
+            RegisterVertexDeclaration(typeof(VertexPositionColorTexture), VertexPositionColorTexture.VertexDeclaration.GetVertexElements());
+            RegisterVertexDeclaration(typeof(VertexPositionTexture), VertexPositionTexture.VertexDeclaration.GetVertexElements());
             RegisterVertexDeclaration(typeof(VertexPositionColorTextureNormal), VertexPositionColorTextureNormal.VertexElements);
 
             FullscreenQuad = new Quad(this);
@@ -256,9 +251,8 @@ namespace GameEngine.Graphics
             // Preserving contents keeps the back buffer intact across render-target switches,
             // which the debug view and text drawn after the passes rely on.
             parameters.RenderTargetUsage = RenderTargetUsage.PreserveContents;
-            parameters.EnableAutoDepthStencil = true;
-            parameters.MultiSampleType = MultiSampleType.None;
-            parameters.MultiSampleQuality = 0;
+            parameters.DepthStencilFormat = DepthFormat.Depth24;
+            parameters.MultiSampleCount = 0;
         }
 
         public void Draw()
@@ -318,7 +312,7 @@ namespace GameEngine.Graphics
 
             // Restores the back buffer before the debug view and text. It also unbinds the
             // G-buffer so the buffers can be read as textures.
-            Device.SetRenderTarget(0, null);
+            Device.SetRenderTarget(null);
 
             if (VisualizeGBuffer)
             {
@@ -342,10 +336,10 @@ namespace GameEngine.Graphics
 
             #region Sprites and text
 
-            // SpriteBatch changes sampler state, so the mip limit is saved here and restored after
-            // End.
-            int mipLevel = Device.SamplerStates[0].MaxMipLevel;
-            spriteBatch.Begin(SpriteBlendMode.AlphaBlend, SpriteSortMode.Deferred, SaveStateMode.None);
+            // SpriteBatch changes sampler state, so the sampler state is saved here and restored
+            // after End.
+            SamplerState samplerState = Device.SamplerStates[0];
+            spriteBatch.Begin(SpriteSortMode.Deferred, BlendState.NonPremultiplied);
 
             foreach (RenderableText text in texts)
             {
@@ -360,8 +354,7 @@ namespace GameEngine.Graphics
 
 
             spriteBatch.End();
-            Device.RenderState.AlphaTestEnable = false;
-            Device.SamplerStates[0].MaxMipLevel = mipLevel;
+            Device.SamplerStates[0] = samplerState;
             // These cached values describe the state that SpriteBatch left behind, which lets the
             // next SetRenderState compare against the real device state.
             CurrentRenderState.AlphaEnabled = true;
@@ -369,6 +362,9 @@ namespace GameEngine.Graphics
             CurrentRenderState.AlphaDestination = Blend.InverseSourceAlpha;
             CurrentRenderState.CullMode = CullMode.CullCounterClockwiseFace;
             CurrentRenderState.DepthBufferEnabled = false;
+            CurrentRenderState.DepthBufferWriteEnabled = false;
+            CurrentRenderState.FillMode = FillMode.Solid;
+            CurrentRenderState.DepthBias = 0;
             texts.Clear();
 
             #endregion
@@ -475,6 +471,7 @@ namespace GameEngine.Graphics
                 RenderTarget2D newDepth = pass.RenderTarget3;
                 RenderTarget2D newEffect = pass.RenderTarget4;
                 RenderState renderState = pass.RenderState;
+                bool targetsChanged = false;
                 
                 //Toggle RenderTarget
                 if (newColor != color)
@@ -484,7 +481,7 @@ namespace GameEngine.Graphics
                     if (newColor == null || !newColor.IsDisposed)
                     {
                         color = newColor;
-                        Device.SetRenderTarget(0, color);
+                        targetsChanged = true;
                     }
                 }
 
@@ -493,7 +490,7 @@ namespace GameEngine.Graphics
                     if (newNormal == null || !newNormal.IsDisposed)
                     {
                         normal = newNormal;
-                        Device.SetRenderTarget(1, normal);
+                        targetsChanged = true;
                     }
                 }
 
@@ -502,7 +499,7 @@ namespace GameEngine.Graphics
                     if (newDepth == null || !newDepth.IsDisposed)
                     {
                         depth = newDepth;
-                        Device.SetRenderTarget(2, depth);
+                        targetsChanged = true;
                     }
                 }
 
@@ -511,9 +508,13 @@ namespace GameEngine.Graphics
                     if (newEffect == null || !newEffect.IsDisposed)
                     {
                         effect = newEffect;
-                        Device.SetRenderTarget(3, effect);
+                        targetsChanged = true;
                     }
                 }
+
+                // Since XNA 4.0 the targets are bound together.
+                if (targetsChanged)
+                    SetRenderTargets(color, normal, depth, effect);
 
                 IDrawableGeometry geometry = pass.Geometry;
                 IShader shader = pass.Shader;
@@ -567,21 +568,21 @@ namespace GameEngine.Graphics
             if (light.ShadowState.ShadowMap == null)
                 return;
 
-            Device.RenderState.DepthBufferEnable = false;
-            Device.RenderState.AlphaBlendEnable = false;
+            Device.DepthStencilState = DepthStencilState.None;
+            Device.BlendState = BlendState.Opaque;
             textureShader.SetParameter("ColorBuffer", light.ShadowState.ShadowMap.GetTexture());
             textureShader.Start();
             // The shadow map takes the quadrant that EffectQuad covers, so the effect buffer
             // itself is never shown.
             effectQuad.Draw(Device);
             textureShader.End();
-            Device.RenderState.DepthBufferEnable = true;
+            Device.DepthStencilState = DepthStencilState.Default;
         }
 
         private void DrawGBuffer()
         {
-            Device.RenderState.DepthBufferEnable = false;
-            Device.RenderState.AlphaBlendEnable = false;
+            Device.DepthStencilState = DepthStencilState.None;
+            Device.BlendState = BlendState.Opaque;
             textureShader.SetParameter("ColorBuffer", ColorBuffer.GetTexture());
             textureShader.Start();
             colorQuad.Draw(Device);
@@ -597,7 +598,7 @@ namespace GameEngine.Graphics
             depthQuad.Draw(Device);
             textureShader.End();
 
-            Device.RenderState.DepthBufferEnable = true;
+            Device.DepthStencilState = DepthStencilState.Default;
             // The cache is updated to match the device changes made above. AlphaBlendEnable was
             // left off, so AlphaEnabled is set to false to match.
             CurrentRenderState.DepthBufferEnabled = true;
@@ -608,18 +609,37 @@ namespace GameEngine.Graphics
         {
             // All four targets are bound so that a single fullscreen draw clears them together.
             // Depth testing is turned off so the quad is never rejected.
-            Device.SetRenderTarget(0, ColorBuffer);
-            Device.SetRenderTarget(1, NormalBuffer);
-            Device.SetRenderTarget(2, DepthBuffer);
-            Device.SetRenderTarget(3, EffectBuffer);
+            SetRenderTargets(ColorBuffer, NormalBuffer, DepthBuffer, EffectBuffer);
+            // The depth buffer is the colour target's own since XNA 4.0, so it is cleared here.
+            Device.Clear(ClearOptions.DepthBuffer, Color.Black, 1.0f, 0);
 
-            Device.RenderState.DepthBufferEnable = false;
+            Device.DepthStencilState = DepthStencilState.None;
 
             clearShader.Start();
             FullscreenQuad.Draw(Device);
             clearShader.End();
 
-            Device.RenderState.DepthBufferEnable = true;
+            Device.DepthStencilState = DepthStencilState.Default;
+        }
+
+        /// <summary>
+        /// Binds the targets up to the first null one together; without a first target, the back
+        /// buffer.
+        /// </summary>
+        private void SetRenderTargets(params RenderTarget2D[] targets)
+        {
+            int count = 0;
+            while (count < targets.Length && targets[count] != null)
+                count++;
+            if (count == 0)
+            {
+                Device.SetRenderTarget(null);
+                return;
+            }
+            RenderTargetBinding[] bindings = new RenderTargetBinding[count];
+            for (int i = 0; i < count; i++)
+                bindings[i] = targets[i];
+            Device.SetRenderTargets(bindings);
         }
 
         public object GetService(Type serviceType)

@@ -24,6 +24,7 @@ namespace GameEngine.Graphics
         VertexDeclaration GetVertexDeclaration(Type typ);
         IShader GetShader(String name);
         EffectIdentifier DefaultEffect { get; }
+        void ResolveEffectIdentifier(ref EffectIdentifier unresolvedEffect);
 
         RenderTarget2D ColorBuffer { get; }
         RenderTarget2D NormalBuffer { get; }

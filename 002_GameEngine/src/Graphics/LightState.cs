@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Graphics {
@@ -12,7 +13,6 @@ namespace GameEngine.Graphics {
 	//Shadow properties
 	public class ShadowingLightState {
 		public RenderTarget2D ShadowMap;
-		public DepthStencilBuffer DepthBuffer;
 		public ShaderPassRenderableList SPRs;
 		public ShaderPassRenderable ClearSPR;
 		/// <summary>

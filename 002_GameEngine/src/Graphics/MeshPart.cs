@@ -32,6 +32,14 @@ namespace GameEngine.Graphics
             if (!_DiffuseTexture.Resolved)
                 _DiffuseTexture.Resolve();
         }
+
+        /// <summary>
+        /// A mesh part without a texture.
+        /// </summary>
+        public MeshPart(IDrawableGeometry drawable, EffectIdentifier effect)
+            : this(drawable, effect, new TextureIdentifier())
+        {
+        }
         #endregion
 
         #region Fields

@@ -9,11 +9,6 @@ namespace GameEngine.Graphics
     public class RenderState
     {
         public float DepthBias = 0;
-        /// <summary>
-        /// Every new RenderState starts with this static buffer.
-        /// </summary>
-        public static DepthStencilBuffer DefaultDepthBuffer;
-        public DepthStencilBuffer DepthStencilBuffer;
         public bool AlphaEnabled;
         public Blend AlphaSource;
         public Blend AlphaDestination;
@@ -23,11 +18,6 @@ namespace GameEngine.Graphics
         public bool DepthBufferEnabled = true;
         public bool DepthBufferWriteEnabled = true;
         
-        public RenderState()
-        {
-            DepthStencilBuffer = DefaultDepthBuffer;
-        }
-
         public void SetAlphaBlendingState(bool enabled, Blend source, Blend destination, BlendFunction function)
         {
             AlphaEnabled = enabled;
@@ -42,7 +32,8 @@ namespace GameEngine.Graphics
         /// </summary>
         public void SetRenderState(RenderState current, GraphicsDevice device)
         {
-
+            // Since XNA 4.0 the device takes whole state objects; these note which ones changed.
+            bool blend = false, depth = false, rasterizer = false;
 
             if (AlphaEnabled)
             {
@@ -51,27 +42,27 @@ namespace GameEngine.Graphics
                 if (current.AlphaEnabled != AlphaEnabled)
                 {
                     current.AlphaEnabled = true;
-                    device.RenderState.AlphaBlendEnable = true;
+                    blend = true;
                     
                 }
 
                 if (current.AlphaSource != AlphaSource)
                 {
                     current.AlphaSource = AlphaSource;
-                    device.RenderState.SourceBlend = AlphaSource;
+                    blend = true;
 
                 }
 
                 if (current.AlphaDestination != AlphaDestination)
                 {
                     current.AlphaDestination = AlphaDestination;
-                    device.RenderState.DestinationBlend= AlphaDestination;
+                    blend = true;
                 }
 
                 if (current.AlphaFunction != AlphaFunction)
                 {
                     current.AlphaFunction = AlphaFunction;
-                    device.RenderState.BlendFunction= AlphaFunction;
+                    blend = true;
                 }
 
             }
@@ -80,7 +71,7 @@ namespace GameEngine.Graphics
                 if (current.AlphaEnabled != AlphaEnabled)
                 {
                     current.AlphaEnabled = false;
-                    device.RenderState.AlphaBlendEnable = false;
+                    blend = true;
 
                 }
             }
@@ -88,44 +79,44 @@ namespace GameEngine.Graphics
             if (current.DepthBufferEnabled != DepthBufferEnabled)
             {
                 current.DepthBufferEnabled = DepthBufferEnabled;
-                device.RenderState.DepthBufferEnable = DepthBufferEnabled;
+                depth = true;
             }
 
             if (current.DepthBufferWriteEnabled != DepthBufferWriteEnabled)
             {
                 current.DepthBufferWriteEnabled = DepthBufferWriteEnabled;
-                device.RenderState.DepthBufferWriteEnable = DepthBufferWriteEnabled;
-            }
-
-            if (current.DepthStencilBuffer != DepthStencilBuffer )
-            {
-                // A buffer that has been disposed is never bound. current keeps the old one, so
-                // the next call tries again.
-                if (!DepthStencilBuffer.IsDisposed)
-                {
-                    current.DepthStencilBuffer = DepthStencilBuffer;
-                    device.DepthStencilBuffer = DepthStencilBuffer;
-                }
+                depth = true;
             }
 
             if (current.FillMode != FillMode)
             {
                 current.FillMode = FillMode;
-                device.RenderState.FillMode = FillMode;
+                rasterizer = true;
             }
 
             if (current.CullMode != CullMode)
             {
                 current.CullMode = CullMode;
-                device.RenderState.CullMode = CullMode;
+                rasterizer = true;
             }
 
             if (current.DepthBias != DepthBias)
             {
                 current.DepthBias = DepthBias;
-                device.RenderState.DepthBias = DepthBias;
+                rasterizer = true;
             }
-            
+
+            if (blend)
+                device.BlendState = !current.AlphaEnabled ? BlendState.Opaque : new BlendState()
+                {
+                    ColorSourceBlend = current.AlphaSource, AlphaSourceBlend = current.AlphaSource,
+                    ColorDestinationBlend = current.AlphaDestination, AlphaDestinationBlend = current.AlphaDestination,
+                    ColorBlendFunction = current.AlphaFunction, AlphaBlendFunction = current.AlphaFunction
+                };
+            if (depth)
+                device.DepthStencilState = new DepthStencilState() { DepthBufferEnable = current.DepthBufferEnabled, DepthBufferWriteEnable = current.DepthBufferWriteEnabled };
+            if (rasterizer)
+                device.RasterizerState = new RasterizerState() { FillMode = current.FillMode, CullMode = current.CullMode, DepthBias = current.DepthBias };
         }
 
         /// <summary>
@@ -134,16 +125,15 @@ namespace GameEngine.Graphics
         /// </summary>
         public void SetDefaults(GraphicsDevice device)
         {
-            AlphaEnabled = device.RenderState.AlphaBlendEnable;
-            AlphaSource = device.RenderState.SourceBlend;
-            AlphaDestination = device.RenderState.DestinationBlend;
-            AlphaFunction = device.RenderState.BlendFunction;
-            DepthStencilBuffer = device.DepthStencilBuffer;
-            DepthBufferEnabled = device.RenderState.DepthBufferEnable;
-            DepthBufferWriteEnabled = device.RenderState.DepthBufferWriteEnable;
-            DepthBias = device.RenderState.DepthBias;
-            FillMode = device.RenderState.FillMode;
-            CullMode = device.RenderState.CullMode;
+            AlphaEnabled = device.BlendState.ColorSourceBlend != Blend.One || device.BlendState.ColorDestinationBlend != Blend.Zero;
+            AlphaSource = device.BlendState.ColorSourceBlend;
+            AlphaDestination = device.BlendState.ColorDestinationBlend;
+            AlphaFunction = device.BlendState.ColorBlendFunction;
+            DepthBufferEnabled = device.DepthStencilState.DepthBufferEnable;
+            DepthBufferWriteEnabled = device.DepthStencilState.DepthBufferWriteEnable;
+            DepthBias = device.RasterizerState.DepthBias;
+            FillMode = device.RasterizerState.FillMode;
+            CullMode = device.RasterizerState.CullMode;
         }
     }
 }

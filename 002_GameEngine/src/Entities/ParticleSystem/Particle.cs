@@ -128,7 +128,7 @@ namespace GameEngine.Entities.ParticleSystem
             }
             set
             {
-                Microsoft.Xna.Framework.Graphics.Color c = Billboard.BillboardState.Color;
+                Microsoft.Xna.Framework.Color c = Billboard.BillboardState.Color;
                 // Alpha is expected in 0 to 1; the byte cast keeps only the low bits of values
                 // outside that range.
                 c.A = (byte)(value * 255.0f);
@@ -190,7 +190,7 @@ namespace GameEngine.Entities.ParticleSystem
             }
             set
             {
-                Microsoft.Xna.Framework.Graphics.Color c = _SpriteState.Color;
+                Microsoft.Xna.Framework.Color c = _SpriteState.Color;
                 // Same 0 to 1 alpha convention as billboard particles.
                 c.A = (byte)(value * 255.0f);
                 _SpriteState.Color = c;

@@ -98,7 +98,7 @@ namespace GameEngine.Entities.Scene
             get { return _BillboardState.Color.A / 255f; }
             set
             {
-                Microsoft.Xna.Framework.Graphics.Color c = _BillboardState.Color;
+                Microsoft.Xna.Framework.Color c = _BillboardState.Color;
                 // Values outside 0 to 1 are not clamped before the cast to byte.
                 c.A = (byte)(value * 255);
                 _BillboardState.Color = c;

@@ -3,6 +3,7 @@ using GameEngine.Physics.Geometries;
 using GameEngine.Scene;
 using Microsoft.Xna.Framework;
 using GameEngine.Core;
+using Line = GameEngine.Core.Line;
 
 namespace GameEngine.Entities.Scene
 {

@@ -19,7 +19,7 @@ namespace GameEngine.Graphics.Drawables
 			{
 				// Triangle types count 3, points 1, and every other type counts as a 2-vertex
 				// line.
-				if (_PrimitiveType == PrimitiveType.TriangleFan || _PrimitiveType == PrimitiveType.TriangleList || _PrimitiveType == PrimitiveType.TriangleStrip)
+				if (_PrimitiveType == PrimitiveType.TriangleList || _PrimitiveType == PrimitiveType.TriangleStrip)
 				{
 					return 3;
 				}
@@ -56,11 +56,7 @@ namespace GameEngine.Graphics.Drawables
 		/// </summary>
 		public int VertexCount { get; private set; }
 
-		/// <summary>
-		/// Stride of vertex stream 0 only, so parts whose declaration spans several streams report
-		/// just the first.
-		/// </summary>
-		public int VertexStride { get { return VertexDeclaration.GetVertexStrideSize(0); } }
+		public int VertexStride { get { return VertexDeclaration.VertexStride; } }
 
 		public IGeometryContainer IndexedGeometry
 		{
@@ -106,10 +102,7 @@ namespace GameEngine.Graphics.Drawables
 
 		public void Draw(GraphicsDevice device)
 		{
-			// The source must be bound with this part's stride before the declaration and draw
-			// call that use it.
 			_Geometry.SetSource(device, VertexStride);
-			device.VertexDeclaration = VertexDeclaration;
 			// The base vertex index is VertexOffset and the minimum vertex index is 0, so stored
 			// indices are read relative to VertexOffset.
 			device.DrawIndexedPrimitives(_PrimitiveType, VertexOffset, 0, VertexCount, IndexOffset, PrimitiveCount);

@@ -85,6 +85,21 @@ namespace GameEngine.Graphics.Drawables {
 		protected VertexPositionColorTextureNormal[] vertices;
 
 		/// <summary>
+		/// The corners given to the corner-only constructor.
+		/// </summary>
+		public Vector3 TopLeft, TopRight, BottomLeft, BottomRight;
+
+		/// <summary>
+		/// Corners only, with no vertices, for adding to a QuadBatch.
+		/// </summary>
+		public Quad(Vector3 topLeft, Vector3 topRight, Vector3 bottomLeft, Vector3 bottomRight) {
+			TopLeft = topLeft;
+			TopRight = topRight;
+			BottomLeft = bottomLeft;
+			BottomRight = bottomRight;
+		}
+
+		/// <summary>
 		/// Vertex order is bottom right, bottom left, top left, top right, with UVs (1,1), (0,1),
 		/// (0,0), (1,0) to match.
 		/// </summary>
@@ -120,8 +135,7 @@ namespace GameEngine.Graphics.Drawables {
 		}
 
 		public void Draw(GraphicsDevice device) {
-			device.VertexDeclaration = _VertexDeclaration;
-			// Draws two triangles from the static index list with the declaration set just before.
+			// Draws two triangles from the static index list.
 			device.DrawUserIndexedPrimitives(Microsoft.Xna.Framework.Graphics.PrimitiveType.TriangleList, vertices, 0, VertexCount, indices, 0, 2);
 		}
 	}

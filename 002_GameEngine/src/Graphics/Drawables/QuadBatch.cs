@@ -170,7 +170,6 @@ namespace GameEngine.Graphics.Drawables
             // Nothing is drawn for an empty batch.
             if (numIndices > 0)
             {
-                device.VertexDeclaration = _VertexDeclaration;
                 device.DrawUserIndexedPrimitives(PrimitiveType.TriangleList,
                     _Vertices, 0, VertexCount, indices, 0, PrimitiveCount);
             }
@@ -191,7 +190,7 @@ namespace GameEngine.Graphics.Drawables
 
         public int VertexStride
         {
-            get { return VertexPositionColor.SizeInBytes; }
+            get { return VertexPositionColor.VertexDeclaration.VertexStride; }
         }
 
         public IGeometryContainer Geometry

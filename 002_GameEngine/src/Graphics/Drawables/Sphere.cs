@@ -20,7 +20,7 @@ namespace GameEngine.Graphics.Drawables
         public int IndexOffset { get; private set; }
         public int VertexStride
         {
-            get { return VertexDeclaration.GetVertexStrideSize(0); }
+            get { return VertexDeclaration.VertexStride; }
         }
         public VertexDeclaration VertexDeclaration { get { return _VertexDeclaration; } }
 
@@ -89,7 +89,7 @@ namespace GameEngine.Graphics.Drawables
                 }
             }
 
-            IndexedGeometry geo = new IndexedGeometry(tools.Device, indexCount, vertexCount * VertexPositionColorTextureNormal.SizeInBytes);
+            IndexedGeometry geo = new IndexedGeometry(tools.Device, indexCount, vd, vertexCount);
             geo.AppendData(verts, inds);
             // The primitive count is indexCount / 3, which includes entries left unfilled above.
             IndexedGeometryPart drawable = new IndexedGeometryPart(geo, vertexCount, indexCount / 3, vd);
@@ -100,7 +100,6 @@ namespace GameEngine.Graphics.Drawables
         public void Draw(GraphicsDevice device)
         {
             _Geometry.SetSource(device, this.VertexStride);
-            device.VertexDeclaration = VertexDeclaration;
             device.DrawIndexedPrimitives(this._PrimitiveType, 0, 0, VertexCount, 0, PrimitiveCount);
         }
 

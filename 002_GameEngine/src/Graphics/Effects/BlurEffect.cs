@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using GameEngine.Graphics;
 using GameEngine.Graphics.RenderableManagers;
@@ -99,20 +100,20 @@ namespace GameEngine.Graphics.Effects
             var device = graphicsTools.Device;
 
             // create a render target
-            batch.pingpong = new RenderTarget2D(device, device.Viewport.Width, device.Viewport.Height, 1, SurfaceFormat.Color, RenderTargetUsage.PlatformContents);
+            batch.pingpong = new RenderTarget2D(device, device.Viewport.Width, device.Viewport.Height, false, SurfaceFormat.Color, DepthFormat.None, 0, RenderTargetUsage.PlatformContents);
             // Both targets are sized to the viewport when the batch is created, and existing
             // batches are not resized later.
-            batch.mask     = new RenderTarget2D(device, device.Viewport.Width, device.Viewport.Height, 1, SurfaceFormat.Color, RenderTargetUsage.PlatformContents);
+            batch.mask     = new RenderTarget2D(device, device.Viewport.Width, device.Viewport.Height, false, SurfaceFormat.Color, DepthFormat.None, 0, RenderTargetUsage.PlatformContents);
 
             // fill the render target with black using the magic of hardware assistance. NOTE: make sure you don't setup the render target via ShaderPasses with a default clear color of anything other than 0x00000000
-            device.SetRenderTarget(0, batch.mask);
+            device.SetRenderTarget(batch.mask);
             device.Clear(new Color(0, 0, 0, 0));
 
-            device.SetRenderTarget(0, batch.pingpong);
+            device.SetRenderTarget(batch.pingpong);
             device.Clear(new Color(0, 0, 0, 0));
 
             // Restores the default target after the initial clears.
-            device.SetRenderTarget(0, null);
+            device.SetRenderTarget(null);
 
             // Runs first in each frame's sequence so the mask holds only this frame's objects.
             batch.clearMask = new ShaderPassRenderable()
@@ -164,7 +165,7 @@ namespace GameEngine.Graphics.Effects
         {
             // sets up and collects shader passes to blur Objects.
             float factor = defaultFactor;
-            EffectIdentifier eID = null;
+            EffectIdentifier eID;
 
             // Passes not tagged with this effect are returned as true and left untouched.
             if (!spr.EffectIdentifiers.TryGet(Name, out eID)) return true;

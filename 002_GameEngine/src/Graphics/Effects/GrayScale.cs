@@ -14,7 +14,7 @@ namespace GameEngine.Graphics.Effects
 		private IShader colorMultiplyShader;
 
 		private RenderTarget2D pingpong;
-		private ResolveTexture2D backBuffer;
+		private RenderTarget2D backBuffer;
 
 		public GrayScale()
 			: base("GrayScale")
@@ -40,7 +40,7 @@ namespace GameEngine.Graphics.Effects
 
 			// The resolve target matches the viewport size and display format at Initialize time,
 			// so a later resolution change leaves it the old size.
-			backBuffer = new ResolveTexture2D(Device, Device.Viewport.Width, Device.Viewport.Height, 1, Device.DisplayMode.Format);
+			backBuffer = new RenderTarget2D(Device, Device.Viewport.Width, Device.Viewport.Height, false, Device.DisplayMode.Format, DepthFormat.None);
 
 			resolveBackBufferPass = new ShaderPassRenderable()
 			{
@@ -67,9 +67,9 @@ namespace GameEngine.Graphics.Effects
 		public override ShaderPassRenderableList GetPasses()
 		{
 			var Device = graphicsTools.Device;
-			Device.SetRenderTarget(0, pingpong);
+			Device.SetRenderTarget(pingpong);
 			Device.Clear(Color.Black);
-			Device.SetRenderTarget(0, null);
+			Device.SetRenderTarget(null);
 
 			// The resolve pass is added first so that the backbuffer copy exists before the
 			// greyscale pass samples ColorBuffer.

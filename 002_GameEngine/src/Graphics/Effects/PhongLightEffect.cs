@@ -66,11 +66,11 @@ namespace GameEngine.Graphics.Effects
             int height = d.PresentationParameters.BackBufferHeight;
             // Sized to the back buffer at initialization; a later change in back buffer size does
             // not resize it.
-            lightMap = new RenderTarget2D(d, width, height, 1, SurfaceFormat.Color, RenderTargetUsage.PlatformContents);
+            lightMap = new RenderTarget2D(d, width, height, false, SurfaceFormat.Color, DepthFormat.None, 0, RenderTargetUsage.PlatformContents);
             // Clearing once up front keeps the first combine from reading uninitialized contents.
-            d.SetRenderTarget(0, lightMap);
-            d.Clear(Color.TransparentBlack);
-            d.SetRenderTarget(0, null);
+            d.SetRenderTarget(lightMap);
+            d.Clear(Color.Transparent);
+            d.SetRenderTarget(null);
 
             // Create combine render path
             combinePass = new ShaderPassRenderable();
@@ -88,7 +88,7 @@ namespace GameEngine.Graphics.Effects
             clearPass.Shader = clearShader;
             clearPass.RenderStage = RenderStage.DeferredLight;
             clearPass.RenderTarget1 = lightMap;
-            clearPass.ShaderProperties.SetValue("ClearColor", Color.TransparentBlack);
+            clearPass.ShaderProperties.SetValue("ClearColor", Color.Transparent);
             // The clear runs as a pass at the start of the light stage, so the light map is
             // emptied every frame before lights add to it.
             clearPass.ShaderProperties.SetValue("ClearOptions", ClearOptions.Target | ClearOptions.DepthBuffer);

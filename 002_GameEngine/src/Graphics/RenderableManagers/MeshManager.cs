@@ -88,7 +88,7 @@ namespace GameEngine.Graphics.RenderableManagers
                         };
                         if (texid.Resolved)
                         {
-                            renderPass.ShaderProperties.SetValue("DiffuseTexture", (Texture2D)texid.Resource);
+                            renderPass.ShaderProperties.SetValue("DiffuseTexture", (Microsoft.Xna.Framework.Graphics.Texture2D)texid.Resource);
                         }
                         renderPass.ShaderProperties.SetValue("DepthShader", this.transformDepthShader);
                         renderPass.EffectIdentifiers.AddRange(part.Effects);

@@ -92,9 +92,9 @@ namespace GameEngine.Graphics.RenderableManagers
                             };
 
                             if(diffuse.Resolved)
-                                spr.ShaderProperties.SetValue("DiffuseTexture", (Texture2D)diffuse.Resource);
+                                spr.ShaderProperties.SetValue("DiffuseTexture", (Microsoft.Xna.Framework.Graphics.Texture2D)diffuse.Resource);
                             if (normalTexture.Resolved)
-                                spr.ShaderProperties.SetValue("NormalTexture", (Texture2D)normalTexture.Resource);
+                                spr.ShaderProperties.SetValue("NormalTexture", (Microsoft.Xna.Framework.Graphics.Texture2D)normalTexture.Resource);
 
                             spr.ShaderProperties.SetValue("DepthShader", boneTransformDepthShader);
                             

@@ -29,16 +29,17 @@ namespace GameEngine.Graphics.Resources
             {
                 // Reports GPU memory in bytes for both buffers; throws if either buffer was never
                 // assigned.
-                return VertexBuffer.SizeInBytes + IndexBuffer.SizeInBytes;
+                return VertexBuffer.VertexCount * VertexBuffer.VertexDeclaration.VertexStride
+                    + IndexBuffer.IndexCount * (IndexBuffer.IndexElementSize == IndexElementSize.SixteenBits ? 2 : 4);
             }
         }
 
-        public IndexedGeometry(GraphicsDevice device, int numIndices, int vertexBytes)
+        public IndexedGeometry(GraphicsDevice device, int numIndices, VertexDeclaration vertexDeclaration, int vertexCount)
         {
             // Indices are ushort, so each index must be at most 65535 and a mesh can address at
             // most 65536 vertices.
             IndexBuffer = new IndexBuffer(device, typeof(ushort), numIndices, BufferUsage.None);
-            VertexBuffer = new VertexBuffer(device, vertexBytes, BufferUsage.None);
+            VertexBuffer = new VertexBuffer(device, vertexDeclaration, vertexCount, BufferUsage.None);
 
         }
         public IndexedGeometry(VertexBuffer vb, IndexBuffer ib)
@@ -59,9 +60,8 @@ namespace GameEngine.Graphics.Resources
         }
         public void SetSource(GraphicsDevice device, int vertexSize)
         {
-            // The stride must equal the vertex struct's byte size or the device reads misaligned
-            // vertices.
-            device.Vertices[0].SetSource(VertexBuffer, 0, vertexSize);
+            // Since XNA 4.0 the stride is the vertex buffer's own declaration's.
+            device.SetVertexBuffer(VertexBuffer);
             device.Indices = IndexBuffer;
         }
 

@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 
@@ -15,7 +16,7 @@ namespace GameEngine.Graphics.Shaders
             GraphicsDevice device = graphicsManager.Device;
 
             // The defaults stay when the property collection lacks "ClearColor" or "ClearOptions".
-            Color val = Color.TransparentBlack;
+            Color val = Color.Transparent;
             ClearOptions op = ClearOptions.Target | ClearOptions.DepthBuffer;
 
             properties.TryGetValue<Color>("ClearColor", ref val);

@@ -58,9 +58,7 @@ namespace GameEngine.Graphics.Shaders
 
 		public override void Start()
 		{
-			// Begin must come before the pass begins, and End in End mirrors it.
-			gaussianBlur.Begin();
-			gaussianBlur.CurrentTechnique.Passes[0].Begin();
+			gaussianBlur.CurrentTechnique.Passes[0].Apply();
 		}
 
 		/// <summary>
@@ -79,13 +77,11 @@ namespace GameEngine.Graphics.Shaders
 			textureParameter.SetValue(texture);
 			SetParameters(factor, direction);
 
-			gaussianBlur.CommitChanges();
+			gaussianBlur.CurrentTechnique.Passes[0].Apply();
 		}
 
 		public override void End()
 		{
-			gaussianBlur.End();
-			gaussianBlur.CurrentTechnique.Passes[0].End();
 		}
 
 		/// <summary>

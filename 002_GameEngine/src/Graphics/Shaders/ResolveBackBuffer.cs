@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace GameEngine.Graphics.Shaders
@@ -15,11 +16,14 @@ namespace GameEngine.Graphics.Shaders
         public override void SetState(ShaderPropertyCollection properties)
         {
             GraphicsDevice device = graphicsManager.Device;
-            ResolveTexture2D target = null;
+            RenderTarget2D target = null;
             // Without a "Target" property nothing is resolved.
-            if (!properties.TryGetValue<ResolveTexture2D>("Target", ref target))
+            if (!properties.TryGetValue<RenderTarget2D>("Target", ref target))
                 return;
-            device.ResolveBackBuffer(target);
+            // XNA 4.0 has no back buffer resolve: the pixels are read back and copied.
+            Color[] pixels = new Color[target.Width * target.Height];
+            device.GetBackBufferData(pixels);
+            target.SetData(pixels);
         }
         
         public override void End()

@@ -132,9 +132,9 @@ namespace GameEngine.Graphics.Shaders
             {
                 param.SetValue(((ShaderParameter<Vector2>)value).Value);
             }
-            else if (value is ShaderParameter<ResolveTexture2D>)
+            else if (value is ShaderParameter<RenderTarget2D>)
             {
-                param.SetValue(((ShaderParameter<ResolveTexture2D>)value).Value);
+                param.SetValue(((ShaderParameter<RenderTarget2D>)value).Value);
             }
             else
             {
@@ -153,7 +153,7 @@ namespace GameEngine.Graphics.Shaders
             }
             // The values are committed even when no properties are given, so changes made inside
             // an active pass take effect before drawing.
-            effect.CommitChanges();
+            technique.Passes[PassIndex].Apply();
         }
 
         /// <summary>
@@ -163,14 +163,11 @@ namespace GameEngine.Graphics.Shaders
         public void Start()
         {
             effect.CurrentTechnique = technique;
-            effect.Begin();
-            technique.Passes[PassIndex].Begin();
+            technique.Passes[PassIndex].Apply();
         }
 
         public void End()
         {
-            technique.Passes[PassIndex].End();
-            effect.End();
         }
 
         public int ID

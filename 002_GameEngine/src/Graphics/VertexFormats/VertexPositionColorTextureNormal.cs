@@ -7,7 +7,7 @@ namespace GameEngine.Graphics.VertexFormats
     /// <summary>
     /// Interleaved vertex of 36 bytes; the declared offsets must match the field order below.
     /// </summary>
-    public struct VertexPositionColorTextureNormal 
+    public struct VertexPositionColorTextureNormal : IVertexType
     {
         #region Declaration
 
@@ -21,15 +21,18 @@ namespace GameEngine.Graphics.VertexFormats
         /// </summary>
         public static VertexElement[] VertexElements = new VertexElement[]
         {
-            new VertexElement(0, 0, VertexElementFormat.Vector3, VertexElementMethod.Default,
-                VertexElementUsage.Position, 0),
-            new VertexElement(0, 12, VertexElementFormat.Color, VertexElementMethod.Default,
-                VertexElementUsage.Color, 0),
-            new VertexElement(0, 16, VertexElementFormat.Vector2, VertexElementMethod.Default,
-                VertexElementUsage.TextureCoordinate, 0),
-            new VertexElement(0, 24, VertexElementFormat.Vector3, VertexElementMethod.Default,
-                VertexElementUsage.Normal, 0)
+            new VertexElement(0, VertexElementFormat.Vector3, VertexElementUsage.Position, 0),
+            new VertexElement(12, VertexElementFormat.Color, VertexElementUsage.Color, 0),
+            new VertexElement(16, VertexElementFormat.Vector2, VertexElementUsage.TextureCoordinate, 0),
+            new VertexElement(24, VertexElementFormat.Vector3, VertexElementUsage.Normal, 0)
         };
+
+        public static readonly VertexDeclaration VertexDeclaration = new VertexDeclaration(VertexElements);
+
+        VertexDeclaration IVertexType.VertexDeclaration
+        {
+            get { return VertexDeclaration; }
+        }
 
         /// <summary>
         /// Counts the colour as one float-sized slot: 9 * 4 = 36 bytes.

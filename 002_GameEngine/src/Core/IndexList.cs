@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace GameEngine.Core
+{
+    /// <summary>
+    /// List of vertex indices.
+    /// </summary>
+    public class IndexList : List<int>
+    {
+    }
+}

@@ -13,7 +13,7 @@ namespace GameEngine.Entities.Scene
 	/// <summary>
 	/// Sprite entity holding sprite state, a body position and an effect list.
 	/// </summary>
-	public class Sprite : Entity, ISprite
+	public class Sprite : Entity, ISprite, ITransparency
 	{
 		protected SpriteState _spriteState;
 		public SpriteState SpriteState
@@ -100,6 +100,16 @@ namespace GameEngine.Entities.Scene
 			_spriteState = new SpriteState(texture);
 			_spriteState.Width = width;
 			_spriteState.Height = height;
+			Alpha = 1f;
+		}
+
+		/// <summary>
+		/// Drawn at the texture's own size (the state's UseTextureSize).
+		/// </summary>
+		public Sprite(string texture)
+		{
+			Effects = new EffectList();
+			_spriteState = new SpriteState(texture);
 			Alpha = 1f;
 		}
 

@@ -10,6 +10,8 @@ Spec lines (fields separated by TABs; '#' starts a comment):
   effect  <name>                         Content/<name>.xnb, the four-colour swap effect (MGFX, GLSL)
   xact    <base> <category> <cue>...     Content/<base>.xgs/.xwb/.xsb: one silent wave, one simple cue
                                          per name (all in <category>); bank names "<base>"
+  xactfiles <xgs> <xsb> <xwb> <category> <cue>...  the same banks under three file names (relative to
+                                         Content/); bank names are the .xwb file's name without extension
 Only the Python standard library is used; every run writes the same bytes.
 """
 import functools
@@ -22,8 +24,9 @@ import zlib
 
 # ---------------------------------------------------------------- XNB ------
 def lz4_block(data):
-    """LZ4 block format. Runs of one repeated byte become overlapping matches (offset 1);
-    everything else is written as literals, which is all blank placeholders need."""
+    """LZ4 block format. Runs of one repeated byte become overlapping matches (offset 1), runs
+    of one repeated 4-byte pixel overlapping matches of offset 4; everything else is written as
+    literals, which is all blank placeholders need."""
     out = bytearray()
 
     def length_bytes(n):
@@ -32,21 +35,22 @@ def lz4_block(data):
             n -= 255
         out.append(n)
 
-    def sequence(lits, match_len):
+    def sequence(lits, match_len, offset=1):
         ll, ml = len(lits), (match_len - 4 if match_len else 0)
         out.append((min(ll, 15) << 4) | (min(ml, 15) if match_len else 0))
         if ll >= 15:
             length_bytes(ll - 15)
         out.extend(lits)
         if match_len:
-            out.extend(b'\x01\x00')
+            out.extend(struct.pack('<H', offset))
             if ml >= 15:
                 length_bytes(ml - 15)
 
     start, end = 0, len(data) - 5          # the last 5 bytes must be literals
-    for m in re.finditer(rb'(.)\1{5,}', data[:end], re.S):
-        i, j = m.start(), m.end()          # literal data[i], then copy it j-i-1 times
-        sequence(data[start:i + 1], j - i - 1)
+    for m in re.finditer(rb'(.)\1{5,}|(.{4})\2{3,}', data[:end], re.S):
+        p = 1 if m.group(1) is not None else 4
+        i, j = m.start(), m.end()          # literal data[i:i+p], then copy it over j-i-p bytes
+        sequence(data[start:i + p], j - i - p, p)
         start = j
     sequence(data[start:], 0)
     return bytes(out)
@@ -246,6 +250,10 @@ def main(spec, root):
             xgs, xwb, xsb = xact(f[1], f[2], f[3:])
             for ext, data in (('.xgs', xgs), ('.xwb', xwb), ('.xsb', xsb)):
                 write(os.path.join(content, f[1] + ext), data)
+        elif kind == 'xactfiles':
+            xgs, xwb, xsb = xact(os.path.splitext(os.path.basename(f[3]))[0], f[4], f[5:])
+            for name, data in ((f[1], xgs), (f[2], xsb), (f[3], xwb)):
+                write(os.path.join(content, name), data)
         else:
             raise SystemExit('unknown spec line: ' + line)
 

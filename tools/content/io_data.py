@@ -7,6 +7,8 @@ Usage: tools/content/io_data.py <program dir>     (e.g. 003_IO)
   (Int32 character count, then the characters; the sources are ASCII).
 - Content/Effects/{DeferredGeometry,DeferredShading,BasicTechniques,GaussianBlur}.xnb: MonoGame
   OpenGL effects (GLSL) with the techniques and parameters the engine looks up, drawing plainly.
+- Content/Meshes/*.xnb: plain boxes (Mesh), two skinned boxes with bones and clips (SkinnedMesh)
+  and a flat 128 x 128 terrain (HeightmapMesh with its Heightmap).
 Only the Python standard library is used; every run writes the same bytes.
 """
 import os
@@ -55,6 +57,7 @@ def main(root):
             with open(os.path.join(src, name), encoding='ascii', newline='') as f:
                 write(os.path.join(content, name[:-4] + '.xnb'), xml_xnb(f.read()))
     effects(content)
+    meshes(content)
 
 
 
@@ -306,6 +309,130 @@ def effects(content):
         write(os.path.join(content, name + '.xnb'), effect_xnb(effect_bytes(techs)))
     write(os.path.join(content, 'Effects/GaussianBlur.xnb'),
           effect_xnb(effect_bytes([('GaussianBlur', 'full', 'blur')], blur=True)))
+
+
+
+# ---------------------------------------------------------------- meshes ---
+# Formats of the engine's own readers: Mesh.Read (vertex buffer, index buffer, parts with a
+# declaration, effect name and properties), SkinnedMesh.Read (bones, clips, then the mesh),
+# AnimationClip/Keyframe.Read, HeightmapMesh.Read (heightmap, then the mesh), Heightmap.Read.
+GE = ', GameEngine'
+R_MESH, R_SKIN, R_HMESH = ('GameEngine.Graphics.MeshReader' + GE, 'GameEngine.Graphics.Skinning.SkinnedMeshReader' + GE,
+                           'GameEngine.Graphics.HeightmapMeshReader' + GE)
+R_HMAP, R_CLIP, R_KEY = ('GameEngine.Physics.HeightmapReader' + GE, 'GameEngine.Graphics.Skinning.AnimationClipReader' + GE,
+                         'GameEngine.Graphics.Skinning.KeyframeReader' + GE)
+R_DICT = ('Microsoft.Xna.Framework.Content.DictionaryReader`2[[System.String, mscorlib],'
+          '[GameEngine.Graphics.Skinning.AnimationClip, GameEngine]]')
+R_VB, R_IB, R_VD, R_STR, R_TIME = ['Microsoft.Xna.Framework.Content.' + n for n in
+                                   ('VertexBufferReader', 'IndexBufferReader', 'VertexDeclarationReader',
+                                    'StringReader', 'TimeSpanReader')]
+# Position (Vector3), Color, TextureCoordinate (Vector2), Normal (Vector3): 36 bytes
+DECL = struct.pack('<II', 36, 4) + b''.join(struct.pack('<IiiI', o, f, u, 0)
+                                            for o, f, u in ((0, 2, 0), (12, 4, 1), (16, 1, 2), (24, 2, 3)))
+MESH_EFFECT = 'NoLight'
+
+
+def box(cx, cy, cz, sx, sy, sz, colour=0xffffffff):
+    verts, idx = [], []
+    for axis in range(3):
+        for sign in (-1, 1):
+            n = [0, 0, 0]
+            n[axis] = sign
+            u, v = [(1, 2), (2, 0), (0, 1)][axis]
+            base = len(verts)
+            for a, b in ((-1, -1), (1, -1), (1, 1), (-1, 1)):
+                p = [0, 0, 0]
+                p[axis], p[u], p[v] = sign, a, b
+                verts.append(((cx + p[0] * sx / 2, cy + p[1] * sy / 2, cz + p[2] * sz / 2), colour,
+                              ((a + 1) / 2, (b + 1) / 2), tuple(n)))
+            idx += [base, base + 1, base + 2, base, base + 2, base + 3]
+    return verts, idx
+
+
+def mesh_body(ids, verts, idx, texture):
+    vb = b''.join(struct.pack('<3fI2f3f', *p, c, *t, *n) for p, c, t, n in verts)
+    b = bytes([ids[R_VB]]) + DECL + struct.pack('<I', len(verts)) + vb
+    b += bytes([ids[R_IB]]) + b'\x01' + struct.pack('<i', 2 * len(idx)) + struct.pack('<%dH' % len(idx), *idx)
+    b += struct.pack('<i', 1)                                        # one part
+    b += struct.pack('<iiii', len(idx) // 3, len(verts), 0, 0)
+    b += bytes([ids[R_VD]]) + DECL + string7(MESH_EFFECT)
+    b += struct.pack('<i', 1) + string7('Texture') + bytes([ids[R_STR]]) + string7(texture)
+    return b
+
+
+def readers(names):
+    return names, {n: i + 1 for i, n in enumerate(names)}
+
+
+def mesh_xnb(verts, idx, texture):
+    names, ids = readers([R_MESH, R_VB, R_IB, R_VD, R_STR])
+    return xnb_multi(names, mesh_body(ids, verts, idx, texture))
+
+
+def translation(x, y, z):
+    return [1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, x, y, z, 1]
+
+
+# Bones (name, parent, local offset); bind pose = the local offsets; clips hold the bind pose.
+BONES = [('Root', -1, (0, 0, 0)), ('Pelvis', 0, (0, 1.0, 0)), ('Spine1', 1, (0, 0.8, 0)),
+         ('Head', 2, (0, 1.2, 0)), ('WeaponSlot', 2, (0.8, 0.4, -0.6))]
+CLIPS = [('Idle', 1.0), ('Walk', 0.8), ('Run', 0.6), ('Shoot', 0.2), ('Reload', 1.0), ('Throw', 0.6),
+         ('Attack1', 0.8), ('Death', 1.0)]
+
+
+def skinned_xnb(verts, idx, texture):
+    names, ids = readers([R_SKIN, R_DICT, R_STR, R_CLIP, R_TIME, R_KEY, R_VB, R_IB, R_VD])
+    b = struct.pack('<i', len(BONES))
+    absolute = []
+    for name, parent, off in BONES:
+        pa = absolute[parent] if parent >= 0 else (0, 0, 0)
+        ab = tuple(pa[k] + off[k] for k in range(3))
+        absolute.append(ab)
+        b += string7(name) + struct.pack('<i', parent)
+        b += struct.pack('<16f', *translation(-ab[0], -ab[1], -ab[2])) + struct.pack('<16f', *translation(*off))
+    b += bytes([ids[R_DICT]]) + struct.pack('<i', len(CLIPS))
+    for name, seconds in CLIPS:
+        b += bytes([ids[R_STR]]) + string7(name) + bytes([ids[R_CLIP]])
+        b += bytes([ids[R_TIME]]) + struct.pack('<q', int(seconds * 1e7))
+        b += struct.pack('<i', 2 * len(BONES))
+        for t in (0, int(seconds * 1e7)):
+            for i, (_, _, off) in enumerate(BONES):
+                b += bytes([ids[R_KEY]]) + struct.pack('<i', i) + bytes([ids[R_TIME]]) + struct.pack('<q', t)
+                b += struct.pack('<16f', *translation(*off))
+    b += mesh_body(ids, verts, idx, texture)
+    return xnb_multi(names, b)
+
+
+HM_SIZE, HM_SCALE = 33, 4.0                  # 33 x 33 points, 4 units apart: 128 x 128 units
+
+
+def terrain_xnb():
+    names, ids = readers([R_HMESH, R_HMAP, R_VB, R_IB, R_VD, R_STR])
+    n, sc = HM_SIZE, HM_SCALE
+    half = (n - 1) * sc / 2
+    b = bytes([ids[R_HMAP]]) + struct.pack('<fii', sc, n, n) + struct.pack('<%df' % (n * n), *([0.0] * n * n))
+    b += struct.pack('<%df' % (3 * n * n), *([0.0, 1.0, 0.0] * n * n))
+    verts, idx = [], []
+    for i in range(n):
+        for j in range(n):
+            verts.append(((i * sc - half, 0.0, j * sc - half), 0xffffffff, (i / (n - 1), j / (n - 1)), (0, 1, 0)))
+    for i in range(n - 1):
+        for j in range(n - 1):
+            a, c = i * n + j, (i + 1) * n + j
+            idx += [a, c, c + 1, a, c + 1, a + 1]
+    return xnb_multi(names, b + mesh_body(ids, verts, idx, 'Textures/ground'))
+
+
+def meshes(content):
+    m = os.path.join(content, 'Meshes')
+    write(os.path.join(m, 'gun.xnb'), mesh_xnb(*box(0, 0, -0.4, 0.25, 0.3, 1.2), 'Textures/weapon'))
+    write(os.path.join(m, 'gear.xnb'), mesh_xnb(*box(0, 0.2, 0, 0.5, 0.4, 0.5), 'Textures/weapon'))
+    write(os.path.join(m, 'grenade.xnb'), mesh_xnb(*box(0, 0, 0, 0.6, 0.6, 0.6), 'Textures/weapon'))
+    write(os.path.join(m, 'pickup.xnb'), mesh_xnb(*box(0, 1.0, 0, 2, 2, 2), 'Textures/pickup'))
+    write(os.path.join(m, 'rock.xnb'), mesh_xnb(*box(0, 2, 0, 6, 4, 6), 'Textures/ground2'))
+    write(os.path.join(m, 'player.xnb'), skinned_xnb(*box(0, 1.8, 0, 1.6, 3.6, 1.0), 'Textures/player'))
+    write(os.path.join(m, 'slug.xnb'), skinned_xnb(*box(0, 0.8, 0, 2.4, 1.6, 3.2), 'Textures/enemy'))
+    write(os.path.join(m, 'terrain.xnb'), terrain_xnb())
 
 
 if __name__ == '__main__':

@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Xna.Framework;
 
 using GameEngine.Behavior;
@@ -7,7 +8,9 @@ using GameEngine.Behavior.Graphics;
 using GameEngine.Behavior.Physics;
 
 using GameEngine.Core;
+using GameEngine.Entities.ParticleSystem;
 using GameEngine.Scene;
+using GameEngine.Physics;
 
 using IO.Actors;
 using IO.Behaviours;
@@ -40,6 +43,10 @@ namespace IO
         /// Seconds a dead enemy lies on the ground before it is returned to the pool.
         /// </summary>
         public float EnemyCorpseTime = 3.0f;
+        /// <summary>
+        /// Side of a broad phase cell, in world units.
+        /// </summary>
+        public const int CollisionCellSize = 16;
 
         /// <summary>
         /// Called by the EntityFactory after an entity has been created from its template (values
@@ -48,7 +55,7 @@ namespace IO
         private void EntityCreated(GameEngine.Core.IEntity entity)
         {
             if (entity is Terrain)
-                terrain = (Terrain)entity;
+                SetupTerrain((Terrain)entity);
             else if (entity is IOPlayer)
                 SetupPlayer((IOPlayer)entity);
             else if (entity is IOEnemy)
@@ -67,6 +74,22 @@ namespace IO
                 SetupPickup((Pickup)entity);
             else if (entity is IO.Entities.Light)
                 SetupLight((IO.Entities.Light)entity);
+            else if (entity is Particle)
+                SetupParticle((Particle)entity);
+        }
+
+        /// <summary>
+        /// The collision manager seeks collisions only among the cells of its broad phase, so the
+        /// terrain gets a spatial hash laid over it (centred on the origin, covering the heightmap).
+        /// </summary>
+        private void SetupTerrain(Terrain newTerrain)
+        {
+            terrain = newTerrain;
+
+            var heightmap = terrain.Heightmap;
+            Vector3 corner = heightmap.Position;
+            int size = (int)(2.0f * (Math.Max(Math.Abs(corner.X), Math.Abs(corner.Z)) + Math.Max(heightmap.Width, heightmap.Height)));
+            collisions.SetBroadphaseCollisionDetection(new SpatialHashing(size, size, CollisionCellSize));
         }
 
         private void SetupPlayer(IOPlayer player)
@@ -230,6 +253,17 @@ namespace IO
             {
                 responder,
                 new EntitySetEnabled(pickup, false),
+            };
+        }
+
+        private void SetupParticle(Particle particle)
+        {
+            // RandomExpiration draws the particle's lifetime, which the morph and the fade then span.
+            var expiration = new RandomExpiration(particle);
+            particle.Behavior = new Parallel(expiration)
+            {
+                new RandomSizeMorph<Particle>(particle, particle.Lifetime),
+                new TransparencyInterpolate(particle, new PeriodInterpolate(particle.Alpha, 0.0f, particle.Lifetime)),
             };
         }
 

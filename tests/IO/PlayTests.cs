@@ -1,3 +1,4 @@
+// Off (IO3D undefined) until the 003 game starts on main: IndexedGeometry.cs:41 must make its index buffer with IndexElementSize.SixteenBits.
 #if IO3D
 using System;
 using System.Collections.Generic;
@@ -5,6 +6,7 @@ using System.Reflection;
 using GameEngine.Behavior.Core;
 using GameEngine.Behavior.Tree;
 using GameEngine.Core;
+using GameEngine.Scene;
 using IO;
 using IO.Actors;
 using IO.Behaviours;
@@ -24,21 +26,24 @@ namespace Tests.IO
         TimeSpan clock = TimeSpan.FromSeconds(1);
         static readonly TimeSpan Step = TimeSpan.FromMilliseconds(20);
 
-        // The responders of the play Parallel (InevitableOutcome.Initialize).
-        readonly BehaviorNode play = new Parallel
-        {
-            new GrenadeTerrainCollision(),
-            new TerrainAmmoCollision(),
-            new CharacterCollision(),
-            new AmmoEnemyCollision(),
-            new GrenadeEnemyCollision(),
-            new FlameBurnableCollision(),
-        };
+        // The scene and the responders of the play Parallel (InevitableOutcome.Initialize).
+        readonly BehaviorNode play;
 
         public IOGame()
         {
             RunOneFrame();
             Enabled = false;
+            var scene = (SceneManager)typeof(InevitableOutcome).GetField("scene", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
+            play = new Parallel
+            {
+                new RenderScene(scene),
+                new GrenadeTerrainCollision(),
+                new TerrainAmmoCollision(),
+                new CharacterCollision(),
+                new AmmoEnemyCollision(),
+                new GrenadeEnemyCollision(),
+                new FlameBurnableCollision(),
+            };
             foreach (var name in new[] { "particle_templates", "weapon_templates", "enemy_templates", "pickup_templates" })
                 new ParseTemplates(name).Update(Time);
             new ParseEntities("level1").Update(Time);

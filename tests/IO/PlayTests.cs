@@ -88,11 +88,25 @@ namespace Tests.IO
 
     public class IOGameFixture : IDisposable
     {
-        internal readonly IOGame Game = new IOGame();
+        internal readonly IOGame Game;
+
+        public IOGameFixture()
+        {
+            // A GameManager registers its settings once per process in the static registry; other
+            // tests' games have registered them before, so each game gets a fresh one.
+            FreshSettings();
+            Game = new IOGame();
+        }
+
+        static void FreshSettings()
+        {
+            typeof(SettingsManager).GetField("_SettingsManager", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new SettingsManager());
+        }
 
         public void Dispose()
         {
             Game.Dispose();
+            FreshSettings();
         }
     }
 

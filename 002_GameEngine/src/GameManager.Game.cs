@@ -94,13 +94,14 @@ namespace GameEngine
 
         #region Palettes
         /// <summary>
-        /// Colour 1 is the lightest of the four, colour 4 the darkest. The greenColors are the
-        /// palette the player picked; the CurrentColors are the ones on screen now.
+        /// Colour 1 is the lightest of the four, colour 4 the darkest. The art is drawn in the
+        /// defaultColors, which ColorSwapEffect turns into the CurrentColors on screen; the
+        /// greenColors are the palette the player picked.
         /// </summary>
-        public static Color defaultColor1 = new Color(188, 208, 159);
-        public static Color defaultColor2 = new Color(130, 160, 70);
-        public static Color defaultColor3 = new Color(60, 90, 20);
-        public static Color defaultColor4 = new Color(28, 40, 4);
+        public static Color defaultColor1 = new Color(155, 188, 15);
+        public static Color defaultColor2 = new Color(139, 172, 15);
+        public static Color defaultColor3 = new Color(48, 98, 48);
+        public static Color defaultColor4 = new Color(15, 56, 15);
         public static Vector4 greenColor1 = defaultColor1.ToVector4();
         public static Vector4 greenColor2 = defaultColor2.ToVector4();
         public static Vector4 greenColor3 = defaultColor3.ToVector4();
@@ -172,6 +173,10 @@ namespace GameEngine
             contentManager = content;
             BlackPixel = content.Load<Texture2D>("BlackPixel");
             ColorSwapEffect = content.Load<Effect>("ColorSwapEffect");
+            ColorSwapEffect.Parameters["SourceColor1"].SetValue(defaultColor1.ToVector4());
+            ColorSwapEffect.Parameters["SourceColor2"].SetValue(defaultColor2.ToVector4());
+            ColorSwapEffect.Parameters["SourceColor3"].SetValue(defaultColor3.ToVector4());
+            ColorSwapEffect.Parameters["SourceColor4"].SetValue(defaultColor4.ToVector4());
             SetColorPaletteImmediately(greenColor1, greenColor2, greenColor3, greenColor4);
         }
 

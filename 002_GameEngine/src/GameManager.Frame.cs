@@ -400,14 +400,14 @@ namespace GameEngine
                 spriteBatch.Draw(portrait, new Rectangle(100, y + 16, 128, 128), Color.White);
                 textX = 260;
             }
-            spriteBatch.DrawString(font, storyTextShown, new Vector2(textX, y + 24), new Color(CurrentColor4));
+            spriteBatch.DrawString(font, storyTextShown, new Vector2(textX, y + 24), new Color(CurrentColor1));
             if (storyButtonX != 0 || storyButtonY != 0)
                 GamePadButton.Draw(storyButton, spriteBatch, 80 + storyButtonX, y + storyButtonY);
         }
 
         static void DrawPauseMenu(SpriteBatch spriteBatch)
         {
-            spriteBatch.Draw(Pixel3, new Rectangle(80, 80, 1120, 560), Color.White);
+            spriteBatch.Draw(Pixel1, new Rectangle(80, 80, 1120, 560), Color.White);
             spriteBatch.Draw(PausePanelLogo, new Rectangle(120, 100, PausePanelLogo.Width * 4, PausePanelLogo.Height * 4), Color.White);
             SpriteFont menuFont = font;
             PauseMenu.Draw(ref spriteBatch, ref menuFont, new Color(CurrentColor2), new Color(CurrentColor1), new Color(CurrentColor3));

@@ -310,7 +310,7 @@ namespace GameEngine
             PauseMenuOptionsForm.Controls.Add(new KeyPicker("POWERUPS", KEY_POWERUPS, GAMEPAD_POWERUPS));
             PauseMenuOptionsForm.Controls.Add(new KeyPicker("PAUSE", KEY_PAUSE, GAMEPAD_PAUSE));
 
-            PauseMenuPresetPalettesForm = new Form { X = 480, Y = 160 };
+            PauseMenuPresetPalettesForm = new Form { X = 480, Y = 160, ControlSpaceY = 48 };
             PauseMenuPresetPalettesForm.Controls.Add(Palette("CLASSIC", defaultColor1, defaultColor2, defaultColor3, defaultColor4, new AlwaysEnabled()));
             PauseMenuPresetPalettesForm.Controls.Add(Palette("WASHINGTON DC", new Color(255, 255, 255), new Color(170, 190, 230), new Color(180, 40, 50), new Color(20, 30, 80), new FinishedWashingtonDC()));
             PauseMenuPresetPalettesForm.Controls.Add(Palette("USA", new Color(250, 250, 240), new Color(90, 130, 220), new Color(200, 40, 40), new Color(10, 20, 60), new FinishedUSA()));

@@ -12,8 +12,10 @@ using GameEngine.Enemies;
 using GameEngine.Jukebox;
 using GameEngine.Leaderboards;
 using GameEngine.Particles;
+using GameEngine.Physics;
 using GameEngine.Powerups;
 using GameEngine.SpecialEffects;
+using GameEngine.Switches;
 using GameEngine.WorldMap;
 
 namespace GameEngine
@@ -25,6 +27,7 @@ namespace GameEngine
     public partial class GameManager
     {
         static KeyboardState previousKeyboard, currentKeyboard;
+        static GameEngine.Camera spawnedCamera;
         static GamePadState previousGamePad, currentGamePad;
 
         /// <summary>
@@ -166,6 +169,13 @@ namespace GameEngine
 
             if (InBossRush && BossClockStarted && !BossRushComplete)
                 BossRushTime += ms;
+            // A new level comes with a new camera: its first screen comes to life at once.
+            if (spawnedCamera != camera)
+            {
+                spawnedCamera = camera;
+                for (int row = (int)(camera.Position.Y / TileHeight); row <= (int)((camera.Position.Y + 720) / TileHeight); row++)
+                    SpawnRow(row, gameTime);
+            }
             if (MapHandler.CurrentMap.ContainsKey("Collision") && !string.IsNullOrEmpty(MapHandler.CurrentMap["Collision"].RepeatDirection))
                 player.UpdateAutoScroll(gameTime, previousKeyboard, currentKeyboard, previousGamePad, currentGamePad);
             else
@@ -174,6 +184,8 @@ namespace GameEngine
             world.Step(Math.Min((float)gameTime.ElapsedGameTime.TotalSeconds, 1 / 30f));
             EnemyHandler.Update(gameTime);
             PowerUpHandler.Update(gameTime, ref player);
+            foreach (ISwitch tileSwitch in SwitchHandler.OnScreenSwitches.Values)
+                tileSwitch.Update(gameTime);
             SpecialEffectHandler.Update(gameTime);
             ParticleHandler.Update(gameTime);
             MapHandler.Update(gameTime);
@@ -228,19 +240,31 @@ namespace GameEngine
         }
 
         /// <summary>
-        /// Brings the enemy, power-up or particle emitter of one Entity tile to life, once while
-        /// it is on screen (collected power-ups stay gone).
+        /// Brings the enemy, power-up, particle emitter or switch of one Entity tile to life, once
+        /// while it is on screen (collected power-ups stay gone, switches stay once met).
         /// </summary>
         static void SpawnTile(int column, int row, GameTime gameTime)
         {
             if (!MapHandler.CurrentMap.ContainsKey("Entity")) return;
             TileMap entities = MapHandler.CurrentMap["Entity"];
             if (column < 0 || row < 0 || column >= entities.ColumnCount || row >= entities.RowCount || string.IsNullOrEmpty(entities.Map[column, row])) return;
+            Vector2 position = new Vector2(column * TileWidth, row * TileHeight);
+            string[] spec = entities.Map[column, row].Split('$');
+            if (spec.Length == 3)
+            {
+                // "player:3$id$cells" destroys its cells, "player:4$..." and "player:14$..." build them.
+                if (SwitchHandler.OnScreenSwitches.ContainsKey(spec[1])) return;
+                ISwitch tileSwitch = spec[0] == "player:3" ? new BoomSwitch() : spec[0] == "player:4" ? new BuildSwitch() : (ISwitch)new TouchBuildSwitch();
+                Dictionary<string, List<Vector2>> specs = spec[0] == "player:3" ? MapHandler.AllSwitchSpecs : MapHandler.AllBuildSwitchSpecs;
+                Guid switchID;
+                tileSwitch.Initialize(Guid.TryParse(spec[1], out switchID) ? switchID : Guid.NewGuid(), position, specs.ContainsKey(spec[1]) ? specs[spec[1]] : new List<Vector2>());
+                SwitchHandler.OnScreenSwitches.Add(spec[1], tileSwitch);
+                return;
+            }
             string[] parts = entities.Map[column, row].Split(':');
             if (parts.Length < 3) return;
             string key = parts[0] + ":" + parts[1];
             string id = parts[2];
-            Vector2 position = new Vector2(column * TileWidth, row * TileHeight);
             switch (parts[0].ToUpper())
             {
                 case "ENEMIES":
@@ -330,6 +354,14 @@ namespace GameEngine
             foreach (string layer in new[] { "Paralax", "Background", "Background2", "Collision" })
                 if (layer != "Background2" || ShowBackground2Layer)
                     Utilities.DrawLayer(layer, ref spriteBatch, false, view);
+            // The Collision layer leaves out build-switch cells: the blocks a switch has built show here.
+            foreach (KeyValuePair<string, List<DrawablePhysicsObject>> blocks in WorldHandler.SwitchObjects)
+                if (MapHandler.AllBuildSwitchSpecs.ContainsKey(blocks.Key))
+                    foreach (DrawablePhysicsObject block in blocks.Value)
+                        if (block.Body.Enabled)
+                            block.Draw(spriteBatch, view);
+            foreach (ISwitch tileSwitch in SwitchHandler.OnScreenSwitches.Values)
+                tileSwitch.Draw(spriteBatch);
             PowerUpHandler.Draw(spriteBatch);
             EnemyHandler.Draw(ref spriteBatch, font);
             player.Draw(gameTime, spriteBatch, view);

@@ -20,6 +20,7 @@ using GameEngine.PresetPalettes;
 using GameEngine.PresetPalettes.Conditions;
 using GameEngine.Sounds;
 using GameEngine.SpecialEffects;
+using GameEngine.Switches;
 using GameEngine.WorldMap;
 
 namespace GameEngine
@@ -204,6 +205,15 @@ namespace GameEngine
             ScrapAnimationHelper4 = ScrapAnimation("scrap4");
             PowerUpHandler.SpriteSheet = content.Load<Texture2D>("PowerupSpritesheet");
             PowerUpHandler.animationHelper = new GameEngine.AnimationHelper("animations/powerupanimations.xml", "PowerupSpritesheet");
+            SpecialEffectHandler.SpriteSheet = content.Load<Texture2D>("SpecialEffectsSpritesheet");
+            SpecialEffectHandler.AnimationHelpers["SpecialEffects"] = new GameEngine.AnimationHelper("animations/specialeffectsanimations.xml", "SpecialEffectsSpritesheet");
+            SpecialEffectHandler.DebrisExplosionSpriteSheet = content.Load<Texture2D>("DebrisExplosionSpritesheet");
+            SpecialEffectHandler.AnimationHelpers["DebrisExplosion"] = new GameEngine.AnimationHelper("animations/debrisexplosionanimations.xml", "DebrisExplosionSpritesheet");
+            foreach (string name in new[] { "BuildSwitch", "DestroySwitch" })
+            {
+                SwitchHandler.SwitchGraphics[name] = content.Load<Texture2D>(name);
+                SwitchHandler.AnimationHelpers[name] = new GameEngine.AnimationHelper("animations/" + name + "animations.xml", name);
+            }
 
             audioEngine = new AudioEngine("Content/Audio/music.xgs");
             waveBank = new WaveBank(audioEngine, "Content/Audio/Wave Bank.xwb");

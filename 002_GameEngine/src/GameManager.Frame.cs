@@ -35,8 +35,8 @@ namespace GameEngine
         /// </summary>
         static readonly Func<IPowerUp>[] PowerUpTiles =
         {
-            () => new ExtraLife(), () => new DashSlide(), () => new DashBack(), () => new DashAir(), () => new DoubleJump(),
-            () => new JetPack(), () => new ArcShot(), () => new ArcAim(), () => new EnergyUnit(), () => new UpgradeArmor(),
+            () => new EnergyUnit(), () => new ExtraLife(), () => new DashSlide(), () => new DashBack(), () => new DashAir(),
+            () => new DoubleJump(), () => new JetPack(), () => new ArcShot(), () => new ArcAim(), () => new UpgradeArmor(),
             () => new UpgradeDamage(), () => new Backlight(), () => new EnvSuit(), () => new HeathpackSmall()
         };
 
@@ -256,8 +256,7 @@ namespace GameEngine
                 if (SwitchHandler.OnScreenSwitches.ContainsKey(spec[1])) return;
                 ISwitch tileSwitch = spec[0] == "player:3" ? new BoomSwitch() : spec[0] == "player:4" ? new BuildSwitch() : (ISwitch)new TouchBuildSwitch();
                 Dictionary<string, List<Vector2>> specs = spec[0] == "player:3" ? MapHandler.AllSwitchSpecs : MapHandler.AllBuildSwitchSpecs;
-                Guid switchID;
-                tileSwitch.Initialize(Guid.TryParse(spec[1], out switchID) ? switchID : Guid.NewGuid(), position, specs.ContainsKey(spec[1]) ? specs[spec[1]] : new List<Vector2>());
+                tileSwitch.Initialize(new Guid(spec[1]), position, specs.ContainsKey(spec[1]) ? specs[spec[1]] : new List<Vector2>());
                 SwitchHandler.OnScreenSwitches.Add(spec[1], tileSwitch);
                 return;
             }
@@ -268,7 +267,7 @@ namespace GameEngine
             switch (parts[0].ToUpper())
             {
                 case "ENEMIES":
-                    Guid guid = Guid.TryParse(id, out guid) ? guid : Guid.NewGuid();
+                    Guid guid = new Guid(id);
                     if (!EnemyHandler.Roster.ContainsKey(key) || EnemyHandler.OnScreenEnemies.ContainsKey(guid) || EnemyHandler.OnScreenEnemiesToAdd.ContainsKey(guid)) return;
                     Enemy enemy = EnemyHandler.Roster[key].Clone();
                     enemy.ID = guid;
@@ -284,7 +283,7 @@ namespace GameEngine
                     PowerUpHandler.NewOnScreenPowerups.Add(id, powerUp);
                     break;
                 case "PARTICLES":
-                    Guid emitterID = Guid.TryParse(id, out emitterID) ? emitterID : Guid.NewGuid();
+                    Guid emitterID = new Guid(id);
                     if (!ParticleHandler.Roster.ContainsKey(key) || ParticleHandler.OnScreenEmitters.ContainsKey(emitterID) || ParticleHandler.OnScreenEmittersToAdd.ContainsKey(emitterID)) return;
                     ParticleEngine emitter = ParticleHandler.Roster[key].Clone();
                     emitter.ID = emitterID;

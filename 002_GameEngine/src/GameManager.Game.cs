@@ -378,7 +378,7 @@ namespace GameEngine
             EnergyUnitIDs = new List<string>();
             DefeatedBosses = new List<string>();
             if (UnlockedPalettes == null) UnlockedPalettes = new List<string>();
-            PowerUpHandler.CollectedPowerupIDs.Clear();
+            PowerUpHandler.Reset();
             EnemyHandler.EnemiesKilled.Clear();
             DialogueHandler.ResetAllDialogues();
             if (player != null)
@@ -418,6 +418,7 @@ namespace GameEngine
             SpecialEffectHandler.Reset();
             ParticleHandler.Reset();
             QuickPowerupsScreen.Reset();
+            JukeboxHandler.Reset();
             MapHandler.Reset();
             storyTilesShown.Clear();
             shakeX = shakeY = 0;

@@ -93,19 +93,19 @@ namespace FarseerPhysics.Collision.Shapes
         internal readonly Vector2[] Points;
         internal readonly Vector2 Center;
         internal readonly float Radius;
-        readonly Vector2 min, max;
+        internal readonly Vector2 Min, Max;
 
         internal Piece(Vector2[] points)
         {
             Points = points;
-            min = max = points[0];
-            foreach (Vector2 p in points) { min = Vector2.Min(min, p); max = Vector2.Max(max, p); Center += p / points.Length; }
+            Min = Max = points[0];
+            foreach (Vector2 p in points) { Min = Vector2.Min(Min, p); Max = Vector2.Max(Max, p); Center += p / points.Length; }
         }
 
         internal Piece(Vector2 center, float radius)
         {
             Center = center; Radius = radius;
-            min = center - new Vector2(radius); max = center + new Vector2(radius);
+            Min = center - new Vector2(radius); Max = center + new Vector2(radius);
         }
 
         void Project(Vector2 axis, out float lo, out float hi)
@@ -145,7 +145,7 @@ namespace FarseerPhysics.Collision.Shapes
         {
             normal = Vector2.Zero; depth = float.MaxValue;
             float skin = World.Skin;
-            if (a.min.X > b.max.X + skin || b.min.X > a.max.X + skin || a.min.Y > b.max.Y + skin || b.min.Y > a.max.Y + skin) return false;
+            if (a.Min.X > b.Max.X + skin || b.Min.X > a.Max.X + skin || a.Min.Y > b.Max.Y + skin || b.Min.Y > a.Max.Y + skin) return false;
             var axes = new List<Vector2>();
             a.Axes(axes, b); b.Axes(axes, a);
             foreach (Vector2 axis in axes)

@@ -57,28 +57,39 @@ namespace FarseerPhysics.Dynamics
         void Collide(Body[] bodies)
         {
             var seen = new HashSet<(Fixture, Fixture, int, int)>();
-            // The solids don't move within a sub-step: their pieces are found once.
-            var still = new Dictionary<Fixture, Piece[]>();
-            foreach (Body b in bodies)
-                if (b.InWorld(this) && !b.Moves)
-                    foreach (Fixture f in b.FixtureList) still[f] = f.Shape.Pieces(b);
-            for (int i = 0; i < bodies.Length; i++)
-                for (int j = i + 1; j < bodies.Length; j++)
+            // Each body's pieces (per fixture) and bounds; found again for a body when it is pushed.
+            int n = bodies.Length;
+            var pieces = new Piece[n][][];
+            var min = new Vector2[n];
+            var max = new Vector2[n];
+            var order = new List<int>();
+            for (int i = 0; i < n; i++)
+                if (bodies[i].InWorld(this))
                 {
+                    Place(bodies[i], out pieces[i], out min[i], out max[i]);
+                    order.Add(i);
+                }
+            // Sweep along X: only bodies whose bounds (grown by MaxMove) meet are tried.
+            order.Sort((x, y) => min[x].X.CompareTo(min[y].X));
+            for (int oi = 0; oi < order.Count; oi++)
+                for (int oj = oi + 1; oj < order.Count && min[order[oj]].X <= max[order[oi]].X + 2 * MaxMove; oj++)
+                {
+                    // The pair keeps the world's order, so its contacts are known again at the next step.
+                    int i = Math.Min(order[oi], order[oj]), j = Math.Max(order[oi], order[oj]);
                     Body a = bodies[i], b = bodies[j];
-                    if (!a.InWorld(this) || !b.InWorld(this) || !(a.Active || b.Active)) continue;
-                    foreach (Fixture fa in a.FixtureList.ToArray())
-                        foreach (Fixture fb in b.FixtureList.ToArray())
+                    if (!a.InWorld(this) || !b.InWorld(this) || !(a.Pushed || b.Pushed)) continue;
+                    if (min[i].Y > max[j].Y + 2 * MaxMove || min[j].Y > max[i].Y + 2 * MaxMove) continue;
+                    for (int fi = 0; fi < pieces[i].Length; fi++)
+                        for (int fj = 0; fj < pieces[j].Length; fj++)
                         {
-                            Piece[] pa, pb;
-                            if (!still.TryGetValue(fa, out pa)) pa = fa.Shape.Pieces(a);
-                            if (!still.TryGetValue(fb, out pb)) pb = fb.Shape.Pieces(b);
-                            for (int ca = 0; ca < pa.Length; ca++)
-                                for (int cb = 0; cb < pb.Length; cb++)
+                            if (fi >= a.FixtureList.Count || fj >= b.FixtureList.Count) continue;
+                            Fixture fa = a.FixtureList[fi], fb = b.FixtureList[fj];
+                            for (int ca = 0; ca < pieces[i][fi].Length; ca++)
+                                for (int cb = 0; cb < pieces[j][fj].Length; cb++)
                                 {
                                     if (!a.InWorld(this) || !b.InWorld(this)) continue;
                                     Vector2 normal; float depth;
-                                    if (!Piece.Collide(pa[ca], pb[cb], out normal, out depth)) continue;
+                                    if (!Piece.Collide(pieces[i][fi][ca], pieces[j][fj][cb], out normal, out depth)) continue;
                                     var key = (fa, fb, ca, cb);
                                     seen.Add(key);
                                     if (!touching.ContainsKey(key))
@@ -92,13 +103,14 @@ namespace FarseerPhysics.Dynamics
                                     }
                                     if (!a.InWorld(this) || !b.InWorld(this)) continue;
                                     Resolve(a, b, normal, depth);
-                                    if (a.Moves) pa = fa.Shape.Pieces(a);
-                                    if (b.Moves) pb = fb.Shape.Pieces(b);
+                                    if (a.Pushed) Place(a, out pieces[i], out min[i], out max[i]);
+                                    if (b.Pushed) Place(b, out pieces[j], out min[j], out max[j]);
+                                    if (fi >= pieces[i].Length || fj >= pieces[j].Length) break;
                                 }
                         }
                 }
             foreach (var key in new List<(Fixture, Fixture, int, int)>(touching.Keys))
-                if (!seen.Contains(key) && !Frozen(key.Item1.Body, key.Item2.Body))
+                if (!seen.Contains(key))
                 {
                     touching.Remove(key);
                     Body a = key.Item1.Body, b = key.Item2.Body;
@@ -107,17 +119,22 @@ namespace FarseerPhysics.Dynamics
                 }
         }
 
-        /// <summary>A pair that nothing moves (a sleeping body on the ground) keeps its contacts.</summary>
-        bool Frozen(Body a, Body b)
+        static void Place(Body body, out Piece[][] pieces, out Vector2 min, out Vector2 max)
         {
-            return a.InWorld(this) && b.InWorld(this) && !a.Moves && !b.Moves;
+            pieces = new Piece[body.FixtureList.Count][];
+            min = new Vector2(float.MaxValue); max = new Vector2(float.MinValue);
+            for (int f = 0; f < pieces.Length; f++)
+            {
+                pieces[f] = body.FixtureList[f].Shape.Pieces(body);
+                foreach (Piece p in pieces[f]) { min = Vector2.Min(min, p.Min); max = Vector2.Max(max, p.Max); }
+            }
         }
 
         /// <summary>Pushes a out of b along normal (which points from b to a) and takes out the closing speed, with
         /// restitution and friction.</summary>
         static void Resolve(Body a, Body b, Vector2 normal, float depth)
         {
-            float ia = a.Moves ? a.InvMass : 0, ib = b.Moves ? b.InvMass : 0, sum = ia + ib;
+            float ia = a.InvMass, ib = b.InvMass, sum = ia + ib;
             if (sum == 0) return;
             if (depth > 0)
             {
@@ -198,8 +215,9 @@ namespace FarseerPhysics.Dynamics
         internal bool InWorld(World world) { return World == world && Enabled; }
         /// <summary>Moved by the world: awake and not static.</summary>
         internal bool Moves { get { return Enabled && awake && BodyType != BodyType.Static; } }
-        /// <summary>Pushed out of others.</summary>
-        internal bool Active { get { return Moves && BodyType == BodyType.Dynamic; } }
+        /// <summary>Pushed out of others, asleep or not (a sleeping body moved by the game still meets what it
+        /// is moved into).</summary>
+        internal bool Pushed { get { return Enabled && BodyType == BodyType.Dynamic; } }
 
         public Vector2 LinearVelocity
         {
@@ -207,7 +225,7 @@ namespace FarseerPhysics.Dynamics
             set { velocity = value; if (value != Vector2.Zero) awake = true; }
         }
 
-        /// <summary>A sleeping body stands still, keeps its contacts and is woken by a push.</summary>
+        /// <summary>A sleeping body is not moved by its velocity, gravity or forces; a push wakes it.</summary>
         public bool Awake
         {
             get { return awake; }

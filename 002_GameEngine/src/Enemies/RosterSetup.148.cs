@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;using System.Linq;using System.Text;using Microsoft.Xna.Framework;using Microsoft.Xna.Framework.Graphics;
 namespace GameEngine.Enemies{public static partial class RosterSetup{public static Enemy Getboss_BerlinWallLaser1 (GraphicsDevice graphics){
 // Builds one fresh Enemy per call from a fixed definition; the sprite sheet and the animation
 // helper read the same XML file, so a rename must change both paths together or frames and

@@ -12,7 +12,7 @@ namespace GameEngine.Enemies
     /// Factory methods that build fully configured enemies in code. Each enemy's sprites and
     /// animations come from an XML file named in the method.
     /// </summary>
-    static public class RosterSetup
+    static public partial class RosterSetup
     {
 
         /// <summary>
@@ -20,9 +20,9 @@ namespace GameEngine.Enemies
         /// in a transition string must match an ID added below, and the first mode in Modes is
         /// idle.
         /// </summary>
-        public static GameEngine.Enemy Getsandanista(GraphicsDevice graphics)
+        public static Enemy Getsandanista(GraphicsDevice graphics)
         {
-            GameEngine.Enemy newEnemy= new GameEngine.Enemy();
+            Enemy newEnemy= new Enemy();
             
 		// The sprite sheet and the AnimationHelper read the same XML file, so frame names and the
 		// mode AnimationName values below must exist in it.
@@ -89,7 +89,7 @@ namespace GameEngine.Enemies
             newEnemy.Counters.Add("spawnedenemycount", 0);
 		
 
-		GameEngine.EnemyMode newMode1= new GameEngine.EnemyMode();
+		EnemyMode newMode1= new EnemyMode();
 		newMode1.ActAsCollisionTile = false ;
 		// "none" turns off the timed switch, so AfterXMillisecondsValue has no effect in this
 		// mode.
@@ -157,7 +157,7 @@ namespace GameEngine.Enemies
 		newMode1.SpawnAfterXMillisecondsX = -1 ; 
 		newMode1.SpawnAfterXMillisecondsY = -1 ; 
 		newMode1.TurnAwayFromRad = false ; 
-		newMode1.Vulnerability = (GameEngine.EnemyVulnerability) Enum.Parse(typeof(GameEngine.EnemyVulnerability),"vulnerable",true)  ;
+		newMode1.Vulnerability = (EnemyVulnerability) Enum.Parse(typeof(EnemyVulnerability),"vulnerable",true)  ;
 		newMode1.XFollowRad = false ; 
 		newMode1.XReverseAtEdge = false ; 
 		newMode1.XReverseAtScreenEdge = false ;
@@ -191,7 +191,7 @@ namespace GameEngine.Enemies
 		
 		
 		
-		GameEngine.EnemyMode newMode2= new GameEngine.EnemyMode();
+		EnemyMode newMode2= new EnemyMode();
 		newMode2.ActAsCollisionTile = false ;
 		// Guard's timer takes the enemy from cover to rise after 3.5 seconds even if the player
 		// stays out of range.
@@ -255,7 +255,7 @@ namespace GameEngine.Enemies
 		newMode2.TurnAwayFromRad = false ; 
 		// While guarding behind cover, the enemy takes no hits at all, so the player has to wait
 		// for it to rise.
-		newMode2.Vulnerability = (GameEngine.EnemyVulnerability) Enum.Parse(typeof(GameEngine.EnemyVulnerability),"invulnerableignoreeverything",true)  ;
+		newMode2.Vulnerability = (EnemyVulnerability) Enum.Parse(typeof(EnemyVulnerability),"invulnerableignoreeverything",true)  ;
 		newMode2.XFollowRad = false ; 
 		newMode2.XReverseAtEdge = false ; 
 		newMode2.XReverseAtScreenEdge = false ;
@@ -287,7 +287,7 @@ namespace GameEngine.Enemies
 		
 		
 		
-		GameEngine.EnemyMode newMode3= new GameEngine.EnemyMode();
+		EnemyMode newMode3= new EnemyMode();
 		newMode3.ActAsCollisionTile = false ;
 		newMode3.AfterXMilliseconds = "none" ;
 		newMode3.AfterXMillisecondsValue = 1000 ;
@@ -348,7 +348,7 @@ namespace GameEngine.Enemies
 		newMode3.TurnAwayFromRad = false ; 
 		// During rise, shots are deflected rather than ignored, which tells the player the enemy
 		// is about to become open.
-		newMode3.Vulnerability = (GameEngine.EnemyVulnerability) Enum.Parse(typeof(GameEngine.EnemyVulnerability),"invulnerablewithricochet",true)  ;
+		newMode3.Vulnerability = (EnemyVulnerability) Enum.Parse(typeof(EnemyVulnerability),"invulnerablewithricochet",true)  ;
 		newMode3.XFollowRad = false ; 
 		newMode3.XReverseAtEdge = false ; 
 		newMode3.XReverseAtScreenEdge = false ;
@@ -380,7 +380,7 @@ namespace GameEngine.Enemies
 		
 		
 		
-		GameEngine.EnemyMode newMode4= new GameEngine.EnemyMode();
+		EnemyMode newMode4= new EnemyMode();
 		newMode4.ActAsCollisionTile = false ;
 		// Firing ends on a timer, not on its animation, because its animation loops.
 		newMode4.AfterXMilliseconds = "exposed" ;
@@ -448,7 +448,7 @@ namespace GameEngine.Enemies
 		newMode4.SpawnAfterXMillisecondsX = -1 ; 
 		newMode4.SpawnAfterXMillisecondsY = -1 ; 
 		newMode4.TurnAwayFromRad = false ; 
-		newMode4.Vulnerability = (GameEngine.EnemyVulnerability) Enum.Parse(typeof(GameEngine.EnemyVulnerability),"vulnerable",true)   ;
+		newMode4.Vulnerability = (EnemyVulnerability) Enum.Parse(typeof(EnemyVulnerability),"vulnerable",true)   ;
 		newMode4.XFollowRad = false ; 
 		newMode4.XReverseAtEdge = false ; 
 		newMode4.XReverseAtScreenEdge = false ;
@@ -480,7 +480,7 @@ namespace GameEngine.Enemies
 		
 		
 		
-		GameEngine.EnemyMode newMode5= new GameEngine.EnemyMode();
+		EnemyMode newMode5= new EnemyMode();
 		newMode5.ActAsCollisionTile = false ;
 		// The exposed window lasts 1000 ms and then leads to duck. It is the player's guaranteed
 		// chance to hit back once the firing stops.
@@ -539,7 +539,7 @@ namespace GameEngine.Enemies
 		newMode5.SpawnAfterXMillisecondsX = -1 ; 
 		newMode5.SpawnAfterXMillisecondsY = -1 ; 
 		newMode5.TurnAwayFromRad = false ; 
-		newMode5.Vulnerability = (GameEngine.EnemyVulnerability) Enum.Parse(typeof(GameEngine.EnemyVulnerability),"vulnerable",true)   ;
+		newMode5.Vulnerability = (EnemyVulnerability) Enum.Parse(typeof(EnemyVulnerability),"vulnerable",true)   ;
 		newMode5.XFollowRad = false ; 
 		newMode5.XReverseAtEdge = false ; 
 		newMode5.XReverseAtScreenEdge = false ;
@@ -571,7 +571,7 @@ namespace GameEngine.Enemies
 		
 		
 		
-		GameEngine.EnemyMode newMode6= new GameEngine.EnemyMode();
+		EnemyMode newMode6= new EnemyMode();
 		newMode6.ActAsCollisionTile = false ;
 		newMode6.AfterXMilliseconds = "none" ;
 		newMode6.AfterXMillisecondsValue = 1000 ;
@@ -630,7 +630,7 @@ namespace GameEngine.Enemies
 		newMode6.SpawnAfterXMillisecondsX = -1 ; 
 		newMode6.SpawnAfterXMillisecondsY = -1 ; 
 		newMode6.TurnAwayFromRad = false ; 
-		newMode6.Vulnerability = (GameEngine.EnemyVulnerability) Enum.Parse(typeof(GameEngine.EnemyVulnerability),"vulnerable",true)   ;
+		newMode6.Vulnerability = (EnemyVulnerability) Enum.Parse(typeof(EnemyVulnerability),"vulnerable",true)   ;
 		newMode6.XFollowRad = false ; 
 		newMode6.XReverseAtEdge = false ; 
 		newMode6.XReverseAtScreenEdge = false ;

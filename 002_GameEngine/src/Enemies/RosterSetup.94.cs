@@ -17,7 +17,7 @@ namespace GameEngine.Enemies
     /// from a shared animation sheet. Mode IDs and the names they switch to are matched as exact
     /// strings, so renaming one means renaming every reference to it.
     /// </summary>
-    static public class RosterSetup
+    static public partial class RosterSetup
     {
         /// <summary>
         /// Builds the glowing shot, which steps through idle, then fall, then death. It falls under

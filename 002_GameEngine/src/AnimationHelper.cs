@@ -28,6 +28,10 @@ namespace GameEngine
 
         }
 
+        public AnimationHelper(string xmlPath) : this(xmlPath, string.Empty)
+        {
+        }
+
         public AnimationHelper(string xmlPath, string spriteName)
         {
             // Lowercased before loading, so the path given must match the content file name in

@@ -35,13 +35,13 @@ namespace GameEngine.Enemies
 
             // Parsing a fixed literal always yields 1; a typo in such a string would throw a
             // FormatException when the enemy is built rather than at compile time.
-            enemy.MaxHitPoints = int.Parse("1");
+            enemy.MaxHitPoints = short.Parse("1");
 
             enemy.ShakeScreenOnDeath = false;
 
             // The spawner deals no direct damage; with all four TouchDamage sides off and
             // DrainDamage 0 it cannot hurt the player by contact.
-            enemy.DamagePoints = System.Convert.ToInt32("0");
+            enemy.DamagePoints = System.Convert.ToInt16("0");
 
             enemy.TouchDamageTop = false;
             enemy.TouchDamageBottom = false;
@@ -140,11 +140,11 @@ namespace GameEngine.Enemies
             mode_0.OnCondition = "none";
             mode_0.OnConditionCounter = "none";
             mode_0.OnConditionOperator = "greater than";
-            mode_0.OnConditionValue = int.Parse("0");
+            mode_0.OnConditionValue = short.Parse("0");
             mode_0.OnDamaged = "none";
             mode_0.OnHitByRad = "";
             mode_0.OnHitPointPercent = "none";
-            mode_0.OnHitPointPercentValue = System.Convert.ToInt32("0"); 
+            mode_0.OnHitPointPercentValue = System.Convert.ToInt16("0"); 
             mode_0.OnHitRad = "none";
              
             mode_0.OnXPixelsAwayRad = "none";
@@ -264,12 +264,12 @@ namespace GameEngine.Enemies
             mode_1.OnCondition = "none";
             mode_1.OnConditionCounter = "none";
             mode_1.OnConditionOperator = "none";
-            mode_1.OnConditionValue = int.Parse("0");
+            mode_1.OnConditionValue = short.Parse("0");
             mode_1.OnDamaged = "none";
             mode_1.OnHitByRad = "";
 
             mode_1.OnHitPointPercent = "none";
-            mode_1.OnHitPointPercentValue = System.Convert.ToInt32("0");
+            mode_1.OnHitPointPercentValue = System.Convert.ToInt16("0");
             
             mode_1.OnHitRad = "none";
              
@@ -386,12 +386,12 @@ namespace GameEngine.Enemies
             mode_2.OnCondition = "none";
             mode_2.OnConditionCounter = "none";
             mode_2.OnConditionOperator = "none";
-            mode_2.OnConditionValue = int.Parse("0");
+            mode_2.OnConditionValue = short.Parse("0");
             mode_2.OnDamaged = "none";
             mode_2.OnHitByRad = "";
 
             mode_2.OnHitPointPercent = "none";
-            mode_2.OnHitPointPercentValue = System.Convert.ToInt32("0");
+            mode_2.OnHitPointPercentValue = System.Convert.ToInt16("0");
             
             mode_2.OnHitRad = "none";
              
@@ -514,12 +514,12 @@ namespace GameEngine.Enemies
             mode_3.OnCondition = "none";
             mode_3.OnConditionCounter = "none";
             mode_3.OnConditionOperator = "none";
-            mode_3.OnConditionValue = int.Parse("0");
+            mode_3.OnConditionValue = short.Parse("0");
             mode_3.OnDamaged = "none";
             mode_3.OnHitByRad = "";
 
             mode_3.OnHitPointPercent = "none";
-            mode_3.OnHitPointPercentValue = System.Convert.ToInt32("0");
+            mode_3.OnHitPointPercentValue = System.Convert.ToInt16("0");
             
             mode_3.OnHitRad = "none";
              
@@ -547,7 +547,7 @@ namespace GameEngine.Enemies
             mode_3.SpawnAfterXMillisecondsDirection = "none";
 
             mode_3.SpawnAfterXMillisecondsOffsetX = 0;
-            mode_3.SpawnAfterXMillisecondsOffsetY = System.Convert.ToInt32("0");
+            mode_3.SpawnAfterXMillisecondsOffsetY = System.Convert.ToInt16("0");
 
             mode_3.SpawnAfterXMillisecondsSound = "none";
             mode_3.SpawnAfterXMillisecondsValue = 2500;
@@ -619,12 +619,12 @@ namespace GameEngine.Enemies
             enemy.DestroyOnCollion = false;
             enemy.DieOnCollisionWithRad = false;
 
-            enemy.MaxHitPoints = int.Parse("1");
+            enemy.MaxHitPoints = short.Parse("1");
 
             enemy.ShakeScreenOnDeath = false;
 
             // No one-off hit damage; the harm from lava comes only from the drain set below.
-            enemy.DamagePoints = System.Convert.ToInt32("0");
+            enemy.DamagePoints = System.Convert.ToInt16("0");
 
             // All four sides are enabled so the player is hurt by touching the lava from above,
             // below or either side.
@@ -718,11 +718,11 @@ namespace GameEngine.Enemies
             mode_0.OnCondition = "none";
             mode_0.OnConditionCounter = "none";
             mode_0.OnConditionOperator = "greater than";
-            mode_0.OnConditionValue = int.Parse("0");
+            mode_0.OnConditionValue = short.Parse("0");
             mode_0.OnDamaged = "none";
             mode_0.OnHitByRad = "";
             mode_0.OnHitPointPercent = "none";
-            mode_0.OnHitPointPercentValue = System.Convert.ToInt32("0"); 
+            mode_0.OnHitPointPercentValue = System.Convert.ToInt16("0"); 
             mode_0.OnHitRad = "none";
              
             mode_0.OnXPixelsAwayRad = "none";

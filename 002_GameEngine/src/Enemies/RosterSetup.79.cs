@@ -25,330 +25,292 @@ namespace GameEngine.Enemies
             {
                 // Each entry stores a factory, not an object. Every lookup followed by an invoke
                 // builds a new instance, so two things placed from the same key never share state.
-                Roster.Add("ampelmann", delegate { return new Ampelmann(); });
-                Roster.Add("artilleryshell", delegate { return new ArtilleryShell(); });
-                Roster.Add("artilleryshellwarning", delegate { return new ArtilleryShellWarning(); });
-                // All four barbed-wire keys build the same BarbedWire type. The side named in the
-                // key is not passed to the constructor, so any difference between them has to come
-                // from the level data that placed them.
-                Roster.Add("barbedwire_bottom", delegate { return new BarbedWire(); });
-                Roster.Add("barbedwire_left", delegate { return new BarbedWire(); });
-                Roster.Add("barbedwire_right", delegate { return new BarbedWire(); });
-                Roster.Add("barbedwire_top", delegate { return new BarbedWire(); });
-                Roster.Add("bigfish", delegate { return new BigFish(); });
-                Roster.Add("bitcrate", delegate { return new BitCrate(); });
+                Roster.Add("ampelmann", delegate { return GetAmpelmann(graphics); });
+                Roster.Add("artilleryshell", delegate { return GetArtilleryShell(graphics); });
+                Roster.Add("artilleryshellwarning", delegate { return GetArtilleryShellWarning(graphics); });
+                Roster.Add("barbedwire_bottom", delegate { return GetbarbedWire_bottom(graphics); });
+                Roster.Add("barbedwire_left", delegate { return GetbarbedWire_left(graphics); });
+                Roster.Add("barbedwire_right", delegate { return GetbarbedWire_right(graphics); });
+                Roster.Add("barbedwire_top", delegate { return GetbarbedWire_top(graphics); });
+                Roster.Add("bigfish", delegate { return GetbigFish(graphics); });
+                Roster.Add("bitcrate", delegate { return Getbitcrate(graphics); });
                 // The numbers in these two keys are part of the exact key text. Level data must
                 // match them character for character.
-                Roster.Add("bossdmg_40x10", delegate { return new BossDamage_40x10(); });
-                Roster.Add("bossdmg_40x40", delegate { return new BossDamage_40x40(); });
-                Roster.Add("boss_berlinwallgun1", delegate { return new BerlinWall_MachineGun1(); });
-                Roster.Add("boss_berlinwallgun2", delegate { return new BerlinWall_MachineGun2(); });
-                Roster.Add("boss_berlinwallgun3", delegate { return new BerlinWall_MachineGun3(); });
-                Roster.Add("boss_berlinwallgun4", delegate { return new BerlinWall_MachineGun4(); });
-                Roster.Add("boss_berlinwalllaser1", delegate { return new BerlinWall_Laser1(); });
-                Roster.Add("boss_berlinwalllaser2", delegate { return new BerlinWall_Laser2(); });
-                // Key suffixes and class suffixes do not line up here. "boss_berlinwallleftdoor"
-                // builds LeftDoor1 and "boss_berlinwallleftdoor1" builds LeftDoor2. Change a key
-                // only together with the level data that uses it, or the door that gets placed
-                // will change.
-                Roster.Add("boss_berlinwallleftdoor", delegate { return new BerlinWallLeftDoor1(); });
-                Roster.Add("boss_berlinwallleftdoor1", delegate { return new BerlinWallLeftDoor2(); });
-                Roster.Add("boss_berlinwallleftdoor3", delegate { return new BerlinWallLeftDoor3(); });
-                // The unnumbered right-door key builds RightDoor1. The numbered keys skip 1 and 3,
-                // so each key has to be looked up, not worked out from the class number.
-                Roster.Add("boss_berlinwallrightdoor", delegate { return new BerlinWallRightDoor1(); });
-                Roster.Add("boss_berlinwallrightdoor2", delegate { return new BerlinWallRightDoor2(); });
-                Roster.Add("boss_berlinwallrightdoor4", delegate { return new BerlinWallRightDoor4(); });
-                Roster.Add("boss_berlinwallrightdoortrigger", delegate { return new BerlinWallRightDoorTrigger(); });
-                Roster.Add("boss_contraa", delegate { return new ContraA(); });
-                Roster.Add("boss_contrab", delegate { return new ContraB(); });
-                Roster.Add("boss_deceivicon", delegate { return new Deceivicon(); });
-                // Keys ending in "2" under "boss_" often build a cutscene variant rather than a
-                // second fight. Here "boss_deceivicon2" builds DeceiviconCutscene. The same
-                // pattern holds for herrmetal2, maddonna2, popczar2 and punkrawk2, but not for
-                // mermaid2, which builds MermaidBoss.
-                Roster.Add("boss_deceivicon2", delegate { return new DeceiviconCutscene(); });
-                Roster.Add("boss_diva", delegate { return new Diva(); });
-                Roster.Add("boss_fighterjettripoli", delegate { return new FighterJetTripoli(); });
-                Roster.Add("boss_herrmetal", delegate { return new HerrMetal(); });
-                Roster.Add("boss_herrmetal2", delegate { return new HerrMetalCutscene(); });
-                Roster.Add("boss_herrmetalrunaway", delegate { return new HerrMetalRunaway(); });
-                Roster.Add("boss_herrmetalrunawayl", delegate { return new HerrMetalRunawayL(); });
-                Roster.Add("boss_herrmetalstart", delegate { return new HerrMetalStart(); });
-                Roster.Add("boss_jetfighter", delegate { return new JetFighter(); });
-                Roster.Add("boss_maddonna", delegate { return new MadDonna(); });
-                Roster.Add("boss_maddonna2", delegate { return new MadDonnaCutscene(); });
-                Roster.Add("boss_medved", delegate { return new Medved(); });
-                Roster.Add("boss_medvedfinal", delegate { return new MedvedFinal(); });
-                Roster.Add("boss_medvedintro", delegate { return new MedvedIntro(); });
-                Roster.Add("boss_megamaggie", delegate { return new MegaMaggie(); });
-                Roster.Add("boss_mermaid", delegate { return new Mermaid(); });
-                // Three keys build three different mermaid types: "boss_mermaid" builds Mermaid,
-                // "boss_mermaid2" builds MermaidBoss and "warsaw_mermaid" builds Mermaid2.
-                Roster.Add("boss_mermaid2", delegate { return new MermaidBoss(); });
-                Roster.Add("boss_mircore", delegate { return new MirCore(); });
-                Roster.Add("boss_mircoreelectricball", delegate { return new MirCoreElectricBall(); });
-                Roster.Add("boss_mirdoor", delegate { return new MirDoor(); });
-                Roster.Add("boss_popczar", delegate { return new PopCzar(); });
-                Roster.Add("boss_popczar2", delegate { return new PopCzarCutscene(); });
-                Roster.Add("boss_prince", delegate { return new Prince(); });
-                Roster.Add("boss_princeintro", delegate { return new PrinceIntro(); });
-                Roster.Add("boss_punkrawk", delegate { return new PunkRawk(); });
-                Roster.Add("boss_punkrawk2", delegate { return new PunkRawkCutscene(); });
-                Roster.Add("boss_punkrawkfall", delegate { return new PunkRawkFall(); });
-                Roster.Add("bouncer", delegate { return new Bouncer(); });
-                Roster.Add("bubblegoomba", delegate { return new BubbleGoomba(); });
-                Roster.Add("bullet_45down", delegate { return new Bullet45Down(); });
-                Roster.Add("bullet_45up", delegate { return new Bullet45Up(); });
-                Roster.Add("bullet_ampelmann", delegate { return new AmpelmannBullet(); });
-                Roster.Add("bullet_anchordiag", delegate { return new BulletAnchorDiagonal(); });
-                Roster.Add("bullet_anchorhorz", delegate { return new BulletAnchorHorz(); });
-                Roster.Add("bullet_boomerangsickle", delegate { return new BulletBoomerangSickle(); });
-                Roster.Add("bullet_bottle", delegate { return new BulletBottle(); });
-                Roster.Add("bullet_bottle_test", delegate { return new BulletBottleTest(); });
-                Roster.Add("bullet_cannonarc", delegate { return new BulletCannonArc(); });
-                Roster.Add("bullet_debris", delegate { return new BulletDebris(); });
-                Roster.Add("bullet_down", delegate { return new BulletDown(); });
-                Roster.Add("bullet_egg", delegate { return new BulletEgg(); });
-                Roster.Add("bullet_electricity", delegate { return new BulletElectricity(); });
-                // This key builds the same BulletElectricity type as "bullet_electricity", so both
-                // names give identical objects. Removing either key breaks level data that still
-                // uses it.
-                Roster.Add("bullet_electricitybackup", delegate { return new BulletElectricity(); });
-                Roster.Add("bullet_fire", delegate { return new FireBall(); });
-                Roster.Add("bullet_firefall", delegate { return new FireBallFall(); });
-                Roster.Add("bullet_flag", delegate { return new BulletFlag(); });
-                Roster.Add("bullet_flametrail", delegate { return new BulletFlameTrail(); });
-                // Plain "bullet_gas" builds the diagonal variant. The horizontal one has its own
-                // key below.
-                Roster.Add("bullet_gas", delegate { return new BulletGasDiagonal(); });
-                Roster.Add("bullet_gasfalling", delegate { return new BulletGasFalling(); });
-                Roster.Add("bullet_gashorz", delegate { return new BulletGasHorizontal(); });
-                Roster.Add("bullet_giantlaser", delegate { return new BulletGiantLaser(); });
-                Roster.Add("bullet_glove", delegate { return new BulletGlove(); });
-                Roster.Add("bullet_grenade", delegate { return new BulletGrenade(); });
-                Roster.Add("bullet_hammer", delegate { return new BulletHammer(); });
-                Roster.Add("bullet_hat", delegate { return new BulletHat(); });
-                Roster.Add("bullet_healthball", delegate { return new BulletHealthBall(); });
-                Roster.Add("bullet_herrmetalcrystalball", delegate { return new BulletHerrMetalCrystalBall(); });
-                Roster.Add("bullet_herrmetalcrystalball2", delegate { return new BulletHerrMetalCrystalBall2(); });
-                Roster.Add("bullet_herrmetalcrystalball3", delegate { return new BulletHerrMetalCrystalBall3(); });
-                Roster.Add("bullet_herrmetalpoison", delegate { return new BulletHerrMetalPoison(); });
-                Roster.Add("bullet_homingrocket", delegate { return new BulletHomingRocket(); });
-                Roster.Add("bullet_laser", delegate { return new BulletLaser(); });
-                Roster.Add("bullet_lightning", delegate { return new BulletLightning(); });
-                Roster.Add("bullet_longrangemissile", delegate { return new BulletLongRangeMissile(); });
-                Roster.Add("bullet_maddonnacone", delegate { return new BulletMadDonnaCone(); });
-                Roster.Add("bullet_missileflurrya", delegate { return new BulletMissileFlurryA(); });
-                Roster.Add("bullet_missileflurryb", delegate { return new BulletMissileFlurryB(); });
-                Roster.Add("bullet_missileflurryc", delegate { return new BulletMissileFlurryC(); });
-                Roster.Add("bullet_missileflurryd", delegate { return new BulletMissileFlurryD(); });
-                Roster.Add("bullet_naildiag", delegate { return new BulletNailDiagonal(); });
-                Roster.Add("bullet_nailhorz", delegate { return new BulletNailHorizontal(); });
-                Roster.Add("bullet_nailhorzdown", delegate { return new BulletNailHorizontalDown(); });
-                Roster.Add("bullet_nailhorzgas", delegate { return new BulletNailHorizontalGas(); });
-                Roster.Add("bullet_nailhorzup", delegate { return new BulletNailHorizontalUp(); });
-                // Only this factory uses the graphics argument. The closure captures the device
-                // passed to the Initialize call that built this table, so every pistol bullet it
-                // makes shares that one device. Nothing here checks it for null, so a null passed
-                // in reaches the Bullet constructor only when a pistol bullet is requested.
-                Roster.Add("bullet_pistol", delegate { return new Bullet(graphics); });
-                // The protea keys build classes with direction names (BulletVertically,
-                // BulletLeft, BulletRight). The key, not the class name, is what level data refers
-                // to.
-                Roster.Add("bullet_protea", delegate { return new BulletVertically(); });
-                Roster.Add("bullet_protealeft", delegate { return new BulletLeft(); });
-                Roster.Add("bullet_protearight", delegate { return new BulletRight(); });
-                Roster.Add("bullet_puck", delegate { return new BulletPuck(); });
-                Roster.Add("bullet_rifle", delegate { return new BulletRifle(); });
-                Roster.Add("bullet_rocket", delegate { return new BulletRocket(); });
-                // Unlike the electricity backup key, this backup key builds its own
-                // BulletRocketBackup type, not a second BulletRocket.
-                Roster.Add("bullet_rocketbackup", delegate { return new BulletRocketBackup(); });
-                Roster.Add("bullet_shotgundown", delegate { return new ShotgunDownBullet(); });
-                Roster.Add("bullet_shotgunstraight", delegate { return new ShotgunStraightBullet(); });
-                Roster.Add("bullet_shotgunup", delegate { return new ShotgunUpBullet(); });
-                Roster.Add("bullet_sickle", delegate { return new BulletSickle(); });
-                Roster.Add("bullet_smallpoison", delegate { return new BulletSmallPoison(); });
-                Roster.Add("bullet_sniper", delegate { return new BulletSniper(); });
-                Roster.Add("bullet_soundwave", delegate { return new BulletSoundWave(); });
-                // Plain "bullet_tank" builds the spread bullet BulletTankSpread, which is not the
-                // same type as the far or short spreads.
-                Roster.Add("bullet_tank", delegate { return new BulletTankSpread(); });
-                Roster.Add("bullet_tankspreadfar", delegate { return new BulletTankSpreadFar(); });
-                Roster.Add("bullet_tankspreadshort", delegate { return new BulletTankSpreadShort(); });
-                Roster.Add("bullet_trident", delegate { return new BulletTrident(); });
-                Roster.Add("bullet_water", delegate { return new BulletWater(); });
-                Roster.Add("camelspider", delegate { return new CamelSpider(); });
-                // "capetown_protea" builds a trigger, not a bullet. It is distinct from the
-                // "bullet_protea" keys despite the shared word.
-                Roster.Add("capetown_protea", delegate { return new ProteaTrigger(); });
-                Roster.Add("capetown_springbok", delegate { return new SpringbokSkater(); });
-                Roster.Add("challengerexhaust", delegate { return new ChallengerExhaust(); });
-                Roster.Add("character_civkid", delegate { return new CivKid(); });
-                Roster.Add("character_civman", delegate { return new CivMan(); });
-                Roster.Add("character_civwoman", delegate { return new CivWoman(); });
-                Roster.Add("character_dry", delegate { return new Dry(); });
-                Roster.Add("character_drycolor", delegate { return new DryColor(); });
-                Roster.Add("character_gorba", delegate { return new Gorba(); });
-                Roster.Add("character_lech", delegate { return new Lech(); });
-                // This builds MegaMaggieFree, a different type from the "boss_megamaggie" and
-                // "deadboss_megamaggie" entries, so all three keys must stay distinct.
-                Roster.Add("character_megamaggie", delegate { return new MegaMaggieFree(); });
-                Roster.Add("character_ssa", delegate { return new ShadowSquadA(); });
-                Roster.Add("character_ssb", delegate { return new ShadowSquadB(); });
-                Roster.Add("character_ssc", delegate { return new ShadowSquadC(); });
-                Roster.Add("character_ssd", delegate { return new ShadowSquadD(); });
-                Roster.Add("china_apc", delegate { return new ChinaAPC(); });
-                Roster.Add("china_soldier", delegate { return new ChinaSoldier(); });
-                Roster.Add("china_urbantank", delegate { return new ChinaUrbanTank(); });
-                Roster.Add("chiritory", delegate { return new Chiritory(); });
-                Roster.Add("contra1", delegate { return new ContraMan1(); });
-                Roster.Add("contra2", delegate { return new ContraMan2(); });
-                // Dead-boss keys build separate types from the live bosses, so placing one never
-                // runs the matching fight's constructor.
-                Roster.Add("deadboss_deceivicon", delegate { return new DeceiviconDead(); });
-                Roster.Add("deadboss_herrmetal", delegate { return new HerrMetalDead(); });
-                Roster.Add("deadboss_maddonna", delegate { return new MadDonnaDead(); });
-                Roster.Add("deadboss_megamaggie", delegate { return new MegaMaggieDead(); });
-                Roster.Add("deadboss_punkrawk", delegate { return new PunkRawkDead(); });
-                Roster.Add("drinkcart", delegate { return new DrinkCart(); });
-                Roster.Add("effect_bigdeath", delegate { return new DeathEffect(); });
-                Roster.Add("effect_bigsplash", delegate { return new WaterSplashBig(); });
-                Roster.Add("effect_bubbles", delegate { return new Bubbles(); });
-                Roster.Add("effect_burst", delegate { return new Burst(); });
+                Roster.Add("bossdmg_40x10", delegate { return GetBossDmg_40x10(graphics); });
+                Roster.Add("bossdmg_40x40", delegate { return GetBossDmg_40x40(graphics); });
+                Roster.Add("boss_berlinwallgun1", delegate { return Getboss_BerlinWallGun1(graphics); });
+                Roster.Add("boss_berlinwallgun2", delegate { return Getboss_BerlinWallGun2(graphics); });
+                Roster.Add("boss_berlinwallgun3", delegate { return Getboss_BerlinWallGun3(graphics); });
+                Roster.Add("boss_berlinwallgun4", delegate { return Getboss_BerlinWallGun4(graphics); });
+                Roster.Add("boss_berlinwalllaser1", delegate { return Getboss_BerlinWallLaser1(graphics); });
+                Roster.Add("boss_berlinwalllaser2", delegate { return Getboss_BerlinWallLaser2(graphics); });
+                Roster.Add("boss_berlinwallleftdoor", delegate { return Getboss_berlinWallLeftDoor(graphics); });
+                Roster.Add("boss_berlinwallleftdoor1", delegate { return Getboss_BerlinWallLeftDoor1(graphics); });
+                Roster.Add("boss_berlinwallleftdoor3", delegate { return Getboss_BerlinWallLeftDoor3(graphics); });
+                Roster.Add("boss_berlinwallrightdoor", delegate { return Getboss_berlinWallRightDoor(graphics); });
+                Roster.Add("boss_berlinwallrightdoor2", delegate { return Getboss_BerlinWallRightDoor2(graphics); });
+                Roster.Add("boss_berlinwallrightdoor4", delegate { return Getboss_BerlinWallRightDoor4(graphics); });
+                Roster.Add("boss_berlinwallrightdoortrigger", delegate { return Getboss_berlinWallRightDoorTrigger(graphics); });
+                Roster.Add("boss_contraa", delegate { return Getboss_contraA(graphics); });
+                Roster.Add("boss_contrab", delegate { return Getboss_contraB(graphics); });
+                Roster.Add("boss_deceivicon", delegate { return GetBoss_Deceivicon(graphics); });
+                Roster.Add("boss_deceivicon2", delegate { return GetBoss_Deceivicon2(graphics); });
+                Roster.Add("boss_diva", delegate { return GetBoss_Diva(graphics); });
+                Roster.Add("boss_fighterjettripoli", delegate { return Getboss_fighterJetTripoli(graphics); });
+                Roster.Add("boss_herrmetal", delegate { return GetBoss_HerrMetal(graphics); });
+                Roster.Add("boss_herrmetal2", delegate { return GetBoss_HerrMetal2(graphics); });
+                Roster.Add("boss_herrmetalrunaway", delegate { return Getboss_HerrMetalRunaway(graphics); });
+                Roster.Add("boss_herrmetalrunawayl", delegate { return Getboss_HerrMetalRunawayL(graphics); });
+                Roster.Add("boss_herrmetalstart", delegate { return GetBoss_HerrMetalStart(graphics); });
+                Roster.Add("boss_jetfighter", delegate { return GetBoss_Jetfighter(graphics); });
+                Roster.Add("boss_maddonna", delegate { return GetBoss_MadDonna(graphics); });
+                Roster.Add("boss_maddonna2", delegate { return GetBoss_MadDonna2(graphics); });
+                Roster.Add("boss_medved", delegate { return GetBoss_Medved(graphics); });
+                Roster.Add("boss_medvedfinal", delegate { return GetBoss_MedvedFinal(graphics); });
+                Roster.Add("boss_medvedintro", delegate { return GetBoss_MedvedIntro(graphics); });
+                Roster.Add("boss_megamaggie", delegate { return Getboss_MegaMaggie(graphics); });
+                Roster.Add("boss_mermaid", delegate { return GetBoss_Mermaid(graphics); });
+                Roster.Add("boss_mermaid2", delegate { return GetBoss_Mermaid2(graphics); });
+                Roster.Add("boss_mircore", delegate { return Getboss_mirCore(graphics); });
+                Roster.Add("boss_mircoreelectricball", delegate { return Getboss_mirCoreElectricBall(graphics); });
+                Roster.Add("boss_mirdoor", delegate { return Getboss_mirDoor(graphics); });
+                Roster.Add("boss_popczar", delegate { return Getboss_PopCzar(graphics); });
+                Roster.Add("boss_popczar2", delegate { return Getboss_PopCzar2(graphics); });
+                Roster.Add("boss_prince", delegate { return GetBoss_Prince(graphics); });
+                Roster.Add("boss_princeintro", delegate { return Getboss_PrinceIntro(graphics); });
+                Roster.Add("boss_punkrawk", delegate { return GetBoss_PunkRawk(graphics); });
+                Roster.Add("boss_punkrawk2", delegate { return GetBoss_PunkRawk2(graphics); });
+                Roster.Add("boss_punkrawkfall", delegate { return Getboss_PunkRawkFall(graphics); });
+                Roster.Add("bouncer", delegate { return GetBouncer(graphics); });
+                Roster.Add("bubblegoomba", delegate { return GetbubbleGoomba(graphics); });
+                Roster.Add("bullet_45down", delegate { return Getbullet_45down(graphics); });
+                Roster.Add("bullet_45up", delegate { return Getbullet_45up(graphics); });
+                Roster.Add("bullet_ampelmann", delegate { return Getbullet_ampelmann(graphics); });
+                Roster.Add("bullet_anchordiag", delegate { return Getbullet_anchorDiag(graphics); });
+                Roster.Add("bullet_anchorhorz", delegate { return Getbullet_anchorHorz(graphics); });
+                Roster.Add("bullet_boomerangsickle", delegate { return Getbullet_boomerangSickle(graphics); });
+                Roster.Add("bullet_bottle", delegate { return Getbullet_bottle(graphics); });
+                Roster.Add("bullet_bottle_test", delegate { return Getbullet_bottle_test(graphics); });
+                Roster.Add("bullet_cannonarc", delegate { return Getbullet_cannonArc(graphics); });
+                Roster.Add("bullet_debris", delegate { return Getbullet_debris(graphics); });
+                Roster.Add("bullet_down", delegate { return Getbullet_down(graphics); });
+                Roster.Add("bullet_egg", delegate { return Getbullet_egg(graphics); });
+                Roster.Add("bullet_electricity", delegate { return Getbullet_electricity(graphics); });
+                Roster.Add("bullet_electricitybackup", delegate { return Getbullet_electricityBackup(graphics); });
+                Roster.Add("bullet_fire", delegate { return Getbullet_fire(graphics); });
+                Roster.Add("bullet_firefall", delegate { return Getbullet_fireFall(graphics); });
+                Roster.Add("bullet_flag", delegate { return Getbullet_flag(graphics); });
+                Roster.Add("bullet_flametrail", delegate { return Getbullet_flameTrail(graphics); });
+                Roster.Add("bullet_gas", delegate { return Getbullet_gas(graphics); });
+                Roster.Add("bullet_gasfalling", delegate { return Getbullet_gasFalling(graphics); });
+                Roster.Add("bullet_gashorz", delegate { return Getbullet_gasHorz(graphics); });
+                Roster.Add("bullet_giantlaser", delegate { return Getbullet_giantLaser(graphics); });
+                Roster.Add("bullet_glove", delegate { return Getbullet_glove(graphics); });
+                Roster.Add("bullet_grenade", delegate { return Getbullet_grenade(graphics); });
+                Roster.Add("bullet_hammer", delegate { return Getbullet_hammer(graphics); });
+                Roster.Add("bullet_hat", delegate { return Getbullet_hat(graphics); });
+                Roster.Add("bullet_healthball", delegate { return Getbullet_healthBall(graphics); });
+                Roster.Add("bullet_herrmetalcrystalball", delegate { return Getbullet_HerrMetalCrystalBall(graphics); });
+                Roster.Add("bullet_herrmetalcrystalball2", delegate { return Getbullet_herrMetalCrystalBall2(graphics); });
+                Roster.Add("bullet_herrmetalcrystalball3", delegate { return Getbullet_herrMetalCrystalBall3(graphics); });
+                Roster.Add("bullet_herrmetalpoison", delegate { return Getbullet_HerrMetalPoison(graphics); });
+                Roster.Add("bullet_homingrocket", delegate { return Getbullet_homingRocket(graphics); });
+                Roster.Add("bullet_laser", delegate { return Getbullet_laser(graphics); });
+                Roster.Add("bullet_lightning", delegate { return Getbullet_lightning(graphics); });
+                Roster.Add("bullet_longrangemissile", delegate { return Getbullet_longRangeMissile(graphics); });
+                Roster.Add("bullet_maddonnacone", delegate { return Getbullet_madDonnaCone(graphics); });
+                Roster.Add("bullet_missileflurrya", delegate { return Getbullet_missileFlurryA(graphics); });
+                Roster.Add("bullet_missileflurryb", delegate { return Getbullet_missileFlurryB(graphics); });
+                Roster.Add("bullet_missileflurryc", delegate { return Getbullet_missileFlurryC(graphics); });
+                Roster.Add("bullet_missileflurryd", delegate { return Getbullet_missileFlurryD(graphics); });
+                Roster.Add("bullet_naildiag", delegate { return Getbullet_nailDiag(graphics); });
+                Roster.Add("bullet_nailhorz", delegate { return Getbullet_nailHorz(graphics); });
+                Roster.Add("bullet_nailhorzdown", delegate { return Getbullet_nailHorzDown(graphics); });
+                Roster.Add("bullet_nailhorzgas", delegate { return Getbullet_nailHorzGas(graphics); });
+                Roster.Add("bullet_nailhorzup", delegate { return Getbullet_nailHorzUp(graphics); });
+                Roster.Add("bullet_pistol", delegate { return Getbullet_pistol(graphics); });
+                Roster.Add("bullet_protea", delegate { return Getbullet_protea(graphics); });
+                Roster.Add("bullet_protealeft", delegate { return Getbullet_proteaLeft(graphics); });
+                Roster.Add("bullet_protearight", delegate { return Getbullet_proteaRight(graphics); });
+                Roster.Add("bullet_puck", delegate { return Getbullet_puck(graphics); });
+                Roster.Add("bullet_rifle", delegate { return Getbullet_rifle(graphics); });
+                Roster.Add("bullet_rocket", delegate { return Getbullet_rocket(graphics); });
+                Roster.Add("bullet_rocketbackup", delegate { return Getbullet_rocketBackup(graphics); });
+                Roster.Add("bullet_shotgundown", delegate { return Getbullet_shotgunDown(graphics); });
+                Roster.Add("bullet_shotgunstraight", delegate { return Getbullet_shotgunStraight(graphics); });
+                Roster.Add("bullet_shotgunup", delegate { return Getbullet_shotgunUp(graphics); });
+                Roster.Add("bullet_sickle", delegate { return Getbullet_sickle(graphics); });
+                Roster.Add("bullet_smallpoison", delegate { return Getbullet_smallPoison(graphics); });
+                Roster.Add("bullet_sniper", delegate { return Getbullet_sniper(graphics); });
+                Roster.Add("bullet_soundwave", delegate { return Getbullet_soundWave(graphics); });
+                Roster.Add("bullet_tank", delegate { return Getbullet_tank(graphics); });
+                Roster.Add("bullet_tankspreadfar", delegate { return Getbullet_tankSpreadFar(graphics); });
+                Roster.Add("bullet_tankspreadshort", delegate { return Getbullet_tankSpreadShort(graphics); });
+                Roster.Add("bullet_trident", delegate { return Getbullet_trident(graphics); });
+                Roster.Add("bullet_water", delegate { return Getbullet_water(graphics); });
+                Roster.Add("camelspider", delegate { return GetcamelSpider(graphics); });
+                // "capetown_protea" is distinct from the "bullet_protea" keys despite the shared word.
+                Roster.Add("capetown_protea", delegate { return Getcapetown_protea(graphics); });
+                Roster.Add("capetown_springbok", delegate { return Getcapetown_springbok(graphics); });
+                Roster.Add("challengerexhaust", delegate { return GetchallengerExhaust(graphics); });
+                Roster.Add("character_civkid", delegate { return Getcharacter_CivKid(graphics); });
+                Roster.Add("character_civman", delegate { return Getcharacter_CivMan(graphics); });
+                Roster.Add("character_civwoman", delegate { return Getcharacter_CivWoman(graphics); });
+                Roster.Add("character_dry", delegate { return Getcharacter_DrY(graphics); });
+                Roster.Add("character_drycolor", delegate { return Getcharacter_DrYColor(graphics); });
+                Roster.Add("character_gorba", delegate { return Getcharacter_Gorba(graphics); });
+                Roster.Add("character_lech", delegate { return Getcharacter_Lech(graphics); });
+                Roster.Add("character_megamaggie", delegate { return Getcharacter_MegaMaggie(graphics); });
+                Roster.Add("character_ssa", delegate { return Getcharacter_SSA(graphics); });
+                Roster.Add("character_ssb", delegate { return Getcharacter_SSB(graphics); });
+                Roster.Add("character_ssc", delegate { return Getcharacter_SSC(graphics); });
+                Roster.Add("character_ssd", delegate { return Getcharacter_SSD(graphics); });
+                Roster.Add("china_apc", delegate { return Getchina_APC(graphics); });
+                Roster.Add("china_soldier", delegate { return Getchina_soldier(graphics); });
+                Roster.Add("china_urbantank", delegate { return Getchina_UrbanTank(graphics); });
+                Roster.Add("chiritory", delegate { return Getchiritory(graphics); });
+                Roster.Add("contra1", delegate { return Getcontra1(graphics); });
+                Roster.Add("contra2", delegate { return Getcontra2(graphics); });
+                // Dead-boss keys use separate getters from the live bosses, so placing one never
+                // runs the matching fight's getter.
+                Roster.Add("deadboss_deceivicon", delegate { return GetdeadBoss_deceivicon(graphics); });
+                Roster.Add("deadboss_herrmetal", delegate { return GetdeadBoss_HerrMetal(graphics); });
+                Roster.Add("deadboss_maddonna", delegate { return GetdeadBoss_MadDonna(graphics); });
+                Roster.Add("deadboss_megamaggie", delegate { return GetdeadBoss_MegaMaggie(graphics); });
+                Roster.Add("deadboss_punkrawk", delegate { return GetdeadBoss_PunkRawk(graphics); });
+                Roster.Add("drinkcart", delegate { return GetdrinkCart(graphics); });
+                Roster.Add("effect_bigdeath", delegate { return Geteffect_bigDeath(graphics); });
+                Roster.Add("effect_bigsplash", delegate { return Geteffect_bigSplash(graphics); });
+                Roster.Add("effect_bubbles", delegate { return Geteffect_bubbles(graphics); });
+                Roster.Add("effect_burst", delegate { return Geteffect_burst(graphics); });
                 // A spawner and the effect it is named after have separate keys. Removing either
                 // key fails only the level data that uses that one name.
-                Roster.Add("effect_burstspawner", delegate { return new BurstSpawner(); });
-                Roster.Add("effect_explodebigfast", delegate { return new ExplodeBigFast(); });
-                Roster.Add("effect_explodefast", delegate { return new ExplodeFast(); });
-                Roster.Add("effect_explodesmoke", delegate { return new ExplodeSmallSmoke(); });
-                Roster.Add("effect_groundtakeoffburst", delegate { return new GroundTakeOffBurst(); });
-                Roster.Add("effect_medvedimpactburst", delegate { return new MedvedImpactBurst(); });
-                Roster.Add("effect_mushroomcloud", delegate { return new MushroomCloud(); });
-                Roster.Add("effect_popczarshadow", delegate { return new PopCzarShadow(); });
-                Roster.Add("effect_quickexplode", delegate { return new QuickExplode(); });
-                Roster.Add("effect_sidewaysmushroomcloud", delegate { return new SidewaysMushroomCloud(); });
-                Roster.Add("effect_smalldeath", delegate { return new SmallDeathEffect(); });
-                Roster.Add("effect_smallsmokerising", delegate { return new SmallSmokeRising(); });
-                Roster.Add("effect_tinydeath", delegate { return new TinyDeathEffect(); });
-                Roster.Add("effect_tinysmoke", delegate { return new TinySmoke(); });
-                Roster.Add("environmentalhazard", delegate { return new EnvironmentalHazard(); });
-                Roster.Add("explosion", delegate { return new Explosion(); });
-                Roster.Add("flametrail", delegate { return new FlameTrail(); });
-                // The flametrail key builds FlameTrail, while "bullet_flametrail" builds
-                // BulletFlameTrail, a separate type under a separate key.
-                Roster.Add("flametrailspawner", delegate { return new FlameTrailSpawner(); });
-                Roster.Add("flicker", delegate { return new Flicker(); });
-                Roster.Add("glowingworm", delegate { return new GlowingWorm(); });
-                // Plain "goo" builds the blue variant. Side and radioactive variants use
-                // separately named keys and are not formed from a shared prefix.
-                Roster.Add("goo", delegate { return new GooBlue(); });
-                Roster.Add("googround", delegate { return new GooGround(); });
-                Roster.Add("goombainfantry", delegate { return new GoombaInfantry(); });
-                Roster.Add("goombaofficer", delegate { return new GoombaOfficer(); });
-                Roster.Add("goombaparatroopa", delegate { return new GoombaParatrooper(); });
-                Roster.Add("gooradioactiveside", delegate { return new GooRadioactiveSide(); });
-                Roster.Add("gooside", delegate { return new GooBlueSide(); });
-                Roster.Add("goo_radioactive", delegate { return new GooRadioactive(); });
-                Roster.Add("grenada_constructionworker", delegate { return new GrenadaConstructionWorker(); });
-                Roster.Add("grenada_fish", delegate { return new GrenadaFish(); });
-                Roster.Add("grenada_giantconstructionworker", delegate { return new GrenadaGiantConstructionWorker(); });
-                Roster.Add("grenada_nutmeg", delegate { return new GrenadaNutmeg(); });
-                Roster.Add("griffin", delegate { return new Griffin(); });
-                Roster.Add("griffinbaby", delegate { return new GriffinBaby(); });
-                Roster.Add("hammerbro", delegate { return new HammerBro(); });
-                Roster.Add("hind", delegate { return new Hind(); });
-                Roster.Add("hockeygoomba", delegate { return new HockeyGoomba(); });
-                Roster.Add("howitzer", delegate { return new Howitzer(); });
-                Roster.Add("icbb", delegate { return new ICBB(); });
-                Roster.Add("iceskater", delegate { return new IceSkater(); });
-                Roster.Add("india_molecule", delegate { return new Molecule(); });
-                Roster.Add("india_poisonbarrel", delegate { return new PoisonBarrel(); });
-                Roster.Add("insurgent", delegate { return new Insurgent(); });
-                // The invisible keys build five separate types. Each is added here under its own
+                Roster.Add("effect_burstspawner", delegate { return Geteffect_burstSpawner(graphics); });
+                Roster.Add("effect_explodebigfast", delegate { return Geteffect_explodeBigFast(graphics); });
+                Roster.Add("effect_explodefast", delegate { return Geteffect_explodeFast(graphics); });
+                Roster.Add("effect_explodesmoke", delegate { return Geteffect_explodeSmoke(graphics); });
+                Roster.Add("effect_groundtakeoffburst", delegate { return Geteffect_groundTakeoffBurst(graphics); });
+                Roster.Add("effect_medvedimpactburst", delegate { return Geteffect_medvedImpactBurst(graphics); });
+                Roster.Add("effect_mushroomcloud", delegate { return Geteffect_mushroomCloud(graphics); });
+                Roster.Add("effect_popczarshadow", delegate { return Geteffect_popCzarShadow(graphics); });
+                Roster.Add("effect_quickexplode", delegate { return Geteffect_quickExplode(graphics); });
+                Roster.Add("effect_sidewaysmushroomcloud", delegate { return Geteffect_sidewaysMushroomCloud(graphics); });
+                Roster.Add("effect_smalldeath", delegate { return Geteffect_smallDeath(graphics); });
+                Roster.Add("effect_smallsmokerising", delegate { return Geteffect_smallSmokeRising(graphics); });
+                Roster.Add("effect_tinydeath", delegate { return Geteffect_tinyDeath(graphics); });
+                Roster.Add("effect_tinysmoke", delegate { return Geteffect_tinySmoke(graphics); });
+                Roster.Add("environmentalhazard", delegate { return GetEnvironmentalHazard(graphics); });
+                Roster.Add("explosion", delegate { return GetExplosion(graphics); });
+                Roster.Add("flametrail", delegate { return GetflameTrail(graphics); });
+                Roster.Add("flametrailspawner", delegate { return GetflameTrailSpawner(graphics); });
+                Roster.Add("flicker", delegate { return Getflicker(graphics); });
+                Roster.Add("glowingworm", delegate { return GetglowingWorm(graphics); });
+                // Side and radioactive goo variants use separately named keys and are not formed
+                // from a shared prefix.
+                Roster.Add("goo", delegate { return GetGoo(graphics); });
+                Roster.Add("googround", delegate { return GetGooGround(graphics); });
+                Roster.Add("goombainfantry", delegate { return GetGoombaInfantry(graphics); });
+                Roster.Add("goombaofficer", delegate { return GetGoombaOfficer(graphics); });
+                Roster.Add("goombaparatroopa", delegate { return GetgoombaParatroopa(graphics); });
+                Roster.Add("gooradioactiveside", delegate { return GetGooRadioactiveSide(graphics); });
+                Roster.Add("gooside", delegate { return GetGooSide(graphics); });
+                Roster.Add("goo_radioactive", delegate { return GetGoo_Radioactive(graphics); });
+                Roster.Add("grenada_constructionworker", delegate { return Getgrenada_constructionWorker(graphics); });
+                Roster.Add("grenada_fish", delegate { return Getgrenada_fish(graphics); });
+                Roster.Add("grenada_giantconstructionworker", delegate { return Getgrenada_giantConstructionWorker(graphics); });
+                Roster.Add("grenada_nutmeg", delegate { return Getgrenada_nutmeg(graphics); });
+                Roster.Add("griffin", delegate { return GetGriffin(graphics); });
+                Roster.Add("griffinbaby", delegate { return GetGriffinBaby(graphics); });
+                Roster.Add("hammerbro", delegate { return GethammerBro(graphics); });
+                Roster.Add("hind", delegate { return GetHind(graphics); });
+                Roster.Add("hockeygoomba", delegate { return GethockeyGoomba(graphics); });
+                Roster.Add("howitzer", delegate { return Gethowitzer(graphics); });
+                Roster.Add("icbb", delegate { return Geticbb(graphics); });
+                Roster.Add("iceskater", delegate { return Geticeskater(graphics); });
+                Roster.Add("india_molecule", delegate { return Getindia_molecule(graphics); });
+                Roster.Add("india_poisonbarrel", delegate { return Getindia_poisonBarrel(graphics); });
+                Roster.Add("insurgent", delegate { return Getinsurgent(graphics); });
+                // The invisible keys use five separate getters. Each is added here under its own
                 // name, so adding one more needs a new line and a key not already in use.
-                Roster.Add("invisibleblocker", delegate { return new InvisibleBlocker(); });
-                Roster.Add("invisibledamage", delegate { return new InvisibleDamage(); });
-                Roster.Add("invisibledeath", delegate { return new InvisibleDeath(); });
-                Roster.Add("invisibledrain", delegate { return new InvisibleDrain(); });
-                Roster.Add("invisiblewarsawcheckpoint", delegate { return new InvisibleWarsawCheckpoint(); });
-                Roster.Add("isotope", delegate { return new Isotope(); });
-                Roster.Add("landmine", delegate { return new Landmine(); });
-                Roster.Add("lava", delegate { return new Lava(); });
-                Roster.Add("longrangebomber", delegate { return new LongRangeBomber(); });
-                Roster.Add("luftballoon", delegate { return new Luftballoon(); });
-                Roster.Add("luggage", delegate { return new Luggage(); });
-                Roster.Add("mi8", delegate { return new Mi8(); });
-                Roster.Add("micromig", delegate { return new MicroMig(); });
-                Roster.Add("minimig", delegate { return new MiniMig(); });
-                Roster.Add("mir_comet", delegate { return new MirComet(); });
-                Roster.Add("mir_cosmonaut", delegate { return new MirCosmonaut(); });
-                Roster.Add("mir_invader", delegate { return new MirInvader(); });
-                Roster.Add("mir_pogoball", delegate { return new MirPogoBall(); });
-                Roster.Add("mir_spacemishyen", delegate { return new MirSpaceMishYen(); });
-                Roster.Add("mir_spacemishyenzerog", delegate { return new MirSpaceMishYenZeroG(); });
-                Roster.Add("newjewel", delegate { return new NewJewel(); });
-                Roster.Add("nyc_haringdog", delegate { return new HaringDog(); });
-                Roster.Add("nyc_needle", delegate { return new Needle(); });
-                Roster.Add("nyc_rat", delegate { return new Rat(); });
-                Roster.Add("nyc_skull", delegate { return new Skull(); });
-                Roster.Add("nyc_spraypaint", delegate { return new SpraypaintCan(); });
-                Roster.Add("nyc_trash", delegate { return new TrashRollingDown(); });
-                Roster.Add("nyc_virus", delegate { return new CoronaVirus(); });
-                Roster.Add("oilbarrel", delegate { return new OilBarrel(); });
-                Roster.Add("oildrip", delegate { return new OilDrip(); });
-                Roster.Add("oildrop_spawner", delegate { return new OilDropSpawner(); });
-                Roster.Add("oilmonster", delegate { return new OilMonster(); });
-                Roster.Add("overheadbin", delegate { return new OverheadBin(); });
-                Roster.Add("paratrooper", delegate { return new Paratrooper(); });
-                // "projectile1" builds ContraProjectile1, although the key carries no "bullet_"
+                Roster.Add("invisibleblocker", delegate { return GetinvisibleBlocker(graphics); });
+                Roster.Add("invisibledamage", delegate { return GetinvisibleDamage(graphics); });
+                Roster.Add("invisibledeath", delegate { return GetinvisibleDeath(graphics); });
+                Roster.Add("invisibledrain", delegate { return GetinvisibleDrain(graphics); });
+                Roster.Add("invisiblewarsawcheckpoint", delegate { return GetinvisibleWarsawCheckpoint(graphics); });
+                Roster.Add("isotope", delegate { return Getisotope(graphics); });
+                Roster.Add("landmine", delegate { return GetlandMine(graphics); });
+                Roster.Add("lava", delegate { return Getlava(graphics); });
+                Roster.Add("longrangebomber", delegate { return GetlongRangeBomber(graphics); });
+                Roster.Add("luftballoon", delegate { return Getluftballoon(graphics); });
+                Roster.Add("luggage", delegate { return Getluggage(graphics); });
+                Roster.Add("mi8", delegate { return GetMi8(graphics); });
+                Roster.Add("micromig", delegate { return GetmicroMig(graphics); });
+                Roster.Add("minimig", delegate { return GetminiMig(graphics); });
+                Roster.Add("mir_comet", delegate { return Getmir_comet(graphics); });
+                Roster.Add("mir_cosmonaut", delegate { return Getmir_cosmonaut(graphics); });
+                Roster.Add("mir_invader", delegate { return Getmir_invader(graphics); });
+                Roster.Add("mir_pogoball", delegate { return Getmir_pogoBall(graphics); });
+                Roster.Add("mir_spacemishyen", delegate { return Getmir_spaceMishyen(graphics); });
+                Roster.Add("mir_spacemishyenzerog", delegate { return Getmir_spaceMishyenZeroG(graphics); });
+                Roster.Add("newjewel", delegate { return GetnewJewel(graphics); });
+                Roster.Add("nyc_haringdog", delegate { return Getnyc_haringDog(graphics); });
+                Roster.Add("nyc_needle", delegate { return Getnyc_needle(graphics); });
+                Roster.Add("nyc_rat", delegate { return Getnyc_rat(graphics); });
+                Roster.Add("nyc_skull", delegate { return Getnyc_skull(graphics); });
+                Roster.Add("nyc_spraypaint", delegate { return Getnyc_spraypaint(graphics); });
+                Roster.Add("nyc_trash", delegate { return Getnyc_trash(graphics); });
+                Roster.Add("nyc_virus", delegate { return Getnyc_virus(graphics); });
+                Roster.Add("oilbarrel", delegate { return GetoilBarrel(graphics); });
+                Roster.Add("oildrip", delegate { return GetoilDrip(graphics); });
+                Roster.Add("oildrop_spawner", delegate { return GetoilDrop_spawner(graphics); });
+                Roster.Add("oilmonster", delegate { return GetoilMonster(graphics); });
+                Roster.Add("overheadbin", delegate { return GetoverheadBin(graphics); });
+                Roster.Add("paratrooper", delegate { return Getparatrooper(graphics); });
+                // "projectile1" builds a projectile, although the key carries no "bullet_"
                 // prefix like the other projectiles.
-                Roster.Add("projectile1", delegate { return new ContraProjectile1(); });
-                Roster.Add("raven", delegate { return new Raven(); });
-                Roster.Add("robo", delegate { return new Robo(); });
-                Roster.Add("robodog", delegate { return new RoboDog(); });
-                Roster.Add("rock", delegate { return new Rock(); });
-                Roster.Add("rocketer", delegate { return new Rocketer(); });
-                Roster.Add("rpg", delegate { return new RPG(); });
-                Roster.Add("sandanista", delegate { return new Sandanista(); });
-                Roster.Add("shotgunner", delegate { return new Shotgunner(); });
-                Roster.Add("siberia_aagun", delegate { return new AAGun(); });
-                Roster.Add("siberia_cannon", delegate { return new Cannon(); });
-                Roster.Add("sicklebro", delegate { return new SickleBro(); });
-                Roster.Add("snail", delegate { return new Snail(); });
-                Roster.Add("snake", delegate { return new Snake(); });
-                Roster.Add("sniper", delegate { return new Sniper(); });
-                Roster.Add("sputnik", delegate { return new Sputnik(); });
-                Roster.Add("tank", delegate { return new Tank(); });
-                Roster.Add("traindeath", delegate { return new TrainDeath(); });
-                Roster.Add("trainend", delegate { return new TrainEnd(); });
-                Roster.Add("truck", delegate { return new Truck(); });
-                Roster.Add("valdez_sailor", delegate { return new ValdezSailor(); });
-                Roster.Add("van", delegate { return new Van(); });
-                Roster.Add("volcano_lavamonster", delegate { return new LavaMonsterSeaSide(); });
-                Roster.Add("volcano_lillavamonster", delegate { return new LilLavaMonsterSeaSide(); });
-                Roster.Add("wallgun", delegate { return new WallGun(); });
-                Roster.Add("walllaser", delegate { return new WallLaser(); });
-                Roster.Add("warsaw_beam", delegate { return new Beam(); });
-                Roster.Add("warsaw_electricball", delegate { return new ElectricBall(); });
-                Roster.Add("warsaw_electricballfig8", delegate { return new ElectricBallFigureEight(); });
-                Roster.Add("warsaw_electricballvert", delegate { return new ElectricBallVertical(); });
-                Roster.Add("warsaw_electricbolt", delegate { return new ElectricBolt(); });
-                Roster.Add("warsaw_mermaid", delegate { return new Mermaid2(); });
-                Roster.Add("warsaw_popemobile", delegate { return new PopeMobile(); });
-                Roster.Add("whackpipe", delegate { return new WhackPipe(); });
-                Roster.Add("willsound_fox", delegate { return new WSP_Fox(); });
-                Roster.Add("willsound_gopher", delegate { return new WSP_Gopher(); });
-                // Key words and class names differ here: "killerwhale" builds WSP_Orca. Search by
-                // key, not by class name, when tracing a placed object.
-                Roster.Add("willsound_killerwhale", delegate { return new WSP_Orca(); });
-                Roster.Add("willsound_oilbird", delegate { return new WSP_OilBird(); });
+                Roster.Add("projectile1", delegate { return GetProjectile1(graphics); });
+                Roster.Add("raven", delegate { return Getraven(graphics); });
+                Roster.Add("robo", delegate { return Getrobo(graphics); });
+                Roster.Add("robodog", delegate { return Getrobodog(graphics); });
+                Roster.Add("rock", delegate { return Getrock(graphics); });
+                Roster.Add("rocketer", delegate { return Getrocketer(graphics); });
+                Roster.Add("rpg", delegate { return GetRPG(graphics); });
+                Roster.Add("sandanista", delegate { return Getsandanista(graphics); });
+                Roster.Add("shotgunner", delegate { return Getshotgunner(graphics); });
+                Roster.Add("siberia_aagun", delegate { return Getsiberia_aaGun(graphics); });
+                Roster.Add("siberia_cannon", delegate { return Getsiberia_cannon(graphics); });
+                Roster.Add("sicklebro", delegate { return GetSickleBro(graphics); });
+                Roster.Add("snail", delegate { return Getsnail(graphics); });
+                Roster.Add("snake", delegate { return Getsnake(graphics); });
+                Roster.Add("sniper", delegate { return Getsniper(graphics); });
+                Roster.Add("sputnik", delegate { return GetSputnik(graphics); });
+                Roster.Add("tank", delegate { return GetTank(graphics); });
+                Roster.Add("traindeath", delegate { return GettrainDeath(graphics); });
+                Roster.Add("trainend", delegate { return Gettrainend(graphics); });
+                Roster.Add("truck", delegate { return Gettruck(graphics); });
+                Roster.Add("valdez_sailor", delegate { return Getvaldez_sailor(graphics); });
+                Roster.Add("van", delegate { return Getvan(graphics); });
+                Roster.Add("volcano_lavamonster", delegate { return Getvolcano_lavaMonster(graphics); });
+                Roster.Add("volcano_lillavamonster", delegate { return Getvolcano_lilLavaMonster(graphics); });
+                Roster.Add("wallgun", delegate { return GetwallGun(graphics); });
+                Roster.Add("walllaser", delegate { return GetwallLaser(graphics); });
+                Roster.Add("warsaw_beam", delegate { return Getwarsaw_beam(graphics); });
+                Roster.Add("warsaw_electricball", delegate { return Getwarsaw_electricBall(graphics); });
+                Roster.Add("warsaw_electricballfig8", delegate { return Getwarsaw_electricBallFig8(graphics); });
+                Roster.Add("warsaw_electricballvert", delegate { return Getwarsaw_electricBallVert(graphics); });
+                Roster.Add("warsaw_electricbolt", delegate { return Getwarsaw_electricBolt(graphics); });
+                Roster.Add("warsaw_mermaid", delegate { return Getwarsaw_mermaid(graphics); });
+                Roster.Add("warsaw_popemobile", delegate { return Getwarsaw_popemobile(graphics); });
+                Roster.Add("whackpipe", delegate { return GetwhackPipe(graphics); });
+                Roster.Add("willsound_fox", delegate { return GetwillSound_fox(graphics); });
+                Roster.Add("willsound_gopher", delegate { return GetwillSound_gopher(graphics); });
+                Roster.Add("willsound_killerwhale", delegate { return GetwillSound_killerWhale(graphics); });
+                Roster.Add("willsound_oilbird", delegate { return GetwillSound_oilBird(graphics); });
                 // Keys are listed roughly alphabetically, but order carries no meaning: lookups
                 // are by key, and Add only requires every key to be new. Adding a key already
                 // present throws ArgumentException and stops Initialize at that line, leaving the
                 // table partly filled.
-                Roster.Add("zomo", delegate { return new ZOMO(); });
+                Roster.Add("zomo", delegate { return Getzomo(graphics); });
             }
         }
     }

@@ -60,6 +60,12 @@ int x, int y, int velocity, int yVelocity, ProjectileDirection direction, short 
             IsAlive = false;
         }
 
+        public void Initialize(int x, int y, int velocity, int yVelocity, int detonateTimeTotal, ProjectileDirection direction, short damagePoints, int screenWidth, int screenHeight, List<Texture2D> imageFrames)
+        {
+            Initialize(x, y, velocity, yVelocity, direction, damagePoints, screenWidth, screenHeight, imageFrames);
+            DetonateTimeTotal = detonateTimeTotal;
+        }
+
         public void Fire(int x, int y, short damagePoints, ProjectileDirection direction)
         {
             if (IsPowered)

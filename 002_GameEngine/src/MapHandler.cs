@@ -37,6 +37,7 @@ namespace GameEngine
 
         // Backup
         public static Texture2D TitleBar;
+        public static GraphicsDevice graphics { get { return GameManager.Graphics; } }
 
         #region "Tiles"
 

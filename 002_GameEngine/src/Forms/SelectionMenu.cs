@@ -492,7 +492,7 @@ namespace GameEngine.Forms
         {
           Vector4 v4 = new Vector4(1.0f, 1.0f, 1.0f, 1.0f);
           tempImageData[i] = new Color(
-            color * v4);
+            new Vector4(color, 1.0f) * v4);
         }
       }
       // A new texture is allocated on each call, and the code shown here never disposes it.

@@ -30,7 +30,7 @@ namespace GameEngine
         {
             PIXELATED = true;
 
-            XDocument doc = XDocument.Load(xmlPath);
+            XDocument doc = XDocument.Load(TitleContainer.OpenStream(xmlPath));
             
 
             // Only the first image element is read; if there is none, First throws.

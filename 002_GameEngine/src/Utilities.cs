@@ -359,7 +359,7 @@ namespace GameEngine
             {
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("parallax_autoscroll").First();
                     Paralax.ParallaxRepeatDirection = xml.Attributes("direction").First().Value.ToUpper();
@@ -372,7 +372,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("background2_autoscroll").First();
                     Background2.ParallaxRepeatDirection = xml.Attributes("direction").First().Value.ToUpper();
@@ -385,7 +385,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("background_autoscroll").First();
                     Background.ParallaxRepeatDirection = xml.Attributes("direction").First().Value.ToUpper();
@@ -398,7 +398,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("front_autoscroll").First();
                     Front.ParallaxRepeatDirection = xml.Attributes("direction").First().Value.ToUpper();
@@ -411,7 +411,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("foreground_autoscroll").First();
                     Foreground.ParallaxRepeatDirection = xml.Attributes("direction").First().Value.ToUpper();
@@ -424,7 +424,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("camera_autopan").First();
                     Paralax.AutoPanSpeed = int.Parse(xml.Attributes("speed").First().Value);
@@ -435,7 +435,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     XElement xml = doc.Descendants("shake").First();
                     Collision.ShakeInterval = int.Parse(xml.Attributes("interval").First().Value);
@@ -450,7 +450,7 @@ namespace GameEngine
 
                 try
                 {
-                    XDocument doc = XDocument.Load(mapSettingsPath);
+                    XDocument doc = XDocument.Load(TitleContainer.OpenStream(mapSettingsPath));
 
                     foreach (XElement xml in doc.Descendants("enemy"))
                     {

@@ -58,8 +58,8 @@ namespace Tests.GameEngine
         [Fact]
         public void EveryCutsceneThatTheGamePlaysLoadsItsListAndEnds()
         {
-            string[] played = { "afghan", "afghanend", "BERLINEND", "Berlin", "capetown", "capetownend", "chernobyl", "CHERNOBYLFALLEND",
-                "china", "CHINAEND", "falklands", "floridaopen", "grenada", "india", "indiaend", "iran", "japan", "missing", "moscow",
+            string[] played = { "afghan", "afghanend", "BERLINEND", "Berlin", "capetown", "capetownend", "CHALLENGEREND", "chernobyl", "CHERNOBYLFALLEND",
+                "china", "CHINAEND", "ENDING", "falklands", "floridaopen", "grenada", "india", "indiaend", "iran", "japan", "missing", "moscow",
                 "moscowend", "nicaraguaend", "nicaraguaopen", "nyc", "prologue", "pws", "siberia", "sthelens", "tripoli", "tripoliend",
                 "volcano", "warsaw", "WARSAWEND", "washingtondc", "WASHINGTONDCEND" };
             foreach (string scene in played)

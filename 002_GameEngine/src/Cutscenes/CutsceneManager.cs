@@ -569,9 +569,10 @@ namespace GameEngine.Cutscenes
 
                     xmlString = NewCutscenes.GorbaOpen;
                     break;
-                // Also loads no pictures, so the same rule as the scene with no pictures applies
-                // to its XML.
+                // Has no pictures of its own: it shows the placeholder picture, so that it plays and
+                // ends (the credits roll once it has ended).
                 case "ENDING":
+                    Graphics.Add("missing00", content.Load<Texture2D>("cutscenemissing00"));
                     xmlString = GameEngine.Cutscenes.Cutscenes.Ending;
                     break;
             }

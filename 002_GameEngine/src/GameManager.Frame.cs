@@ -167,8 +167,7 @@ namespace GameEngine
             if (QuickPowerupsScreen.IsVisible)
                 return;
 
-            if (InBossRush && BossClockStarted && !BossRushComplete)
-                BossRushTime += ms;
+            UpdateLevelTimers(gameTime);
             // A new level comes with a new camera: its first screen comes to life at once.
             if (spawnedCamera != camera)
             {

@@ -26,7 +26,7 @@ namespace GameEngine.Entities.Scene
         /// </summary>
         public ShadowingLight()
         {
-            var camera = EntityFactory.Instance.GetEntity<Camera>();
+            var camera = EntityFactory.Instance.GetEntity<GameEngine.Scene.Camera>();
             _ViewPortState.Width = camera.ViewPortState.Width;
             _ViewPortState.Height = camera.ViewPortState.Height;
             _ViewPortState.RefreshProjection();

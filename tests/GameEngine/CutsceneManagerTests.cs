@@ -1,4 +1,3 @@
-#if SRR2D
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -75,4 +74,3 @@ namespace Tests.GameEngine
         }
     }
 }
-#endif

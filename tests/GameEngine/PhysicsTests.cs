@@ -1,6 +1,3 @@
-// Runs through WorldHandler, PremadeBody, TileMap, MapHandler and Utilities, which come into the build with the
-// rest of 002's 2D half: until then this file is left out by the GAME2D symbol; drop the #if when they are in.
-#if GAME2D
 using System.Collections.Generic;
 using FarseerPhysics.Dynamics;
 using GameEngine;
@@ -51,4 +48,3 @@ namespace Tests.GameEngine
         }
     }
 }
-#endif

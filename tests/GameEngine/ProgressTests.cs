@@ -1,4 +1,3 @@
-#if SRR2D
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -98,4 +97,3 @@ namespace Tests.GameEngine
         }
     }
 }
-#endif

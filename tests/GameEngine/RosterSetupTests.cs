@@ -1,6 +1,3 @@
-// Runs through RosterSetup and Enemy, which come into the build with the rest of 002's 2D half: until then
-// this file is left out by the GAME2D symbol; drop the #if when they are in.
-#if GAME2D
 using System;
 using System.IO;
 using GameEngine.Enemies;
@@ -52,4 +49,3 @@ namespace Tests.GameEngine
         }
     }
 }
-#endif

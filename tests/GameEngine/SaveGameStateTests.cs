@@ -1,4 +1,3 @@
-#if SRR2D
 using System.Collections.Generic;
 using GameEngine;
 using Xunit;
@@ -50,4 +49,3 @@ namespace Tests.GameEngine
         }
     }
 }
-#endif

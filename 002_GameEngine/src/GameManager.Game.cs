@@ -190,8 +190,8 @@ namespace GameEngine
             worldPowerups = new World(new Vector2(0, 20f));
             camera = new GameEngine.Camera(Vector2.Zero);
 
-            font = content.Load<SpriteFont>("font");
-            fontBig = content.Load<SpriteFont>("fontBig");
+            font = content.Load<SpriteFont>("fontVisitor");
+            fontBig = content.Load<SpriteFont>("fontVisitorBig");
             foreach (var field in typeof(GameManager).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
                 if (field.FieldType == typeof(Texture2D) && field.Name != "CurrentGridOverlay")
                     field.SetValue(null, content.Load<Texture2D>(field.Name));
@@ -215,9 +215,9 @@ namespace GameEngine
                 SwitchHandler.AnimationHelpers[name] = new GameEngine.AnimationHelper("animations/" + name + "animations.xml", name);
             }
 
-            audioEngine = new AudioEngine("Content/Audio/music.xgs");
-            waveBank = new WaveBank(audioEngine, "Content/Audio/Wave Bank.xwb");
-            soundBank = new SoundBank(audioEngine, "Content/Audio/Sound Bank.xsb");
+            audioEngine = new AudioEngine("Content/SuperRadRaygun.xgs");
+            waveBank = new WaveBank(audioEngine, "Content/SuperRadRaygun.xwb");
+            soundBank = new SoundBank(audioEngine, "Content/SuperRadRaygun.xsb");
             musicCategory = audioEngine.GetCategory("Music");
             SoundHandler.BossSongName = "Alderio_boss_song";
             SoundHandler.MapSongName = "tru_fun_song_1";
@@ -272,7 +272,7 @@ namespace GameEngine
         static void LoadSound(string key)
         {
             if (!string.IsNullOrEmpty(key) && key.ToUpper() != "NONE" && !SoundHandler.SoundEffects.ContainsKey(key))
-                SoundHandler.SoundEffects.Add(key, contentManager.Load<SoundEffect>("Sounds/" + key));
+                SoundHandler.SoundEffects.Add(key, contentManager.Load<SoundEffect>(key));
         }
 
         /// <summary>

@@ -248,6 +248,7 @@ namespace GameEngine
         /// </summary>
         public static void SaveGameState()
         {
+            ShowSavingGameState();
             GameData data = new GameData();
             data.EarnedAchievements = EarnedAchievements;
             data.KilledEnemies = KilledEnemies;

@@ -1,10 +1,11 @@
 #!/usr/bin/env python3
 """Writes 001_SuperRadRaygun's plainest working data files (no story): animation XMLs and
-their sheets, the enemy roster and .enmy files, the WashingtonDC map, its tileset, dialogue,
+their sheets, the enemy roster and .enmy files, the level maps, their tileset, dialogue,
 artwork, bestiary and particle data. Usage: tools/content/srr_data.py <program dir>
 PNG sheets come from tools/content/placeholders.py (png lines it adds to its spec)."""
 import os
 import sys
+import uuid
 
 sys.path.insert(0, os.path.dirname(os.path.abspath(__file__)))
 from placeholders import png  # noqa: E402
@@ -34,7 +35,8 @@ def animations(path, sheet, w, h, cols, anims):
     out.append('  </animations>')
     out.append('</spritesheet>')
     put(path, '\n'.join(out) + '\n')
-    put(sheet, png(cols * w, ((k + cols - 1) // cols) * h))
+    if sheet.endswith('.png'):  # else a content texture (its size in Content/placeholders.txt)
+        put(sheet, png(cols * w, ((k + cols - 1) // cols) * h))
 
 
 PLAYER_STATES = ('none damage damage_8D damage_air idle duck dash_back dash_slide run fly jump_ascend jump_peak '
@@ -53,6 +55,18 @@ for name in ('dialogue', 'artwork', 'pressup'):
     animations('animations/%sanimations.xml' % name, 'animations/%s.png' % name, 16, 16, 2, [('idle', 2)])
 animations('animations/goombainfantryanimations.xml', 'animations/goombainfantry.png', 32, 32, 4,
            [('idle', 1), ('walk', 2), ('dead', 1)])
+# Sheets loaded as content textures by GameManager.Initialize: 16 px frames, 8 a row.
+for name, sheet, states in (
+        ('radshot', 'RadShotSpritesheet', 'idle powered'), ('radarcshot', 'RadArcShotSpritesheet', 'idle powered'),
+        ('scrap', 'ScrapSpritesheet', 'scrap1 scrap2 scrap3 scrap4'),
+        ('powerup', 'PowerupSpritesheet', 'Arc_Aim Arc_Shot Dash_Air Dash_Back Dash_Slide Energy_Unit HealthPack_Small '
+                                          'Jet_Pack OneUp Upgrade_Armor Upgrade_Backlight Upgrade_Damage Upgrade_ProtectiveCase'),
+        ('specialeffects', 'SpecialEffectsSpritesheet', 'Blood_Light FastExplosion Impact_Dark Impact_Debris_Dark '
+         'Impact_Debris_Light Impact_Smoke_A Impact_Smoke_Dark MuzzleFlash_A_Dark MuzzleFlash_A_Light MuzzleFlash_B_Dark '
+         'MuzzleFlash_B_Light Richochet_Light Slide_Dark Smoke_Dark bubble burst small_explosion'),
+        ('debrisexplosion', 'DebrisExplosionSpritesheet', 'dead'), ('buildswitch', 'BuildSwitch', 'on'),
+        ('destroyswitch', 'DestroySwitch', 'on')):
+    animations('animations/%sanimations.xml' % name, sheet, 16, 16, 8, [(st, 1) for st in states.split()])
 
 # Enemies: the roster and one plain walker (every required element present).
 put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n</roster>\n')
@@ -96,7 +110,7 @@ put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
     put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8)))
 
-# Map WASHINGTONDC: 32 x 9 cells of 80 px (ground on the bottom row, walls at both ends).
+# Maps (WASHINGTONDC and the rest, below): 32 x 9 cells of 80 px (ground on the bottom row, walls at both ends).
 W, H = 32, 9
 
 
@@ -110,21 +124,32 @@ def layer(cells):
 solid = {(x, H - 1): 'ground:1' for x in range(W)}
 solid.update({(0, y): 'ground:1' for y in range(H)})
 solid.update({(W - 1, y): 'ground:1' for y in range(H)})
-entity = {(2, H - 2): 'player:1',          # player start
-          (4, H - 2): 'dialoguetext:1',    # dialogue
-          (6, H - 2): 'storytext:1',       # story text
-          (8, H - 2): 'artwork:1',         # artwork viewer (Up)
-          (10, H - 2): 'player:19',        # upgrade shop (Up)
-          (12, H - 2): 'player:33',        # jukebox
-          (14, H - 2): 'player:34',        # bestiary
-          (16, H - 2): 'powerups:1:battery1',  # battery
-          (18, H - 2): 'particles:1:smoke1',   # particle emitter
-          (22, H - 2): 'enemies:1:goomba1',    # enemy
-          (24, H - 2): 'enemies:1:goomba2',
-          (29, H - 2): 'player:11'}        # exit: end of level
-for suffix, text in (('tileset', 'washingtondc'), ('plx', layer({})), ('bgd', layer(solid)), ('cls', layer(solid)),
-                     ('ent', layer(entity)), ('fgd', layer({}))):
-    put('maps/washingtondc_%s.dat' % suffix, text)
+
+
+def gid(name):
+    """Entity ids in map data are Guids (the spawning and progress code parse them)."""
+    return str(uuid.uuid5(uuid.NAMESPACE_URL, 'srr:' + name))
+
+
+start_exit = {(2, H - 2): 'player:1', (29, H - 2): 'player:11'}   # player start, exit: end of level
+entity = dict(start_exit)
+entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
+               (8, H - 2): 'artwork:1',         # artwork viewer (Up)
+               (10, H - 2): 'player:19',        # upgrade shop (Up)
+               (12, H - 2): 'player:33',        # jukebox
+               (14, H - 2): 'player:34',        # bestiary
+               (16, H - 2): 'powerups:1:' + gid('battery1'),   # battery
+               (18, H - 2): 'particles:1:' + gid('smoke1'),    # particle emitter
+               (22, H - 2): 'enemies:1:' + gid('goomba1'),     # enemy
+               (24, H - 2): 'enemies:1:' + gid('goomba2')})
+# WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit.
+LEVELS = ('washingtondc nyc nycbk nyctrain sthelens volcano pws valdez florida floridaclosed nicaragua nicaraguaclosed '
+          'grenada falklands falklandsdead capetown tripoli iran gorbaopen gorbaclosed berlin warsaw mir siberia '
+          'chernobyl chernobylfall moscow challenger china india afghan japan bossrush').split()
+for level in LEVELS:
+    for suffix, text in (('tileset', 'washingtondc'), ('plx', layer({})), ('bgd', layer(solid)), ('cls', layer(solid)),
+                         ('ent', layer(entity if level == 'washingtondc' else start_exit)), ('fgd', layer({}))):
+        put('maps/%s_%s.dat' % (level, suffix), text)
 
 # Dialogue, artwork, bestiary (images are blank PNGs).
 put('dialoguetext.xml', '''<dialogue>

@@ -143,9 +143,10 @@ namespace GameEngine
         public static Dictionary<string, Vector2> LevelBatteries = new Dictionary<string, Vector2>();
 
         // Collision groups of the Farseer fixtures (Player.body_OnCollision): level geometry keeps
-        // the default group 0, the player is 10, an enemy acting as a tile 5, switch blocks 66,
-        // arc shots 88, bits 777, ladder tops 1111 and checkpoints 9999.
-        public static short COL_GROUND = 0;
+        // the default group 0 (landing on it sets Player.OnGround, so COL_GROUND is not 0), the
+        // player is 10, an enemy acting as a tile 5, switch blocks 66, arc shots 88, bits 777,
+        // ladder tops 1111 and checkpoints 9999.
+        public static short COL_GROUND = 1;
         public static short COL_RAD = 10;
         public static short COL_BLOCK = 5;
         public static short COL_PLATS = 66;

@@ -171,7 +171,7 @@ namespace GameEngine
                         GameManager.SpawnStuffLeft(gameTime);
                     }
                 }
-                else if (!IsPanning && !IsSpawnlessPanning && TargetPosition != Position)
+                else if (!IsPanning && !IsSpawnlessPanning)
                 {
                     bool rightHit = Utilities.HitZoneRight(Position);
                     bool leftHit = Utilities.HitZoneLeft(Position);

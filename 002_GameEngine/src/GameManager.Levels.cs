@@ -146,7 +146,8 @@ namespace GameEngine
             checkPoint = spawn;
             player = new Player(world, spawn, 1f, contentManager);
             player.Lives = PlayerLives;
-            Vector2 cameraStart = new Vector2(Math.Max(0, spawn.X - 640), Math.Max(0, spawn.Y - 360));
+            // The camera flips between screens 1200 x 720 apart (Camera.Update): it starts on the spawn's screen.
+            Vector2 cameraStart = new Vector2((int)(spawn.X / 1200) * 1200, (int)(spawn.Y / 720) * 720);
             camera = new Camera(cameraStart);
             OldCameraPosition = cameraStart;
             SpawnOnScreenEnemies(cameraStart);

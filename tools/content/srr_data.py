@@ -105,7 +105,7 @@ put('enemies/goombainfantry.enmy', '''<enemy>
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
 FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
-           'storytext': 4, 'artwork': 4, 'palettes': 4}
+           'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4}
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
     put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8)))
@@ -124,6 +124,8 @@ def layer(cells):
 solid = {(x, H - 1): 'ground:1' for x in range(W)}
 solid.update({(0, y): 'ground:1' for y in range(H)})
 solid.update({(W - 1, y): 'ground:1' for y in range(H)})
+# Zones: "static_tiles:3" in column 15 is the edge between the two 1200 px screens the camera flips between.
+zones = {(15, y): 'static_tiles:3' for y in range(H)}
 
 
 def gid(name):
@@ -148,7 +150,8 @@ LEVELS = ('washingtondc nyc nycbk nyctrain sthelens volcano pws valdez florida f
           'chernobyl chernobylfall moscow challenger china india afghan japan bossrush').split()
 for level in LEVELS:
     for suffix, text in (('tileset', 'washingtondc'), ('plx', layer({})), ('bgd', layer(solid)), ('cls', layer(solid)),
-                         ('ent', layer(entity if level == 'washingtondc' else start_exit)), ('fgd', layer({}))):
+                         ('ent', layer(entity if level == 'washingtondc' else start_exit)), ('fgd', layer({})),
+                         ('zones', layer(zones))):
         put('maps/%s_%s.dat' % (level, suffix), text)
 
 # Dialogue, artwork, bestiary (images are blank PNGs).

@@ -68,8 +68,10 @@ for name, sheet, states in (
         ('destroyswitch', 'DestroySwitch', 'on')):
     animations('animations/%sanimations.xml' % name, sheet, 16, 16, 8, [(st, 1) for st in states.split()])
 
-# Enemies: the roster and one plain walker (every required element present).
-put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n</roster>\n')
+# Enemies: the roster, one plain walker (every required element present) and WashingtonDC's boss (Mad Donna:
+# her defeat ends the level, Enemy.cs).
+put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n'
+    '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n</roster>\n')
 MODE = {'xspeed': '-1', 'yspeed': '0', 'resetcounters': 'false', 'hasgravity': 'true', 'alwaysfacerad': 'false',
         'actascollisiontile': 'false', 'xreverseoncollision': 'true', 'xreverseatedge': 'true',
         'xreverseonhitrad': 'false', 'xreverseondamage': 'false', 'xreverseatscreenedge': 'false',
@@ -88,12 +90,13 @@ mode += ('<animation loop="true">walk</animation>'
          '<spawnafterxmilliseconds direction="left" x="0" y="0" offsetx="0" offsety="0" milliseconds="0" sound="">'
          'none</spawnafterxmilliseconds>'
          '<oncondition counter="jumpcount" operator="=" value="0">none</oncondition>')
-put('enemies/goombainfantry.enmy', '''<enemy>
-  <name>GOOMBA INFANTRY</name>
+for enmy, name, hp, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 'false'), ('maddonna', 'MAD DONNA', 6, 'true')):
+    put('enemies/%s.enmy' % enmy, '''<enemy>
+  <name>%s</name><isboss>%s</isboss>
   <spritebuddyxml>animations/goombainfantryanimations.xml</spritebuddyxml>
   <width>64</width><height>64</height><offsetx>0</offsetx><offsety>0</offsety>
   <destroyoncollision>false</destroyoncollision><dieoncollisionwithrad>false</dieoncollisionwithrad>
-  <hitpoints>2</hitpoints><shakescreenondeath>false</shakescreenondeath>
+  <hitpoints>%d</hitpoints><shakescreenondeath>false</shakescreenondeath>
   <damage top="false" bottom="true" front="true" back="true">1</damage>
   <hasgravity>true</hasgravity><mass>1</mass>
   <damageeffect>none</damageeffect><damagesound>damage</damagesound><deathsound>bigDeath</deathsound>
@@ -101,7 +104,7 @@ put('enemies/goombainfantry.enmy', '''<enemy>
     <mode id="walk">%s</mode>
   </modes>
 </enemy>
-''' % mode)
+''' % (name, boss, hp, mode))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
 FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
@@ -143,7 +146,8 @@ entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
                (16, H - 2): 'powerups:1:' + gid('battery1'),   # battery
                (18, H - 2): 'particles:1:' + gid('smoke1'),    # particle emitter
                (22, H - 2): 'enemies:1:' + gid('goomba1'),     # enemy
-               (24, H - 2): 'enemies:1:' + gid('goomba2')})
+               (24, H - 2): 'enemies:1:' + gid('goomba2'),
+               (27, H - 2): 'enemies:2:' + gid('maddonna')})       # boss: her defeat ends the level
 # WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit.
 LEVELS = ('washingtondc nyc nycbk nyctrain sthelens volcano pws valdez florida floridaclosed nicaragua nicaraguaclosed '
           'grenada falklands falklandsdead capetown tripoli iran gorbaopen gorbaclosed berlin warsaw mir siberia '
@@ -167,8 +171,12 @@ put('dialoguetext.xml', '''<dialogue>
 put('artwork/artwork.xml', '<artwork>\n  <item tilename="artwork:1" textcolor="white" artist="PLACEHOLDER" '
     'image="artwork/artwork1.png" />\n</artwork>\n')
 put('artwork/artwork1.png', png(320, 180))
-put('bestiary/bestiary.xml', '<bestiary>\n  <beast tilename="enemies:1" hp="2" damage="1" name="GOOMBA INFANTRY" '
-    'info="PLACEHOLDER." image="goombainfantry.png" />\n</bestiary>\n')
+# The bestiary page always lists six rows (BestiaryHandler.Draw): six entries, the last four placeholders.
+BEASTS = [('enemies:1', 2, 'GOOMBA INFANTRY'), ('enemies:2', 6, 'MAD DONNA')] + [
+    ('enemies:%d' % n, 1, 'PLACEHOLDER %d' % n) for n in range(3, 7)]
+put('bestiary/bestiary.xml', '<bestiary>\n' + ''.join(
+    '  <beast tilename="%s" hp="%d" damage="1" name="%s" info="PLACEHOLDER." image="goombainfantry.png" />\n'
+    % b for b in BEASTS) + '</bestiary>\n')
 put('bestiary/goombainfantry.png', png(32, 32))
 put('bestiary/beastlocked.png', png(32, 32))
 

@@ -45,6 +45,11 @@ namespace GameEngine.Powerups
         /// </summary>
         public static void Update(GameTime gameTime, ref Player player)
         {
+            // Power-ups spawned since the last frame join the on-screen ones.
+            foreach (KeyValuePair<string, IPowerUp> powerup in NewOnScreenPowerups)
+                OnScreenPowerups[powerup.Key] = powerup.Value;
+            NewOnScreenPowerups.Clear();
+
             foreach (KeyValuePair<string, IPowerUp> powerup in OnScreenPowerups)
             {
                 powerup.Value.Update(player, gameTime);

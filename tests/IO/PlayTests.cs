@@ -1,5 +1,3 @@
-// Off (IO3D undefined) until the 003 game starts on main: IndexedGeometry.cs:41 must make its index buffer with IndexElementSize.SixteenBits.
-#if IO3D
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -193,4 +191,3 @@ namespace Tests.IO
         }
     }
 }
-#endif

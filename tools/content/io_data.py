@@ -78,7 +78,7 @@ TEXTURES = ['Texture', 'DiffuseTexture', 'DiffuseTexture2', 'DiffuseTexture3', '
 # set by name but not used by the plain shaders (kept so SetValue finds them)
 OTHER = [('InverseViewProjection', MAT), ('LightViewProj', MAT), ('CameraPosition', VEC3), ('LightPosition', VEC3),
          ('LightRadius', FLOAT), ('LightConeAngleCos', FLOAT), ('LightDecayExponent', FLOAT), ('DepthBias', FLOAT),
-         ('ShadowMapSize', VEC2), ('EffectID', FLOAT), ('EffectTag', FLOAT)]
+         ('ShadowMapSize', VEC2), ('EffectID', INT), ('EffectTag', VEC4)]
 
 GLSL_HEAD = '#ifdef GL_ES\nprecision highp float;\nprecision mediump int;\n#endif\n'
 VS_HEAD = GLSL_HEAD + 'uniform vec4 vs_uniforms_vec4[%d];\nuniform vec4 posFixup;\n' % (4 * 3 + 2) + """\
@@ -107,14 +107,7 @@ VS = {
   fixup();
 }
 """,
-    # 2D sprites: pixel coordinates (y down) to clip space
-    'screen': VS_HEAD + """void main() {
-  gl_Position = vec4(vs_v0.x / vs_uniforms_vec4[12].x * 2.0 - 1.0, 1.0 - vs_v0.y / vs_uniforms_vec4[13].x * 2.0, 0.0, 1.0);
-  vFrontColor = vs_v1; vTexCoord0 = vs_v2; vTexCoord1 = vec4(0.0); vTexCoord2 = vec4(0.0);
-  fixup();
-}
-""",
-    # full-screen quads already in clip space
+    # full-screen quads and 2D sprites (SpriteManager turns their pixels into clip space)
     'full': VS_HEAD + """void main() {
   gl_Position = vec4(vs_v0.xy, 0.0, 1.0);
   vFrontColor = vs_v1; vTexCoord0 = vs_v2; vTexCoord1 = vec4(0.0); vTexCoord2 = vec4(0.0);
@@ -181,7 +174,7 @@ EFFECTS = {
                                 ('PhongSpotLight', 'full', 'flatlight'), ('PhongSpotShadowingLight', 'full', 'flatlight'),
                                 ('PhongDirectionalLight', 'full', 'dirlight'),
                                 ('PhongDirectionalShadowingLight', 'full', 'dirlight'), ('PhongCombine', 'full', 'combine')],
-    'Effects/BasicTechniques': [('Sprite', 'screen', 'texcolor'), ('TransformColor', 'world', 'color'),
+    'Effects/BasicTechniques': [('Sprite', 'full', 'texcolor'), ('TransformColor', 'world', 'color'),
                                 ('TransformColorTexture', 'world', 'texcolor'), ('Billboard', 'world', 'texcolor'),
                                 ('BillboardLightning', 'world', 'texcolor')],
 }

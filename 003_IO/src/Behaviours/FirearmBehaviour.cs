@@ -385,7 +385,7 @@ namespace IO.Behaviours
             else
             {
                 // else start animation
-                this.animationManager.StartAnimation(entity.Carrier.ID, entity.AnimationName, false, entity.AnimationSpeed, null, null);
+                this.animationManager.StartAnimation(entity.Carrier.ID, entity.AnimationName, false, entity.AnimationSpeed);
             }
             
             // reset time since last shot

@@ -38,7 +38,7 @@ namespace GameEngine.Graphics.Resources
         {
             // Indices are ushort, so each index must be at most 65535 and a mesh can address at
             // most 65536 vertices.
-            IndexBuffer = new IndexBuffer(device, typeof(ushort), numIndices, BufferUsage.None);
+            IndexBuffer = new IndexBuffer(device, IndexElementSize.SixteenBits, numIndices, BufferUsage.None);
             VertexBuffer = new VertexBuffer(device, vertexDeclaration, vertexCount, BufferUsage.None);
 
         }

@@ -92,6 +92,8 @@ namespace GameEngine.Graphics.Skinning
         }
 
 
+        public bool StartAnimation(int entityID, string animationName, bool repeat, float speedFactor) { return StartAnimation(entityID, animationName, repeat, speedFactor, null, null); }
+
         public bool StartAnimation(int entityID, string animationName, bool repeat, float speedFactor,
                                    AnimationEventHandler onCompleted, AnimationEventHandler onCanceled)
         {

@@ -97,6 +97,8 @@ namespace IO
             var alive = new Parallel
             {
                 new EventMovement(player, "START_MOVEMENT", "STOP_MOVEMENT"),
+                // Nothing else slows a body down: without this a pushed player glides on for ever.
+                new GameEngine.Behaviours.DampBody(player, 0.991f),
                 // Without a terrain (or a walk clip) these fail; the rest of the player keeps running.
                 new ForceRunning(new Parallel
                 {

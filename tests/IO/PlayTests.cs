@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using GameEngine.Behavior.Core;
+using GameEngine.Behavior.Game;
 using GameEngine.Behavior.Tree;
 using GameEngine.Core;
 using GameEngine.Scene;
@@ -10,6 +11,7 @@ using IO.Actors;
 using IO.Behaviours;
 using IO.Entities;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Xunit;
 
 namespace Tests.IO
@@ -90,15 +92,20 @@ namespace Tests.IO
 
         public IOGameFixture()
         {
-            // A GameManager registers its settings once per process in the static registry; other
-            // tests' games have registered them before, so each game gets a fresh one.
+            // A GameManager registers its settings, and the 003 game its templates, once per process in
+            // static registries; other tests' games have filled them before, so each game gets fresh ones.
             FreshSettings();
             Game = new IOGame();
         }
 
-        static void FreshSettings()
+        internal static void FreshSettings()
         {
             typeof(SettingsManager).GetField("_SettingsManager", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new SettingsManager());
+            typeof(EntityFactory).GetField("_EngineFactory", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new EntityFactory());
+            // MonoGame drops its OpenAL controller when a game is disposed and makes it only once
+            // per process: the next game's sounds need it made again.
+            typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.OpenALSoundController")
+                .GetMethod("EnsureInitialized", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
         }
 
         public void Dispose()
@@ -149,6 +156,30 @@ namespace Tests.IO
             Assert.DoesNotContain(enemy, game.ActiveEnemies);
             game.Frames((int)(game.EnemyCorpseTime * 50) + 10);
             Assert.False(enemy.Enabled);
+        }
+
+        [Fact]
+        public void APlayerMovesWhileAMovementKeyIsHeldAndStopsWhenReleased()
+        {
+            var game = fixture.Game;
+            var player = game.NewGame();
+            game.Frames(5);
+
+            // As MovementTriggering sends them: START on the key's press, STOP on its release.
+            game.Frames(50);
+            var start = player.Position;
+            var forward = new MovementArgs(player.ID, Vector3.Forward);
+            game.EventManager.TriggerEventDirect("START_MOVEMENT", forward);
+            game.Frames(50);
+            var held = player.Position;
+            game.Frames(50);
+            Assert.True(Vector3.Distance(held, player.Position) > 0.5f);
+
+            game.EventManager.TriggerEventDirect("STOP_MOVEMENT", forward);
+            game.Frames(100);
+            var released = player.Position;
+            game.Frames(50);
+            Assert.True(Vector3.Distance(released, player.Position) < 0.01f);
         }
 
         [Fact]

@@ -104,6 +104,13 @@ namespace IO.Behaviours
                     bodyRotation.CurrentRotation = MathHelper.Lerp(bodyRotation.CurrentRotation, targetRotation, rotationSpeed * 0.1f);
             }
 
+            // A START holds until its STOP: the stick back at rest stops its last push.
+            if (currentThumbStickState != Vector2.Zero && !Game.InputManager.CheckForEvent(new ThumbStickEvent(index, true)))
+            {
+                EventManager.Instance.TriggerEvent("STOP_MOVEMENT", new MovementArgs(player.ID, Vector3.Normalize(new Vector3(currentThumbStickState.X, 0, currentThumbStickState.Y))));
+                currentThumbStickState = Vector2.Zero;
+            }
+
             return base.Update(gameTime);
         }
 
@@ -116,7 +123,9 @@ namespace IO.Behaviours
             // The stick's Y axis is flipped so that pushing up moves along negative Z.
             _angle.Z = _angle.Z * -1;
 
-            EventManager.Instance.TriggerEvent("START_MOVEMENT", new MovementArgs(player.ID, _angle));
+            // Only the change since the last reading is started, so the held force follows the stick.
+            EventManager.Instance.TriggerEvent("START_MOVEMENT", new MovementArgs(player.ID, _angle - new Vector3(currentThumbStickState.X, 0, currentThumbStickState.Y)));
+            currentThumbStickState = new Vector2(_angle.X, _angle.Z);
 
             return NodeStatus.TaskSucceeded;
         }

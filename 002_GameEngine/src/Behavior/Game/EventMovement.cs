@@ -75,9 +75,6 @@ namespace GameEngine.Behavior.Game
                 force *= maxForce / length;
 
             rigidBodyState.ApplyDirectionalForce(force);
-            // Force is used up once applied, so movement continues only while new start events add
-            // to it.
-            currentForce = default(Vector3);
 
             return NodeStatus.Running;
         }

@@ -53,6 +53,17 @@ namespace Tests.IO
             }
             return done != null && done();
         }
+
+        /// <summary>
+        /// Draws a frame; true when the scene (terrain, characters) reached the G-buffer's colour.
+        /// </summary>
+        public bool SceneDrawn()
+        {
+            Draw(GameTime);
+            var colour = new Color[GraphicsManager.ColorBuffer.Width * GraphicsManager.ColorBuffer.Height];
+            GraphicsManager.ColorBuffer.GetData(colour);
+            return Array.Exists(colour, c => c.A > 0);
+        }
     }
 
     public class MenuToPlayTests
@@ -87,6 +98,7 @@ namespace Tests.IO
                     Assert.True(game.Frames(300, () => players.Count > 0, new KeyEvent(Keys.Enter, true)));
                     Assert.Single((List<JoinedPlayer>)game.JoinedPlayers);
                     Assert.True(game.Frames(100, () => game.ActiveEnemies.Count >= 3));
+                    Assert.True(game.SceneDrawn());
 
                     // An enemy beside the weakened player kills him: the play ends.
                     var player = players[0];

@@ -37,6 +37,8 @@ namespace GameEngine.Graphics
         private Dictionary<Type, VertexDeclaration> vertexDeclarations = new Dictionary<Type, VertexDeclaration>();
         private List<IRenderableManager> renderableManagers = new List<IRenderableManager>();
         private Effect standardShaders;
+        // The effects that shared their View, Projection and CameraPosition in XNA 3.1's effect pool.
+        private Effect[] sharedEffects;
         private RenderState CurrentRenderState = new RenderState();
 
         #region Properties
@@ -181,6 +183,7 @@ namespace GameEngine.Graphics
             Effect shaders = ContentManager.Load<Effect>(@"Effects\DeferredGeometry");
             Effect deferredShading = ContentManager.Load<Effect>(@"Effects\DeferredShading");
             standardShaders = ContentManager.Load<Effect>(@"Effects\BasicTechniques");
+            sharedEffects = new[] { shaders, deferredShading, standardShaders };
             
             RegisterVertexDeclaration(typeof(VertexPositionColor), VertexPositionColor.VertexDeclaration.GetVertexElements());
             RegisterVertexDeclaration(typeof(VertexPositionColorTexture), VertexPositionColorTexture.VertexDeclaration.GetVertexElements());
@@ -375,9 +378,12 @@ namespace GameEngine.Graphics
 
         private void SetGlobalShaderProperties()
         {
-            standardShaders.Parameters["View"].SetValue(ViewSource.ViewPortState.View);
-            standardShaders.Parameters["Projection"].SetValue(ViewSource.ViewPortState.Projection);
-            standardShaders.Parameters["CameraPosition"].SetValue(ViewSource.BodyState.Position);
+            foreach (Effect shared in sharedEffects)
+            {
+                shared.Parameters["View"].SetValue(ViewSource.ViewPortState.View);
+                shared.Parameters["Projection"].SetValue(ViewSource.ViewPortState.Projection);
+                shared.Parameters["CameraPosition"].SetValue(ViewSource.BodyState.Position);
+            }
 
             // One array slot of each light type is never filled, because the checks use length
             // minus one. With 4 directional slots at most 3 directional lights are sent, and extra

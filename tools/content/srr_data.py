@@ -69,7 +69,7 @@ for name, sheet, states in (
     animations('animations/%sanimations.xml' % name, sheet, 16, 16, 8, [(st, 1) for st in states.split()])
 
 # Enemies: the roster, one plain walker (every required element present) and WashingtonDC's boss (Mad Donna:
-# her defeat ends the level, Enemy.cs).
+# her defeat ends the level, Enemy.cs; her touch takes a whole life).
 put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n'
     '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n</roster>\n')
 MODE = {'xspeed': '-1', 'yspeed': '0', 'resetcounters': 'false', 'hasgravity': 'true', 'alwaysfacerad': 'false',
@@ -90,21 +90,21 @@ mode += ('<animation loop="true">walk</animation>'
          '<spawnafterxmilliseconds direction="left" x="0" y="0" offsetx="0" offsety="0" milliseconds="0" sound="">'
          'none</spawnafterxmilliseconds>'
          '<oncondition counter="jumpcount" operator="=" value="0">none</oncondition>')
-for enmy, name, hp, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 'false'), ('maddonna', 'MAD DONNA', 6, 'true')):
+for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false'), ('maddonna', 'MAD DONNA', 6, 20, 'true')):
     put('enemies/%s.enmy' % enmy, '''<enemy>
   <name>%s</name><isboss>%s</isboss>
   <spritebuddyxml>animations/goombainfantryanimations.xml</spritebuddyxml>
   <width>64</width><height>64</height><offsetx>0</offsetx><offsety>0</offsety>
   <destroyoncollision>false</destroyoncollision><dieoncollisionwithrad>false</dieoncollisionwithrad>
   <hitpoints>%d</hitpoints><shakescreenondeath>false</shakescreenondeath>
-  <damage top="false" bottom="true" front="true" back="true">1</damage>
+  <damage top="false" bottom="true" front="true" back="true">%d</damage>
   <hasgravity>true</hasgravity><mass>1</mass>
   <damageeffect>none</damageeffect><damagesound>damage</damagesound><deathsound>bigDeath</deathsound>
   <modes>
     <mode id="walk">%s</mode>
   </modes>
 </enemy>
-''' % (name, boss, hp, mode))
+''' % (name, boss, hp, dmg, mode))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
 FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
@@ -139,7 +139,7 @@ def gid(name):
 start_exit = {(2, H - 2): 'player:1', (29, H - 2): 'player:11'}   # player start, exit: end of level
 entity = dict(start_exit)
 entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
-               (8, H - 2): 'artwork:1',         # artwork viewer (Up)
+               (8, H - 2): 'player:21',         # artwork viewer (Up; player:21-32)
                (10, H - 2): 'player:19',        # upgrade shop (Up)
                (12, H - 2): 'player:33',        # jukebox
                (14, H - 2): 'player:34',        # bestiary
@@ -158,7 +158,9 @@ for level in LEVELS:
                          ('zones', layer(zones))):
         put('maps/%s_%s.dat' % (level, suffix), text)
 
-# Dialogue, artwork, bestiary (images are blank PNGs).
+# Dialogue, artwork, bestiary (images are blank PNGs). The code names some dialogues itself (Dr. Y's random
+# lines after the shop are 1000-1009, GameManager.RandomDrYDialogueMin/Max): each has a placeholder line.
+CODE_DIALOGUES = [6, 8, 24, 25, 26, 43, 87] + list(range(99, 108)) + list(range(1000, 1010)) + [1011, 1051, 1071]
 put('dialoguetext.xml', '''<dialogue>
   <item tilename="dialoguetext:1" playertriggered="false" skip="true">
     <line align="left" image="rad" text="PLACEHOLDER DIALOGUE." />
@@ -166,9 +168,11 @@ put('dialoguetext.xml', '''<dialogue>
   <item tilename="dialoguetext:4">
     <line align="left" image="rad" text="PLACEHOLDER: BATTERY." />
   </item>
-</dialogue>
-''')
-put('artwork/artwork.xml', '<artwork>\n  <item tilename="artwork:1" textcolor="white" artist="PLACEHOLDER" '
+''' + ''.join('''  <item tilename="dialoguetext:%d">
+    <line align="left" image="rad" text="PLACEHOLDER." />
+  </item>
+''' % n for n in CODE_DIALOGUES) + '</dialogue>\n')
+put('artwork/artwork.xml', '<artwork>\n  <item tilename="player:21" textcolor="white" artist="PLACEHOLDER" '
     'image="artwork/artwork1.png" />\n</artwork>\n')
 put('artwork/artwork1.png', png(320, 180))
 # The bestiary page always lists six rows (BestiaryHandler.Draw): six entries, the last four placeholders.

@@ -179,6 +179,19 @@ namespace GameEngine
                 player.UpdateAutoScroll(gameTime, previousKeyboard, currentKeyboard, previousGamePad, currentGamePad);
             else
                 player.Update(gameTime, previousKeyboard, currentKeyboard, previousGamePad, currentGamePad);
+            if (player.IsDead)
+            {
+                // A life is lost: the level starts again at its last checkpoint. With none left,
+                // Lives -1 ends the game (the program shows its game-over menu).
+                PlayerLives = player.Lives - 1;
+                if (PlayerLives < 0)
+                {
+                    player.Lives = -1;
+                    return;
+                }
+                LoadLevel(MapHandler.MapName, true);
+                return;
+            }
             camera.Update(gameTime, ref player);
             world.Step(Math.Min((float)gameTime.ElapsedGameTime.TotalSeconds, 1 / 30f));
             EnemyHandler.Update(gameTime);

@@ -88,9 +88,10 @@ namespace GameEngine
 
         /// <summary>
         /// Loads the map named mapName from maps/ with its tileset, parallax image, switch specs,
-        /// collision bodies, enemies, the player at its spawn tile and the map's song.
+        /// collision bodies, enemies, the player at its spawn tile (after a death: at the last
+        /// checkpoint) and the map's song.
         /// </summary>
-        static void LoadLevel(string mapName)
+        static void LoadLevel(string mapName, bool atCheckPoint = false)
         {
             MapLoaded = false;
             string map = mapName.ToLower();
@@ -142,7 +143,7 @@ namespace GameEngine
             world = new World(new Vector2(0, 20));
             WorldHandler.BuildLayer(ref world, MapHandler.CurrentMap["Collision"], MapHandler.CurrentMap["Entity"], true, MapHandler.AllSwitchSpecs, MapHandler.AllBuildSwitchSpecs);
 
-            Vector2 spawn = FindSpawn(MapHandler.CurrentMap["Entity"]);
+            Vector2 spawn = atCheckPoint ? checkPoint : FindSpawn(MapHandler.CurrentMap["Entity"]);
             checkPoint = spawn;
             player = new Player(world, spawn, 1f, contentManager);
             player.Lives = PlayerLives;

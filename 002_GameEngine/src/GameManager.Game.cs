@@ -404,6 +404,9 @@ namespace GameEngine
             ClearLevel();
             DialogueHandler.Reset();
             focusedForm = null;
+            // A key held since before the game took over (the one that picked the menu item) is no new press.
+            currentKeyboard = Keyboard.GetState();
+            currentGamePad = GamePad.GetState(playerIndex);
             SetColorPaletteImmediately(greenColor1, greenColor2, greenColor3, greenColor4);
         }
 

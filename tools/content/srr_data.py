@@ -21,15 +21,15 @@ def put(path, text):
 
 
 def animations(path, sheet, w, h, cols, anims):
-    """anims: [(state, frames)]; frames laid out left to right, top to bottom, w x h each."""
+    """anims: [(state, frames[, ms a frame])]; frames laid out left to right, top to bottom, w x h each."""
     # <bitmapPath> sits beside <animations>: every child of <animations> is read as an animation.
     out, k = ['<spritesheet>', '  <bitmapPath>%s</bitmapPath>' % sheet, '  <animations>'], 0
-    for state, n in anims:
+    for state, n, *ms in anims:
         out.append('  <%s><layer1>' % state)
         for _ in range(n):
             x, y = (k % cols) * w, (k // cols) * h
-            out.append('    <frame><sourceRect>rect(%d, %d, %d, %d)</sourceRect><duration>100</duration>'
-                       '<offset>point(0, 0)</offset></frame>' % (x + 1, y + 1, x + w + 1, y + h + 1))
+            out.append('    <frame><sourceRect>rect(%d, %d, %d, %d)</sourceRect><duration>%d</duration>'
+                       '<offset>point(0, 0)</offset></frame>' % (x + 1, y + 1, x + w + 1, y + h + 1, (ms or [100])[0]))
             k += 1
         out.append('  </layer1></%s>' % state)
     out.append('  </animations>')
@@ -46,9 +46,10 @@ PLAYER_STATES = ('none damage damage_8D damage_air idle duck dash_back dash_slid
                  'jetPackidleShoot jetpackUpShoot jetpackDownShoot freefall freefallShoot tired_idle tired_run '
                  'tired_runshoot tired_jump tired_jumpshoot tired_shoot').split()
 
-# Title: 320x180 frames drawn at 4x; "transition" needs frames 3 and 5 (its sounds).
+# Title: 320x180 frames drawn at 4x; "transition" needs frames 3 and 5 (its sounds). The title reads its
+# codes only while "intro" plays: 1.5 s a frame gives 6 s to type them.
 animations('animations/titlesequenceanimations.xml', 'animations/titlesequence.png', 320, 180, 4,
-           [('intro', 4), ('idle', 1), ('transition', 7)])
+           [('intro', 4, 1500), ('idle', 1), ('transition', 7)])
 # Rad: one 32x32 frame per animState (radNEW_SS.xnb is 256x256 = 8x8 frames).
 animations('animations/newradanimations.xml', 'animations/newrad.png', 32, 32, 8, [(s, 1) for s in PLAYER_STATES])
 for name in ('dialogue', 'artwork', 'pressup'):

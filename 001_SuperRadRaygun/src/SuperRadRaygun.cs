@@ -608,7 +608,7 @@ namespace SuperRadRaygun
                                         playedAlderioSound = true;
                                     }
                                 }
-                                TitleScreen.Update(gameTime, previousKeyboard, Keyboard.GetState(), previousGamePadState, currentGamepadState);
+                                TitleScreen.Update(gameTime, previousKeyState, Keyboard.GetState(), previousGamePadState, currentGamepadState);
                             }
                             else if (TitleScreen.CurrentState == "idle")
                             {
@@ -623,7 +623,7 @@ namespace SuperRadRaygun
 
                                     BuildTitleMenuItems();
                                 }
-                                TitleScreen.Update(gameTime, previousKeyboard, Keyboard.GetState(), previousGamePadState, currentGamepadState);
+                                TitleScreen.Update(gameTime, previousKeyState, Keyboard.GetState(), previousGamePadState, currentGamepadState);
 
                                 // The idle timer pauses while the confirmation box is open, so the
                                 // prologue never interrupts a yes/no question.
@@ -662,7 +662,7 @@ namespace SuperRadRaygun
                                 else if (ConfirmationBox.IsActive)
                                 {
                                     GamePadButton.Update(gameTime);
-                                    ConfirmationBox.Update(gameTime, previousKeyboard, previousGamePadState, currentGamepadState);
+                                    ConfirmationBox.Update(gameTime, previousKeyState, previousGamePadState, currentGamepadState);
                                 }
 
                                 // Skipping uses the edge of the jump key, the jump button or the

@@ -490,9 +490,7 @@ namespace GameEngine
         {
             return new List<string>
             {
-                "SUPER RAD RAYGUN", "", "A TRU FUN ENTERTAINMENT GAME", "", "",
-                "MUSIC", "THE XACT CUES OF THE JUKEBOX", "", "",
-                "PORTED TO MONOGAME", "", "", "THANK YOU FOR PLAYING!"
+                "CREDITS", "", "PLACEHOLDER LINE", "", "PLACEHOLDER LINE", "", "", "THANK YOU FOR PLAYING!"
             };
         }
 

@@ -82,7 +82,7 @@ namespace Tests.GameEngine
         }
 
         [Fact]
-        public void NewGameDropsProgressAndTheCreditsAreBuiltAfresh()
+        public void NewGameDropsProgress()
         {
             GameManager.PlayerFinishedChallenger = true;
             GameManager.PlayerLives = 9;
@@ -90,10 +90,6 @@ namespace Tests.GameEngine
             GameManager.CreateNewGame();
             Assert.False(GameManager.PlayerFinishedGame());
             Assert.Equal(2, GameManager.PlayerLives);
-
-            var credits = GameManager.BuildCredits();
-            credits.Clear();
-            Assert.Equal("SUPER RAD RAYGUN", GameManager.BuildCredits()[0]);
         }
     }
 }

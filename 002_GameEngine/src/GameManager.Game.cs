@@ -369,8 +369,8 @@ namespace GameEngine
                 PlayerFinishedCapetown = PlayerFinishedPWS = PlayerFinishedVolcano = PlayerFinishedBerlin = PlayerFinishedNicaraguaClosed =
                 PlayerFinishedChallenger = false;
             PlayerKilledCivilian = PlayerKilledCivilianKid = PlayerIsNotAWarCriminal = false;
-            PowerupLevel_DamageBoost = PowerupLevel_ArcDamageBoost = PowerupLevel_PowerArmor = PowerupLevel_EnergyRegen =
-                PowerupLevel_DashBattery = PowerupLevel_RaygunBattery = PowerupLevel_Backlight = PowerupLevel_ProtectiveCase = 0;
+            PowerupLevel_DamageBoost = PowerupLevel_PowerArmor = PowerupLevel_EnergyRegen = PowerupLevel_DashBattery = 1;
+            PowerupLevel_ArcDamageBoost = PowerupLevel_RaygunBattery = PowerupLevel_Backlight = PowerupLevel_ProtectiveCase = 0;
             PowerupAllocatedLevel_DamageBoost = PowerupAllocatedLevel_ArcDamageBoost = PowerupAllocatedLevel_PowerArmor = PowerupAllocatedLevel_EnergyRegen =
                 PowerupAllocatedLevel_DashBattery = PowerupAllocatedLevel_RaygunBattery = PowerupAllocatedLevel_Backlight = PowerupAllocatedLevel_ProtectiveCase = 0;
             EarnedAchievements = new List<string>();

@@ -82,14 +82,17 @@ namespace Tests.GameEngine
         }
 
         [Fact]
-        public void NewGameDropsProgress()
+        public void NewGameDropsProgressAndStartsAtTheFirstPowerupLevels()
         {
             GameManager.PlayerFinishedChallenger = true;
             GameManager.PlayerLives = 9;
+            GameManager.PowerupLevel_DashBattery = 0;
             Assert.True(GameManager.PlayerFinishedGame());
             GameManager.CreateNewGame();
             Assert.False(GameManager.PlayerFinishedGame());
             Assert.Equal(2, GameManager.PlayerLives);
+            // The quick power-ups lesson waits for a dash-battery cell: a new game has room for one.
+            Assert.Equal(1, GameManager.PowerupLevel_DashBattery);
         }
     }
 }

@@ -297,13 +297,13 @@ namespace GameEngine
 
             PauseMenuPowerupsForm = new Form { X = 480, Y = 160, IsPowerupLayout = true };
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("DAMAGEBOOST", "DAMAGE BOOST", "More damage per shot.", PowerupAllocatedLevel_DamageBoost, PowerupLevel_DamageBoost, EnergyCellIcon, true, true));
-            PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ARCDMGBOOST", "ARC DMG BOOST", "More damage per Arc Shot.", PowerupAllocatedLevel_ArcDamageBoost, PowerupLevel_ArcDamageBoost, EnergyCellIcon, PlayerArcShotEnabled, PlayerArcShotEnabled));
+            PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ARCDMGBOOST", "ARC DMG BOOST", "More damage per Arc Shot.", PowerupAllocatedLevel_ArcDamageBoost, PowerupLevel_ArcDamageBoost, EnergyCellIcon, true, PlayerArcShotEnabled));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("POWERARMOR", "POWER ARMOR", "More hit points.", PowerupAllocatedLevel_PowerArmor, PowerupLevel_PowerArmor, EnergyCellIcon, true, true));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ENERGYREGEN", "ENERGY REGEN", "Energy comes back faster.", PowerupAllocatedLevel_EnergyRegen, PowerupLevel_EnergyRegen, EnergyCellIcon, true, true));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("DASHBATTERY", "DASH BATTERY", "Dashes cost less energy.", PowerupAllocatedLevel_DashBattery, PowerupLevel_DashBattery, EnergyCellIcon, true, true));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("BACKLIGHT", "BACKLIGHT", "Light in the dark.", PowerupAllocatedLevel_Backlight, PowerupLevel_Backlight, EnergyCellIcon, true, PlayerHasBacklight));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("PROTECTIVECASE", "PRTCTV CASE", "Protection against the elements.", PowerupAllocatedLevel_ProtectiveCase, PowerupLevel_ProtectiveCase, EnergyCellIcon, true, PlayerIsWaterproof));
-            PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ARCSHOT", "ARC SHOT", "Arc Shot energy.", 0, 0, EnergyCellIcon, PlayerArcShotEnabled, PlayerArcShotEnabled));
+            PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ARCSHOT", "ARC SHOT", "Arc Shot energy.", 0, 0, EnergyCellIcon, true, PlayerArcShotEnabled));
 
             PauseMenuOptionsForm = new Form { X = 480, Y = 160, IsControlsLayout = true, ControlSpaceY = 48 };
             PauseMenuOptionsForm.Controls.Add(new Checkbox("FULL SCREEN", IsFullscreen, delegate { ToggleFullScreen = true; }));

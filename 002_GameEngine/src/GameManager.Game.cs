@@ -550,12 +550,12 @@ namespace GameEngine
 
         public static void SetMusicVolume()
         {
-            if (musicCategory != null) musicCategory.SetVolume(MusicVolume);
+            if (audioEngine != null) musicCategory.SetVolume(MusicVolume);
         }
 
         public static void SetMusicVolumeLower()
         {
-            if (musicCategory != null) musicCategory.SetVolume(MusicVolume * 0.3f);
+            if (audioEngine != null) musicCategory.SetVolume(MusicVolume * 0.3f);
         }
         #endregion
 

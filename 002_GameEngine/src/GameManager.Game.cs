@@ -295,7 +295,7 @@ namespace GameEngine
             PauseMenu.MenuItems.Add("PALETTES", new MenuItem("PALETTES", true, delegate { FocusForm(PauseMenuPresetPalettesForm); }));
             PauseMenu.MenuItems.Add("EXIT GAME", new MenuItem("EXIT GAME", true, delegate { UnpauseGame(); GoBackToTitleScreen = true; }));
 
-            PauseMenuPowerupsForm = new Form { X = 480, Y = 160, IsPowerupLayout = true };
+            PauseMenuPowerupsForm = new Form { X = 480, Y = 90, IsPowerupLayout = true, ControlSpaceY = 48, ControlsToShow = 4 };
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("DAMAGEBOOST", "DAMAGE BOOST", "More damage per shot.", PowerupAllocatedLevel_DamageBoost, PowerupLevel_DamageBoost, EnergyCellIcon, true, true));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ARCDMGBOOST", "ARC DMG BOOST", "More damage per Arc Shot.", PowerupAllocatedLevel_ArcDamageBoost, PowerupLevel_ArcDamageBoost, EnergyCellIcon, true, PlayerArcShotEnabled));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("POWERARMOR", "POWER ARMOR", "More hit points.", PowerupAllocatedLevel_PowerArmor, PowerupLevel_PowerArmor, EnergyCellIcon, true, true));
@@ -305,7 +305,7 @@ namespace GameEngine
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("PROTECTIVECASE", "PRTCTV CASE", "Protection against the elements.", PowerupAllocatedLevel_ProtectiveCase, PowerupLevel_ProtectiveCase, EnergyCellIcon, true, PlayerIsWaterproof));
             PauseMenuPowerupsForm.Controls.Add(new PowerupDistributor("ARCSHOT", "ARC SHOT", "Arc Shot energy.", 0, 0, EnergyCellIcon, true, PlayerArcShotEnabled));
 
-            PauseMenuOptionsForm = new Form { X = 480, Y = 160, IsControlsLayout = true, ControlSpaceY = 48 };
+            PauseMenuOptionsForm = new Form { X = 480, Y = 136, IsControlsLayout = true, ControlSpaceY = 40 };
             PauseMenuOptionsForm.Controls.Add(new Checkbox("FULL SCREEN", IsFullscreen, delegate { ToggleFullScreen = true; }));
             PauseMenuOptionsForm.Controls.Add(new SlideBar("MUSIC VOLUME", 0, 100, 10, (int)(MusicVolume * 100), true));
             PauseMenuOptionsForm.Controls.Add(new SlideBar("SOUND VOLUME", 0, 100, 10, (int)(SoundVolume * 100), true));
@@ -320,7 +320,7 @@ namespace GameEngine
             PauseMenuOptionsForm.Controls.Add(new KeyPicker("POWERUPS", KEY_POWERUPS, GAMEPAD_POWERUPS));
             PauseMenuOptionsForm.Controls.Add(new KeyPicker("PAUSE", KEY_PAUSE, GAMEPAD_PAUSE));
 
-            PauseMenuPresetPalettesForm = new Form { X = 480, Y = 160, ControlSpaceY = 48 };
+            PauseMenuPresetPalettesForm = new Form { X = 480, Y = 160, ControlSpaceY = 30 };
             PauseMenuPresetPalettesForm.Controls.Add(Palette("CLASSIC", defaultColor1, defaultColor2, defaultColor3, defaultColor4, new AlwaysEnabled()));
             PauseMenuPresetPalettesForm.Controls.Add(Palette("WASHINGTON DC", new Color(255, 255, 255), new Color(170, 190, 230), new Color(180, 40, 50), new Color(20, 30, 80), new FinishedWashingtonDC()));
             PauseMenuPresetPalettesForm.Controls.Add(Palette("USA", new Color(250, 250, 240), new Color(90, 130, 220), new Color(200, 40, 40), new Color(10, 20, 60), new FinishedUSA()));

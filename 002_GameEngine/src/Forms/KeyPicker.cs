@@ -292,14 +292,16 @@ namespace GameEngine.Forms
                     (prevGamepad.IsButtonUp(Buttons.A) && gamepadState.IsButtonDown(Buttons.A) && hasGamepadButton))
                 {
                     waitingForKey = true;
+                    Busy = true;
+                    busyTime = 0;
                 }
             }
         }
 
         public void Update(GameTime gameTime)
         {
-            // Busy is cleared only once capture has finished and 500 ms have passed since busyTime
-            // was reset. This means Busy is expected to be set by the caller.
+            // Busy, set when capture is armed, is cleared only once capture has finished and 500 ms
+            // more have passed.
             if (Busy && !waitingForKey)
             {
                 busyTime += gameTime.ElapsedGameTime.Milliseconds;

@@ -13,7 +13,7 @@ using Microsoft.Xna.Framework;
 
 namespace FarseerPhysics.Dynamics
 {
-    public enum BodyType { Static, Kinematic, Dynamic }
+    public enum BodyType { Static, Dynamic }
     /// <summary>fixtureA is the fixture of the body whose handler runs, fixtureB the one it touches.</summary>
     public delegate bool OnCollisionEventHandler(Fixture fixtureA, Fixture fixtureB, Contact contact);
     public delegate void OnSeparationEventHandler(Fixture fixtureA, Fixture fixtureB);
@@ -203,7 +203,6 @@ namespace FarseerPhysics.Dynamics
         public bool IgnoreGravity { get; set; }
         public bool Enabled { get; set; } = true;
         public bool FixedRotation { get; set; }
-        public object UserData { get; set; }
         public short CollisionGroup { set { foreach (Fixture f in FixtureList) f.CollisionGroup = value; } }
         public List<Fixture> FixtureList { get; } = new List<Fixture>();
         public OnCollisionEventHandler OnCollision;

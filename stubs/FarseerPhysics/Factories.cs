@@ -1,5 +1,5 @@
 // Stand-in for the Farseer Physics Engine 3.x (2D physics; no package of it is served here): BodyFactory, the only
-// way the game makes bodies, and the Farseer namespaces the game's files import and use nothing from.
+// way the game makes bodies.
 using FarseerPhysics.Collision.Shapes;
 using FarseerPhysics.Common;
 using FarseerPhysics.Dynamics;
@@ -26,9 +26,7 @@ namespace FarseerPhysics.Factories
 
         public static Body CreateRectangle(World world, float width, float height, float density, object userData)
         {
-            Body body = CreateRectangle(world, width, height, density);
-            body.UserData = userData;
-            return body;
+            return CreateRectangle(world, width, height, density);
         }
 
         public static Body CreateRectangle(World world, float width, float height, float density, Vector2 position)
@@ -55,14 +53,3 @@ namespace FarseerPhysics.Factories
         }
     }
 }
-
-namespace FarseerPhysics { }
-namespace FarseerPhysics.Common.Decomposition { }
-namespace FarseerPhysics.Common.PhysicsLogic { }
-namespace FarseerPhysics.Controllers { }
-namespace FarseerPhysics.DebugView { }
-namespace FarseerPhysics.DebugViews { }
-namespace FarseerPhysics.DebugViewXNA { }
-namespace FarseerPhysics.Dynamics.Joints { }
-namespace FarseerPhysics.SamplesFramework { }
-namespace FarseerPhysics.TestBed.Tests { }

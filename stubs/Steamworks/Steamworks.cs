@@ -29,5 +29,5 @@ namespace Steamworks
     public struct LeaderboardScoreUploaded_t { }
     public struct LeaderboardScoresDownloaded_t { }
     public class CallResult<T> { }
-    public enum ELeaderboardDataRequest { k_ELeaderboardDataRequestGlobal, k_ELeaderboardDataRequestGlobalAroundUser, k_ELeaderboardDataRequestFriends }
+    public enum ELeaderboardDataRequest { k_ELeaderboardDataRequestGlobal }
 }

@@ -18,7 +18,7 @@ namespace Microsoft.Xna.Framework
         }
 
         public object AsyncState { get; private set; }
-        public WaitHandle AsyncWaitHandle { get { return new ManualResetEvent(true); } }
+        public WaitHandle AsyncWaitHandle { get; } = new ManualResetEvent(true);
         public bool CompletedSynchronously { get { return true; } }
         public bool IsCompleted { get { return true; } }
     }

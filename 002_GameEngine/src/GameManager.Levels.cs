@@ -266,19 +266,7 @@ namespace GameEngine
         /// </summary>
         public static void StartDestroyTilesSequence(string switchId, List<Vector2> cells)
         {
-            InSwitchSequence = true;
-            List<Vector2> copy = new List<Vector2>(cells);
-            for (int i = 0; i < copy.Count; i++)
-            {
-                Vector2 cell = copy[i];
-                bool last = i == copy.Count - 1;
-                Scheduler.Tasks.Add(new Task(i * 100, delegate
-                {
-                    DestroyCell(switchId, cell);
-                    if (last)
-                        InSwitchSequence = false;
-                }));
-            }
+            TileSequence(cells, cell => DestroyCell(switchId, cell));
         }
 
         /// <summary>
@@ -286,12 +274,12 @@ namespace GameEngine
         /// </summary>
         public static void StartBuildTilesSequence(string switchId, List<Vector2> cells)
         {
-            BuildSequence(switchId, cells);
+            TileSequence(cells, cell => BuildCell(switchId, cell, true));
         }
 
         public static void StartTouchBuildTilesSequence(string switchId, List<Vector2> cells)
         {
-            BuildSequence(switchId, cells);
+            TileSequence(cells, cell => BuildCell(switchId, cell, true));
         }
 
         /// <summary>
@@ -303,7 +291,7 @@ namespace GameEngine
                 BuildCell(switchId, cell, false);
         }
 
-        static void BuildSequence(string switchId, List<Vector2> cells)
+        static void TileSequence(List<Vector2> cells, Action<Vector2> step)
         {
             InSwitchSequence = true;
             List<Vector2> copy = new List<Vector2>(cells);
@@ -313,7 +301,7 @@ namespace GameEngine
                 bool last = i == copy.Count - 1;
                 Scheduler.Tasks.Add(new Task(i * 100, delegate
                 {
-                    BuildCell(switchId, cell, true);
+                    step(cell);
                     if (last)
                         InSwitchSequence = false;
                 }));

@@ -230,7 +230,7 @@ namespace GameEngine
                 frameTimer += (float)gameTime.ElapsedGameTime.TotalMilliseconds;
             }
 
-            // The time of the last frame in real milliseconds, truncated to a whole number.
+            // The elapsed game time of the last frame in milliseconds, truncated to a whole number.
             FrameTime.SetValue((int)gameTime.ElapsedGameTime.TotalMilliseconds);
             base.Draw(gameTime);
         }

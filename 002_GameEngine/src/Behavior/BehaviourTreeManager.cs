@@ -27,7 +27,7 @@ namespace GameEngine.Behavior
             base.Update(gameTime);
 
 
-            // Both elapsed times are scaled and totals kept; a factor of 0.5 turns a 16 ms frame
+            // The elapsed game time is scaled and its total kept; a factor of 0.5 turns a 16 ms frame
             // into 8 ms.
             float slowmoFactor = TimeFactor;
             if (slowmoFactor != 1)

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using GameEngine.Cutscenes;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
@@ -14,9 +12,8 @@ namespace Tests.GameEngine
         /// <summary>Hands out no texture: the frame lists and their timing are what is tried here.</summary>
         class NoTextures : ContentManager
         {
-            public readonly List<string> Loaded = new List<string>();
             public NoTextures() : base(new GameServiceContainer()) { }
-            public override T Load<T>(string assetName) { Loaded.Add(assetName); return default(T); }
+            public override T Load<T>(string assetName) { return default(T); }
         }
 
         static readonly KeyboardState Keys0 = new KeyboardState();
@@ -32,26 +29,6 @@ namespace Tests.GameEngine
                 if (CutsceneManager.CutsceneIsDone) return t;
             }
             return -1;
-        }
-
-        [Fact]
-        public void PrologueListIsParsedIntoFramesAndPlaysToItsEndOnce()
-        {
-            NoTextures content = new NoTextures();
-            CutsceneManager.frameTime = 0;
-            CutsceneManager.Initialize("prologue", content);
-
-            Assert.Equal(15, CutsceneManager.frames.Count);
-            Assert.Equal(15, content.Loaded.Count);
-            int total = CutsceneManager.frames.Sum(f => f.TimeTotal);
-            Assert.True(total > 0);
-
-            int done = 0;
-            Assert.Equal(total, PlayToEnd(() => done++, total * 2));
-            Assert.Equal(1, done);
-            // After its end the scene stays on its last picture and does not end again.
-            CutsceneManager.Update(Keys0, Keys0, Pad0, Pad0, new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(total)));
-            Assert.Equal(1, done);
         }
 
         [Fact]

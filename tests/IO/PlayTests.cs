@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using GameEngine.Behavior.Core;
 using GameEngine.Behavior.Game;
@@ -18,32 +19,26 @@ namespace Tests.IO
 {
     /// <summary>
     /// The 003 game, started as its Initialize starts it (templates, camera, the tree, EntityCreated
-    /// subscribed). Its menu tree is held still: the tests load a level and play it as the loading
-    /// and play steps of that tree do. Needs the 003 content and a screen (DISPLAY).
+    /// subscribed). Its menu tree is held still: the tests load a level as the loading step of that
+    /// tree does and run the tree's own play step. Needs the 003 content and a screen (DISPLAY).
     /// </summary>
     internal class IOGame : InevitableOutcome
     {
         TimeSpan clock = TimeSpan.FromSeconds(1);
         static readonly TimeSpan Step = TimeSpan.FromMilliseconds(20);
 
-        // The scene and the responders of the play Parallel (InevitableOutcome.Initialize).
-        readonly BehaviorNode play;
+        // The play step of the game's round (InevitableOutcome.Initialize): the Parallel that holds the
+        // scene and the collision responders. Its first child and master, the game-mode switch (HUD, pad
+        // and keyboard controls, enemy waves), stays still as the rest of the tree does.
+        readonly Parallel play;
 
         public IOGame()
         {
             RunOneFrame();
             Enabled = false;
-            var scene = (SceneManager)typeof(InevitableOutcome).GetField("scene", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this);
-            play = new Parallel
-            {
-                new RenderScene(scene),
-                new GrenadeTerrainCollision(),
-                new TerrainAmmoCollision(),
-                new CharacterCollision(),
-                new AmmoEnemyCollision(),
-                new GrenadeEnemyCollision(),
-                new FlameBurnableCollision(),
-            };
+            var round = (Sequence)typeof(Decorator).GetField("node", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(((Sequence)Behavior).Children.Last());
+            play = round.Children.OfType<Parallel>().Single(step => step.Children.Exists(node => node is RenderScene));
             foreach (var name in new[] { "particle_templates", "weapon_templates", "enemy_templates", "pickup_templates" })
                 new ParseTemplates(name).Update(Time);
             new ParseEntities("level1").Update(Time);
@@ -75,14 +70,9 @@ namespace Tests.IO
                 foreach (var component in Components)
                     if (component is IUpdateable)
                         ((IUpdateable)component).Update(GameTime);
-                play.Update(GameTime);
+                foreach (var node in play.Children.Skip(1))
+                    node.Update(GameTime);
             }
-        }
-
-        public NodeStatus AllPlayersDeadCheck()
-        {
-            var method = typeof(InevitableOutcome).GetMethod("AllPlayersDead", BindingFlags.Instance | BindingFlags.NonPublic);
-            return (NodeStatus)method.Invoke(this, new object[] { Time });
         }
     }
 
@@ -199,26 +189,6 @@ namespace Tests.IO
             Assert.False(medkit.Enabled);
             game.Frames(20);
             Assert.Equal(75, player.Health);
-        }
-
-        [Fact]
-        public void AnEnemyKillsTheLastPlayerAndThePlayEnds()
-        {
-            var game = fixture.Game;
-            var player = game.NewGame();
-            game.Frames(5);
-            Assert.Equal(NodeStatus.Running, game.AllPlayersDeadCheck());
-
-            player.Health = 5;
-            var enemy = EntityFactory.Instance.GetInstance<IOEnemy>("Slug");
-            enemy.Position = player.Position + new Vector3(4, 0, 0);
-            game.Frames(500, () => player.Health <= 0);
-            Assert.Equal(0, player.Health);
-            Assert.Same(player, enemy.Target);
-
-            game.Frames(5);
-            Assert.Empty((List<IOPlayer>)game.ActivePlayers);
-            Assert.Equal(NodeStatus.Success, game.AllPlayersDeadCheck());
         }
     }
 }

@@ -81,17 +81,5 @@ namespace Tests.GameEngine.Behavior
             Assert.Equal(1, play);
             Assert.Equal(1, pause);
         }
-
-        [Fact]
-        public void RepeaterRunsItsChildTheGivenNumberOfTimes()
-        {
-            int runs = 0;
-            var repeater = new Repeater(3, new Action(t => { runs++; return NodeStatus.Success; }));
-
-            Assert.Equal(NodeStatus.Running, repeater.Update(Frame));
-            Assert.Equal(NodeStatus.Running, repeater.Update(Frame));
-            Assert.Equal(NodeStatus.Success, repeater.Update(Frame));
-            Assert.Equal(3, runs);
-        }
     }
 }

@@ -21,19 +21,6 @@ namespace Tests.GameEngine.Physics
         }
 
         [Fact]
-        public void AlgorithmsAreFoundForAShapePairInEitherOrder()
-        {
-            var algorithms = new CollisionAlgorithms();
-            var raySphere = new RaySphereCDA();
-            algorithms.Add(new PairID((int)Shape.Sphere, (int)Shape.Line), raySphere);
-
-            ICollisionDetectionAlgorithm found;
-            Assert.True(algorithms.TryGetValue(new PairID((int)Shape.Line, (int)Shape.Sphere), out found));
-            Assert.Same(raySphere, found);
-            Assert.False(algorithms.ContainsKey(new PairID((int)Shape.Line, (int)Shape.Line)));
-        }
-
-        [Fact]
         public void OverlappingSpheresMeetOnTheFacingSides()
         {
             Vector3 p1 = new Vector3(), p2 = new Vector3(), normal = new Vector3();

@@ -64,6 +64,11 @@ namespace Tests.GameEngine
         [Fact]
         public void DestroyTilesSequenceRemovesTheCellsAndTheirBlocks()
         {
+            // Whatever ran before: no task left by another test runs first, and the sound device that a game
+            // disposed by another test took with it is made again. A task that fails (each cell plays a sound)
+            // stops the scheduler's pass every frame, and the scheduler swallows the failure.
+            Scheduler.Tasks.Clear();
+            IO.IOGameFixture.FreshSettings();
             SpecialEffectHandler.AnimationHelpers["SpecialEffects"] = new AnimationHelper();
             SoundHandler.SoundEffects["bigDeath"] = new SoundEffect(new byte[100], 22050, AudioChannels.Mono);
             TileMap collision = new TileMap(80, 1280, 720);

@@ -99,13 +99,13 @@ for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'f
   <destroyoncollision>false</destroyoncollision><dieoncollisionwithrad>false</dieoncollisionwithrad>
   <hitpoints>%d</hitpoints><shakescreenondeath>false</shakescreenondeath>
   <damage top="false" bottom="true" front="true" back="true">%d</damage>
-  <hasgravity>true</hasgravity><mass>1</mass>
+  <hasgravity>true</hasgravity><mass>1</mass><drops>%s</drops>
   <damageeffect>none</damageeffect><damagesound>damage</damagesound><deathsound>bigDeath</deathsound>
   <modes>
     <mode id="walk">%s</mode>
   </modes>
 </enemy>
-''' % (name, boss, hp, dmg, mode))
+''' % (name, boss, hp, dmg, 'BossScrap' if boss == 'true' else 'SmallScrap', mode))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
 FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,

@@ -108,7 +108,7 @@ for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'f
 ''' % (name, boss, hp, dmg, 'BossScrap' if boss == 'true' else 'SmallScrap', mode))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
-FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
+FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 14, 'particles': 4, 'dialoguetext': 8,
            'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4}
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
@@ -149,6 +149,10 @@ entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
                (22, H - 2): 'enemies:1:' + gid('goomba1'),     # enemy
                (24, H - 2): 'enemies:1:' + gid('goomba2'),
                (27, H - 2): 'enemies:2:' + gid('maddonna')})       # boss: her defeat ends the level
+# Power-ups 2-14 (GameManager.PowerUpTiles: extra life, dashes, double jump, jet pack, arc shot and aim, upgrades,
+# backlight, env suit, health pack) in the free cells on the way to the boss, past the start.
+free = [x for x in range(5, 27) if (x, H - 2) not in entity]
+entity.update({(x, H - 2): 'powerups:%d:' % n + gid('powerup%d' % n) for x, n in zip(free, range(2, 15))})
 # WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit.
 LEVELS = ('washingtondc nyc nycbk nyctrain sthelens volcano pws valdez florida floridaclosed nicaragua nicaraguaclosed '
           'grenada falklands falklandsdead capetown tripoli iran gorbaopen gorbaclosed berlin warsaw mir siberia '

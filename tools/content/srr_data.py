@@ -72,7 +72,8 @@ for name, sheet, states in (
 # Enemies: the roster, one plain walker (every required element present) and WashingtonDC's boss (Mad Donna:
 # her defeat ends the level, Enemy.cs; her touch takes a whole life).
 put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n'
-    '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n</roster>\n')
+    '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n'
+    '  <enemy tilename="enemies:2004" file="enemies/pop.enmy" />\n</roster>\n')
 MODE = {'xspeed': '-1', 'yspeed': '0', 'resetcounters': 'false', 'hasgravity': 'true', 'alwaysfacerad': 'false',
         'actascollisiontile': 'false', 'xreverseoncollision': 'true', 'xreverseatedge': 'true',
         'xreverseonhitrad': 'false', 'xreverseondamage': 'false', 'xreverseatscreenedge': 'false',
@@ -91,7 +92,13 @@ mode += ('<animation loop="true">walk</animation>'
          '<spawnafterxmilliseconds direction="left" x="0" y="0" offsetx="0" offsety="0" milliseconds="0" sound="">'
          'none</spawnafterxmilliseconds>'
          '<oncondition counter="jumpcount" operator="=" value="0">none</oncondition>')
-for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false'), ('maddonna', 'MAD DONNA', 6, 20, 'true')):
+# The arc shot's bomb leaves a pop where it ends ("enemies:2004", ProjectileOneParabolic.KillByCollision): it stands
+# for one frame, then is destroyed, and drops nothing.
+MODES = {'pop': '<mode id="pop">%s</mode><mode id="destroyed">%s</mode>' % (
+    mode.replace('<xspeed>-1', '<xspeed>0').replace('<onanimationended>none', '<onanimationended>destroyed')
+    .replace('loop="true">walk', 'loop="false">idle'), mode)}
+for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false'), ('maddonna', 'MAD DONNA', 6, 20, 'true'),
+                                  ('pop', '', 1, 0, 'false')):
     put('enemies/%s.enmy' % enmy, '''<enemy>
   <name>%s</name><isboss>%s</isboss>
   <spritebuddyxml>animations/goombainfantryanimations.xml</spritebuddyxml>
@@ -102,10 +109,11 @@ for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'f
   <hasgravity>true</hasgravity><mass>1</mass><drops>%s</drops>
   <damageeffect>none</damageeffect><damagesound>damage</damagesound><deathsound>bigDeath</deathsound>
   <modes>
-    <mode id="walk">%s</mode>
+    %s
   </modes>
 </enemy>
-''' % (name, boss, hp, dmg, 'BossScrap' if boss == 'true' else 'SmallScrap', mode))
+''' % (name, boss, hp, dmg, {'pop': 'None'}.get(enmy, 'BossScrap' if boss == 'true' else 'SmallScrap'),
+       MODES.get(enmy, '<mode id="walk">%s</mode>' % mode)))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
 FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 14, 'particles': 4, 'dialoguetext': 8,

@@ -72,7 +72,8 @@ for name, sheet, states in (
 # Enemies: the roster, one plain walker (every required element present) and WashingtonDC's boss (Mad Donna:
 # her defeat ends the level, Enemy.cs; her touch takes a whole life).
 put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n'
-    '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n</roster>\n')
+    '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n'
+    '  <enemy tilename="enemies:2004" file="enemies/pop.enmy" />\n</roster>\n')
 MODE = {'xspeed': '-1', 'yspeed': '0', 'resetcounters': 'false', 'hasgravity': 'true', 'alwaysfacerad': 'false',
         'actascollisiontile': 'false', 'xreverseoncollision': 'true', 'xreverseatedge': 'true',
         'xreverseonhitrad': 'false', 'xreverseondamage': 'false', 'xreverseatscreenedge': 'false',
@@ -91,7 +92,13 @@ mode += ('<animation loop="true">walk</animation>'
          '<spawnafterxmilliseconds direction="left" x="0" y="0" offsetx="0" offsety="0" milliseconds="0" sound="">'
          'none</spawnafterxmilliseconds>'
          '<oncondition counter="jumpcount" operator="=" value="0">none</oncondition>')
-for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false'), ('maddonna', 'MAD DONNA', 6, 20, 'true')):
+# The arc shot's bomb leaves a pop where it ends ("enemies:2004", ProjectileOneParabolic.KillByCollision): it stands
+# for one frame, then is destroyed, and drops nothing.
+MODES = {'pop': '<mode id="pop">%s</mode><mode id="destroyed">%s</mode>' % (
+    mode.replace('<xspeed>-1', '<xspeed>0').replace('<onanimationended>none', '<onanimationended>destroyed')
+    .replace('loop="true">walk', 'loop="false">idle'), mode)}
+for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false'), ('maddonna', 'MAD DONNA', 6, 20, 'true'),
+                                  ('pop', '', 1, 0, 'false')):
     put('enemies/%s.enmy' % enmy, '''<enemy>
   <name>%s</name><isboss>%s</isboss>
   <spritebuddyxml>animations/goombainfantryanimations.xml</spritebuddyxml>
@@ -99,16 +106,17 @@ for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'f
   <destroyoncollision>false</destroyoncollision><dieoncollisionwithrad>false</dieoncollisionwithrad>
   <hitpoints>%d</hitpoints><shakescreenondeath>false</shakescreenondeath>
   <damage top="false" bottom="true" front="true" back="true">%d</damage>
-  <hasgravity>true</hasgravity><mass>1</mass>
+  <hasgravity>true</hasgravity><mass>1</mass><drops>%s</drops>
   <damageeffect>none</damageeffect><damagesound>damage</damagesound><deathsound>bigDeath</deathsound>
   <modes>
-    <mode id="walk">%s</mode>
+    %s
   </modes>
 </enemy>
-''' % (name, boss, hp, dmg, mode))
+''' % (name, boss, hp, dmg, {'pop': 'None'}.get(enmy, 'BossScrap' if boss == 'true' else 'SmallScrap'),
+       MODES.get(enmy, '<mode id="walk">%s</mode>' % mode)))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
-FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
+FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 14, 'particles': 4, 'dialoguetext': 8,
            'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4}
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
@@ -149,6 +157,10 @@ entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
                (22, H - 2): 'enemies:1:' + gid('goomba1'),     # enemy
                (24, H - 2): 'enemies:1:' + gid('goomba2'),
                (27, H - 2): 'enemies:2:' + gid('maddonna')})       # boss: her defeat ends the level
+# Power-ups 2-14 (GameManager.PowerUpTiles: extra life, dashes, double jump, jet pack, arc shot and aim, upgrades,
+# backlight, env suit, health pack) in the free cells on the way to the boss, past the start.
+free = [x for x in range(5, 27) if (x, H - 2) not in entity]
+entity.update({(x, H - 2): 'powerups:%d:' % n + gid('powerup%d' % n) for x, n in zip(free, range(2, 15))})
 # WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit.
 LEVELS = ('washingtondc nyc nycbk nyctrain sthelens volcano pws valdez florida floridaclosed nicaragua nicaraguaclosed '
           'grenada falklands falklandsdead capetown tripoli iran gorbaopen gorbaclosed berlin warsaw mir siberia '

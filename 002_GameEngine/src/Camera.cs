@@ -196,6 +196,7 @@ namespace GameEngine
                         TargetPosition.X -= 1200;
                         TargetPosition.X = (float)Math.Round(TargetPosition.X);
                         IsPanning = true;
+                        StartMovePosition = Position;
 
                         CurrentMoveTime = 0.0f;
                         // Transitions always take 1000 ms.
@@ -207,6 +208,7 @@ namespace GameEngine
                         TargetPosition.X += 1200;
                         TargetPosition.X = (float)Math.Round(TargetPosition.X);
                         IsPanning = true;
+                        StartMovePosition = Position;
 
                         CurrentMoveTime = 0.0f;
                         EndMoveTime = 1000;
@@ -218,6 +220,7 @@ namespace GameEngine
                         // overlap.
                         TargetPosition.Y += 720;
                         IsPanning = true;
+                        StartMovePosition = Position;
 
                         CurrentMoveTime = 0.0f;
                         EndMoveTime = 1000;
@@ -227,6 +230,7 @@ namespace GameEngine
                         GameManager.ClearScreen();
                         TargetPosition.Y -= 720;
                         IsPanning = true;
+                        StartMovePosition = Position;
                         
                         CurrentMoveTime = 0.0f;
                         EndMoveTime = 1000;

@@ -164,7 +164,8 @@ namespace GameEngine
                 return;
             }
             QuickPowerupsScreen.Update(gameTime, previousKeyboard, currentKeyboard, previousGamePad, currentGamePad);
-            if (QuickPowerupsScreen.IsVisible)
+            // The panel holds the level while it is up; in boss rush it never opens (its Update returns at once).
+            if (QuickPowerupsScreen.IsVisible && !InBossRush)
                 return;
 
             UpdateLevelTimers(gameTime);

@@ -69,10 +69,18 @@ for name, sheet, states in (
         ('destroyswitch', 'DestroySwitch', 'on')):
     animations('animations/%sanimations.xml' % name, sheet, 16, 16, 8, [(st, 1) for st in states.split()])
 
-# Enemies: the roster, one plain walker (every required element present) and WashingtonDC's boss (Mad Donna:
-# her defeat ends the level, Enemy.cs; her touch takes a whole life).
-put('enemies/roster.xml', '<roster>\n  <enemy tilename="enemies:1" file="enemies/goombainfantry.enmy" />\n'
-    '  <enemy tilename="enemies:2" file="enemies/maddonna.enmy" />\n</roster>\n')
+# Enemies: the roster, one plain walker (every required element present) and the bosses whose defeat ends a level
+# (Enemy.OnDeath: boss name and map), named exactly as the code compares them (trailing spaces too). Mad Donna
+# (WashingtonDC, St Helens) takes a whole life with her touch.
+BOSSES = [('maddonna', 'MAD DONNA', 20), ('diana', 'DIANA WRAITH ', 1), ('herrmetal', 'HERR METAL', 1),
+          ('princevaldez', 'PRINCE VALDEZ', 1), ('topmig', 'TOP MIG', 1), ('navcore', 'NAVCORE', 1),
+          ('contra', 'CONTRAREVOLUCIONARIO', 1), ('mermaid', 'THE BIG MERMAID', 1), ('brewster', 'BREWSTER', 1),
+          ('deceivicon', 'DECEIVICON', 1), ('deceivicon2', 'DECEIVICON ', 1), ('megamaggie', 'MEGA MAGGIE', 1),
+          ('medved', 'MEDVED  ', 1)]
+ENEMIES = [('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false')] + [(f, n, 6, d, 'true') for f, n, d in BOSSES]
+TILE = {f: 'enemies:%d' % (k + 1) for k, (f, *_) in enumerate(ENEMIES)}   # goombainfantry enemies:1, maddonna enemies:2
+put('enemies/roster.xml', '<roster>\n' + ''.join('  <enemy tilename="%s" file="enemies/%s.enmy" />\n' % (TILE[f], f)
+                                                  for f, *_ in ENEMIES) + '</roster>\n')
 MODE = {'xspeed': '-1', 'yspeed': '0', 'resetcounters': 'false', 'hasgravity': 'true', 'alwaysfacerad': 'false',
         'actascollisiontile': 'false', 'xreverseoncollision': 'true', 'xreverseatedge': 'true',
         'xreverseonhitrad': 'false', 'xreverseondamage': 'false', 'xreverseatscreenedge': 'false',
@@ -91,7 +99,7 @@ mode += ('<animation loop="true">walk</animation>'
          '<spawnafterxmilliseconds direction="left" x="0" y="0" offsetx="0" offsety="0" milliseconds="0" sound="">'
          'none</spawnafterxmilliseconds>'
          '<oncondition counter="jumpcount" operator="=" value="0">none</oncondition>')
-for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'false'), ('maddonna', 'MAD DONNA', 6, 20, 'true')):
+for enmy, name, hp, dmg, boss in ENEMIES:
     put('enemies/%s.enmy' % enmy, '''<enemy>
   <name>%s</name><isboss>%s</isboss>
   <spritebuddyxml>animations/goombainfantryanimations.xml</spritebuddyxml>
@@ -108,7 +116,7 @@ for enmy, name, hp, dmg, boss in (('goombainfantry', 'GOOMBA INFANTRY', 2, 1, 'f
 ''' % (name, boss, hp, dmg, mode))
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
-FOLDERS = {'ground': 4, 'player': 40, 'enemies': 4, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
+FOLDERS = {'ground': 4, 'player': 40, 'enemies': 16, 'powerups': 8, 'particles': 4, 'dialoguetext': 8,
            'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4}
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
@@ -118,8 +126,8 @@ for f, n in FOLDERS.items():
 W, H = 32, 9
 
 
-def layer(cells):
-    rows = [[''] * W for _ in range(H)]
+def layer(cells, w=W, h=H):
+    rows = [[''] * w for _ in range(h)]
     for (x, y), v in cells.items():
         rows[y][x] = v
     return ''.join(','.join(r) + '\n' for r in rows)
@@ -149,15 +157,68 @@ entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
                (22, H - 2): 'enemies:1:' + gid('goomba1'),     # enemy
                (24, H - 2): 'enemies:1:' + gid('goomba2'),
                (27, H - 2): 'enemies:2:' + gid('maddonna')})       # boss: her defeat ends the level
-# WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit.
+# WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit. A level that
+# the code ends by its boss's death holds that boss instead of the exit; St Helens, PWS and Afghan keep the exit too,
+# as the end tile finishes them as well (Player.HandleEndOfLevel).
+LEVEL_BOSS = {'sthelens': 'maddonna', 'nyc': 'diana', 'volcano': 'herrmetal', 'pws': 'princevaldez',
+              'valdez': 'princevaldez', 'tripoli': 'topmig', 'siberia': 'topmig', 'mir': 'navcore',
+              'nicaragua': 'contra', 'grenada': 'mermaid', 'warsaw': 'mermaid', 'chernobyl': 'brewster',
+              'chernobylfall': 'brewster', 'india': 'brewster', 'afghan': 'deceivicon', 'china': 'deceivicon2',
+              'capetown': 'megamaggie', 'moscow': 'medved'}
 LEVELS = ('washingtondc nyc nycbk nyctrain sthelens volcano pws valdez florida floridaclosed nicaragua nicaraguaclosed '
           'grenada falklands falklandsdead capetown tripoli iran gorbaopen gorbaclosed berlin warsaw mir siberia '
-          'chernobyl chernobylfall moscow challenger china india afghan japan bossrush').split()
-for level in LEVELS:
-    for suffix, text in (('tileset', 'washingtondc'), ('plx', layer({})), ('bgd', layer(solid)), ('cls', layer(solid)),
-                         ('ent', layer(entity if level == 'washingtondc' else start_exit)), ('fgd', layer({})),
-                         ('zones', layer(zones))):
+          'chernobyl chernobylfall moscow challenger china india afghan japan').split()
+
+
+def write_map(level, bgd, cls, ent, zone, w=W, h=H):
+    for suffix, text in (('tileset', 'washingtondc'), ('plx', layer({}, w, h)), ('bgd', layer(bgd, w, h)),
+                         ('cls', layer(cls, w, h)), ('ent', layer(ent, w, h)), ('fgd', layer({}, w, h)),
+                         ('zones', layer(zone, w, h))):
         put('maps/%s_%s.dat' % (level, suffix), text)
+
+
+for level in LEVELS:
+    ent = entity if level == 'washingtondc' else dict(start_exit)
+    if level in LEVEL_BOSS:
+        ent[(27, H - 2)] = '%s:%s' % (TILE[LEVEL_BOSS[level]], gid(level + ' boss'))
+        if level not in ('sthelens', 'pws', 'afghan'):
+            del ent[(29, H - 2)]
+    write_map(level, solid, solid, ent, zones)
+
+# BOSSRUSH: each boss's death destroys the cells its branch names (Enemy.OnDeath: StartDestroyTilesSequence), the
+# wall that leads on to the next boss; a "player:3$id$cells" tile above the ceiling, never on screen, makes those
+# cells switch blocks, drawn from the collision layer alone (a destroyed cell is skipped there). The upper corridor
+# (rows 19-25) runs right past Mad Donna, Diana, Prince Valdez, Herr Metal, Deceivicon, Mega Maggie and the contras
+# to The Big Mermaid, whose floor (rows 26-27) opens onto the lower one (rows 28-35), which runs back left past
+# TOP MiG, NavCore and Brewster to Medved. Screens are 15 columns apart.
+RUSH = [('maddonna', 25, 25, '2472a739-c904-48c1-8363-b59f5c3bea7f', range(34, 37), (24, 25)),
+        ('diana', 57, 25, '30dd2655-d401-4034-b31d-d0776bfd5503', range(66, 69), (24, 25)),
+        ('princevaldez', 89, 25, 'f3d57ba6-bb57-4739-b460-fec8e0a26850', range(98, 101), (24, 25)),
+        ('herrmetal', 157, 25, '84debeee-c2fa-4ad4-9c41-68bdc93a1c05', range(162, 165), (24, 25)),
+        ('deceivicon', 188, 25, '732e6b06-feee-42ba-afd3-2dbf681aba5b', range(194, 197), (24, 25)),
+        ('megamaggie', 217, 25, '4a340950-16bf-4dcb-a80b-4751a3d2c51b', range(226, 229), (24, 25)),
+        ('contra', 248, 25, '58fc9ddd-5b19-4d34-ae83-9a251408a386', range(257, 261), (24, 25)),
+        ('mermaid', 280, 25, '72350f78-4d10-441f-a27b-23e79e6dd0fe', range(287, 290), (26, 27)),
+        ('topmig', 280, 35, 'fe7a038f-c2f7-4e50-b988-c80537b61912', (276,), range(28, 36)),
+        ('navcore', 262, 35, 'db8d3515-fa23-4498-b048-aa11f346ff30', range(242, 249), range(28, 36)),
+        ('brewster', 232, 35, '6fcab890-3613-487d-8836-66695c7c0a1c', range(211, 214), (33, 34)),
+        ('medved', 190, 35, None, (), ())]
+BW, BH = 291, 37
+rock = {(x, y): 'ground:1' for x in range(BW) for y in (18, 26)}
+rock.update({(x, y): 'ground:1' for x in range(180, BW) for y in (27, 36)})
+rock.update({(x, y): 'ground:1' for x, y0, y1 in ((0, 18, 27), (180, 27, 37), (BW - 1, 18, 37)) for y in range(y0, y1)})
+rock.update({(x, y): 'ground:1' for _, _, _, _, xs, ys in RUSH[:7] for x in xs for y in range(19, 24)})
+rock.update({(x, y): 'ground:1' for x in range(211, 214) for y in (28, 29, 30, 31, 32, 35)})
+ent, walls = {(2, 25): 'player:1'}, {}
+for boss, x, y, switch, xs, ys in RUSH:
+    ent[(x, y)] = '%s:%s' % (TILE[boss], gid('bossrush ' + boss))
+    if switch:
+        walls.update({(cx, cy): 'ground:1' for cx in xs for cy in ys})
+        ent[(xs[0], 0)] = 'player:3$%s$%s' % (switch, '|'.join('%d.%d' % (cx, cy) for cx in xs for cy in ys))
+cls = dict(rock)
+cls.update(walls)
+write_map('bossrush', {k: v for k, v in rock.items() if k not in walls}, cls, ent,
+          {(x, y): 'static_tiles:3' for x in range(15, BW, 15) for y in range(18, BH)}, BW, BH)
 
 # Dialogue, artwork, bestiary (images are blank PNGs). The code names some dialogues itself (Dr. Y's random
 # lines after the shop are 1000-1009, GameManager.RandomDrYDialogueMin/Max): each has a placeholder line.

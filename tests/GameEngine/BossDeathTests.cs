@@ -1,0 +1,75 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using GameEngine;
+using GameEngine.Enemies;
+using GameEngine.Sounds;
+using GameEngine.WorldMap;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Xunit;
+
+namespace Tests.GameEngine
+{
+    /// <summary>
+    /// A level that its boss ends, played through the program's data: Herr Metal's death in the
+    /// volcano brings STAGE CLEAR, then the volcano is finished and Prince W. Sound unlocks.
+    /// Needs a GraphicsDevice: run under Xvfb (DISPLAY=:99, ALSOFT_DRIVERS=null).
+    /// </summary>
+    [Collection("GameManager statics")]
+    public class BossDeathTests
+    {
+        static void Frames(int ms)
+        {
+            for (int t = 0; t < ms; t += 100)
+                GameManager.UpdateGame(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(100)));
+        }
+
+        [Fact]
+        public void BossDeathClearsTheStageFinishesTheLevelAndUnlocksTheNext()
+        {
+            // A disposed Game shuts MonoGame's audio down but leaves it marked as running: marked
+            // stopped, the next sound loaded starts it again. This game's sounds are let go at the end.
+            FieldInfo audio = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
+            audio.SetValue(null, Enum.Parse(audio.FieldType, "NotInitialized"));
+            Game game = new Game();
+            try
+            {
+                GraphicsDeviceManager manager = new GraphicsDeviceManager(game);
+                ((IGraphicsDeviceManager)manager).CreateDevice();
+                game.Content.RootDirectory = "Content";
+                GameManager.PreInitialize(manager.GraphicsDevice, game.Content, true, true);
+                GameManager.Initialize(manager.GraphicsDevice, game.Content, false);
+                GameManager.BackToTitleScreen();
+                MapHandler.MapName = "VOLCANO";
+                GameManager.LoadVolcano();
+                // The boss stands on the level's second screen: a camera there brings it to life.
+                GameManager.camera = new global::GameEngine.Camera(new Vector2(1200, 0));
+                Frames(100);
+                Enemy boss = EnemyHandler.OnScreenEnemies.Values.Single(e => e.IsBoss);
+                Assert.Equal("HERR METAL", boss.Name);
+
+                boss.Damage(-1, boss.HitPoints, 0, 0, false, false);
+                Frames(5200);
+                Assert.True(GameManager.ShowingStageClear);
+                Assert.False(GameManager.PlayerFinishedVolcano);
+                while (GameManager.ShowingStageClear)
+                    Frames(100);
+                Assert.True(GameManager.PlayerFinishedVolcano);
+                // The world map's unlock sequence runs on the scheduler.
+                for (int i = 0; i < 15; i++)
+                    Scheduler.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(100)));
+                var wayPoints = (IEnumerable)typeof(WorldMapHandler).GetField("WayPoints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.True(wayPoints.Cast<WayPoint>().Single(w => w.Name == "PRINCE W. SOUND").Unlocked);
+            }
+            finally
+            {
+                game.Dispose();
+                SoundHandler.SoundEffects.Clear();
+                GameManager.soundBank = null;
+                audio.SetValue(null, Enum.Parse(audio.FieldType, "NotInitialized"));
+            }
+        }
+    }
+}

@@ -11,12 +11,14 @@ namespace GameEngine.Core
 
         // Other names the game's nodes answer with, each given the value its reader needs.
         SUCCESS = Success,
-        Succeeded = Success,
         Completed = Success,
         TaskSucceeded = Success,
         RUNNING = Running,
         Active = Running,
         TaskRunning = Running,
+        // A "Succeeded" answer means "done for this frame": the node goes on running (PlayerHUD,
+        // Clock and TracingLine answer it every frame while they show).
+        Succeeded = Running,
         // A "Failed" answer means "not yet / not for me": the node goes on running (PlayerSelect
         // ignores another pad's press, WaitOnAllReady keeps its Watch on the slots).
         Failed = Running,

@@ -53,8 +53,9 @@ namespace IO.Entities
         public bool Free { get { return !Enabled; } }
 
         /// <summary>
-        /// Order matters: Health is set to 100 and then overwritten by the loaded value, and Killer
-        /// is cleared so a kill from a previous life is not credited again.
+        /// Order matters: the loaded maximum comes back before the loaded health, as the Health
+        /// setter clamps to the current maximum (which the last life may have lowered); Killer is
+        /// cleared so a kill from a previous life is not credited again.
         /// </summary>
         public void AcquireInstance()
         {
@@ -64,8 +65,8 @@ namespace IO.Entities
             Health = 100;
             Killer = null;
             DamageFactor = initialDamageFactor;
-            Health = initialHealth;
             MaxHealth = initialMaxHealth;
+            Health = initialHealth;
             BurnState.BurnAmount = 0f;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using GameEngine.Behaviours;
 using GameEngine.Core;
@@ -662,10 +663,25 @@ namespace GameEngine.Graphics
             captureScreenshot = true;
         }
 
+        /// <summary>
+        /// Writes the frame just drawn to screenshot-&lt;date&gt;-&lt;time&gt;.png in the game's data
+        /// folder, which is named after the game's class (~/.local/share/InevitableOutcome for 003).
+        /// </summary>
         private void CaptureScreenToFile()
         {
-            // Only resets the request flag. No file is written here.
             captureScreenshot = false;
+            int width = Device.PresentationParameters.BackBufferWidth;
+            int height = Device.PresentationParameters.BackBufferHeight;
+            Color[] pixels = new Color[width * height];
+            Device.GetBackBufferData(pixels);
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), Game.GetType().Name);
+            Directory.CreateDirectory(folder);
+            using (Texture2D frame = new Texture2D(Device, width, height))
+            using (Stream file = File.Create(Path.Combine(folder, DateTime.Now.ToString("'screenshot-'yyyyMMdd-HHmmss'.png'"))))
+            {
+                frame.SetData(pixels);
+                frame.SaveAsPng(file, width, height);
+            }
         }
 
         public VertexDeclaration GetVertexDeclaration(Type type)

@@ -9,7 +9,7 @@ namespace GameEngine
     {
         /// <summary>
         /// With a debugger attached, exceptions propagate so the debugger breaks on them; otherwise
-        /// any exception shows the crash screen.
+        /// an exception that escapes the game loop shows the crash screen.
         /// </summary>
         static void Main(string[] args)
         {
@@ -22,20 +22,21 @@ namespace GameEngine
             }
             else
             {
-                try
+                using (IO.InevitableOutcome game = new IO.InevitableOutcome())
                 {
-                    using (IO.InevitableOutcome game = new IO.InevitableOutcome())
+                    try
                     {
                         game.Run();
                     }
-                }
-                catch (Exception e)
-                {
-                    // The failed game is already disposed by its using block before the crash
-                    // screen starts.
-                    using (GameEngine.CrashedGame game = new GameEngine.CrashedGame(e))
+                    catch (Exception e)
                     {
-                        game.Run();
+                        // The failed game is disposed only after the crash screen: MonoGame
+                        // deletes a disposed game's GL context in the next game's loop, after
+                        // the first game shut SDL down, and crashes there.
+                        using (GameEngine.CrashedGame crashScreen = new GameEngine.CrashedGame(e))
+                        {
+                            crashScreen.Run();
+                        }
                     }
                 }
             }

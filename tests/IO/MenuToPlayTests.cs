@@ -6,9 +6,11 @@ using GameEngine.Core;
 using GameEngine.Input;
 using IO;
 using IO.Actors;
+using IO.Behaviours;
 using IO.Entities;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -100,10 +102,31 @@ namespace Tests.IO
                     Assert.True(game.Frames(100, () => game.ActiveEnemies.Count >= 3));
                     Assert.True(game.SceneDrawn());
 
-                    // An enemy beside the weakened player kills him: the play ends.
+                    // Tab writes the frame to a PNG in the game's data folder (named after its class).
+                    game.Frames(1, null, new KeyEvent(Keys.Tab, true));
+                    game.SceneDrawn();
+                    string shot = Assert.Single(Directory.GetFiles(Path.Combine(data, "MenuGame"), "screenshot-*.png"));
+                    using (var picture = Texture2D.FromFile(game.GraphicsDevice, shot))
+                        Assert.Equal(game.GraphicsDevice.PresentationParameters.BackBufferWidth, picture.Width);
+
+                    // The player's panel stays built across frames and follows his health.
                     var player = players[0];
+                    var hud = game.Behavior.AccessBehavior<PlayerHUD>();
+                    float fullMeter = hud.healthMeter.SpriteState.Width;
                     player.Health = 5;
+                    game.Frames(2);
+                    Assert.Same(hud, game.Behavior.AccessBehavior<PlayerHUD>());
+                    Assert.True(hud.healthMeter.SpriteState.Width < fullMeter);
+
+                    // A freed enemy taken again starts at full health, though its last life lowered its maximum.
                     var enemy = EntityFactory.Instance.GetInstance<IOEnemy>("Slug");
+                    int fullHealth = enemy.MaxHealth;
+                    enemy.MaxHealth /= 2;
+                    enemy.Destroy();
+                    Assert.Same(enemy, EntityFactory.Instance.GetInstance<IOEnemy>("Slug"));
+                    Assert.Equal(fullHealth, enemy.Health);
+
+                    // An enemy beside the weakened player kills him: the play ends.
                     enemy.Position = player.Position + new Vector3(4, 0, 0);
                     Assert.True(game.Frames(500, () => players.Count == 0));
                     Assert.Empty(game.HighScores);

@@ -674,6 +674,9 @@ namespace GameEngine.Graphics
             int height = Device.PresentationParameters.BackBufferHeight;
             Color[] pixels = new Color[width * height];
             Device.GetBackBufferData(pixels);
+            // The screen shows no alpha: the passes leave it below 255, so the file is made opaque.
+            for (int i = 0; i < pixels.Length; i++)
+                pixels[i].A = 255;
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), Game.GetType().Name);
             Directory.CreateDirectory(folder);
             using (Texture2D frame = new Texture2D(Device, width, height))

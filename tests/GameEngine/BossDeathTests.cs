@@ -7,7 +7,6 @@ using GameEngine.Enemies;
 using GameEngine.Sounds;
 using GameEngine.WorldMap;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Xunit;
 
 namespace Tests.GameEngine
@@ -29,10 +28,9 @@ namespace Tests.GameEngine
         [Fact]
         public void BossDeathClearsTheStageFinishesTheLevelAndUnlocksTheNext()
         {
-            // A disposed Game shuts MonoGame's audio down but leaves it marked as running: marked
-            // stopped, the next sound loaded starts it again. This game's sounds are let go at the end.
-            FieldInfo audio = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
-            audio.SetValue(null, Enum.Parse(audio.FieldType, "NotInitialized"));
+            // The sound device that a game disposed by another test took with it is made again; this
+            // game's sounds are let go at the end.
+            IO.IOGameFixture.FreshSettings();
             Game game = new Game();
             try
             {
@@ -68,7 +66,7 @@ namespace Tests.GameEngine
                 game.Dispose();
                 SoundHandler.SoundEffects.Clear();
                 GameManager.soundBank = null;
-                audio.SetValue(null, Enum.Parse(audio.FieldType, "NotInitialized"));
+                IO.IOGameFixture.FreshSettings();
             }
         }
     }

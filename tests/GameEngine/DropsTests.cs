@@ -20,6 +20,7 @@ namespace Tests.GameEngine
         [Fact]
         public void KilledBossDropsScrapThatRaisesThePlayersCount()
         {
+            IO.IOGameFixture.FreshSettings();
             using (Game game = new Game())
             {
                 GraphicsDeviceManager manager = new GraphicsDeviceManager(game);

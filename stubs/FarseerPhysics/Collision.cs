@@ -73,7 +73,7 @@ namespace FarseerPhysics.Collision.Shapes
         internal override Piece[] Pieces(Body body) { return new[] { new Piece(body.Position, Radius) }; }
     }
 
-    /// <summary>A closed chain of edges; each edge collides on its own and from either side.</summary>
+    /// <summary>A closed chain of edges; each edge collides on its own, from its open side (Piece.Behind).</summary>
     public class LoopShape : Shape
     {
         internal Vertices Vertices = new Vertices();
@@ -145,6 +145,7 @@ namespace FarseerPhysics.Collision.Shapes
         {
             normal = Vector2.Zero; depth = float.MaxValue;
             float skin = World.Skin;
+            if (a.Behind(b) || b.Behind(a)) return false;
             if (a.Min.X > b.Max.X + skin || b.Min.X > a.Max.X + skin || a.Min.Y > b.Max.Y + skin || b.Min.Y > a.Max.Y + skin) return false;
             var axes = new List<Vector2>();
             a.Axes(axes, b); b.Axes(axes, a);
@@ -159,6 +160,17 @@ namespace FarseerPhysics.Collision.Shapes
                 if (overlap < depth) { depth = overlap; normal = up < down ? axis : -axis; }
             }
             return true;
+        }
+
+        /// <summary>Whether this piece's centre lies behind edge, on its solid side (the game runs a tile's edges
+        /// anticlockwise on screen, so the open side is to the right of each; Farseer's chains have smooth corners):
+        /// a body that has just passed a ledge's corner rides on over it rather than being pushed back by the drop's
+        /// edge.</summary>
+        bool Behind(Piece edge)
+        {
+            if (edge.Points == null || edge.Points.Length != 2) return false;
+            Vector2 e = edge.Points[1] - edge.Points[0];
+            return Vector2.Dot(Center - edge.Points[0], new Vector2(-e.Y, e.X)) < 0;
         }
 
         /// <summary>Where the segment p1-p2 first enters this piece, as a fraction of its length; a polygon or

@@ -232,7 +232,8 @@ write_map('bossrush', {k: v for k, v in rock.items() if k not in walls}, cls, en
           {(x, y): 'static_tiles:3' for x in range(15, BW, 15) for y in range(18, BH)}, BW, BH)
 
 # Dialogue, artwork, bestiary (images are blank PNGs). The code names some dialogues itself (Dr. Y's random
-# lines after the shop are 1000-1009, GameManager.RandomDrYDialogueMin/Max): each has a placeholder line.
+# lines after the shop are 1000-1009, GameManager.RandomDrYDialogueMin/Max): each has a placeholder line. The boss
+# rush's end (105, 1051) fills {0} with the time.
 CODE_DIALOGUES = [6, 8, 24, 25, 26, 43, 87] + list(range(99, 108)) + list(range(1000, 1010)) + [1011, 1051, 1071]
 put('dialoguetext.xml', '''<dialogue>
   <item tilename="dialoguetext:1" playertriggered="false" skip="true">
@@ -242,9 +243,9 @@ put('dialoguetext.xml', '''<dialogue>
     <line align="left" image="rad" text="PLACEHOLDER: BATTERY." />
   </item>
 ''' + ''.join('''  <item tilename="dialoguetext:%d">
-    <line align="left" image="rad" text="PLACEHOLDER." />
+    <line align="left" image="rad" text="PLACEHOLDER%s." />
   </item>
-''' % n for n in CODE_DIALOGUES) + '</dialogue>\n')
+''' % (n, ': {0}' if n in (105, 1051) else '') for n in CODE_DIALOGUES) + '</dialogue>\n')
 put('artwork/artwork.xml', '<artwork>\n  <item tilename="player:21" textcolor="white" artist="PLACEHOLDER" '
     'image="artwork/artwork1.png" />\n</artwork>\n')
 put('artwork/artwork1.png', png(320, 180))

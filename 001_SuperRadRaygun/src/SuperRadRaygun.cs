@@ -46,7 +46,6 @@ namespace SuperRadRaygun
         private Texture2D thanksForPlaying03;
         private Texture2D thanksForPlaying04;
         private SpriteFont font;
-        private KeyboardState previousKeyboard;
 
         private int toggleCount = 0;
         private Texture2D CreditsBackground;

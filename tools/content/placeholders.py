@@ -69,12 +69,16 @@ def xnb(reader, payload):
     return b'XNBd' + bytes([5, 0x40]) + struct.pack('<II', 14 + len(packed), len(body)) + packed
 
 
+def rgba(fill):
+    """One pixel (R, G, B, A bytes): transparent, or opaque white, black or #rrggbb."""
+    if fill.startswith('#'):
+        return bytes.fromhex(fill[1:]) + b'\xff'
+    return {'white': b'\xff\xff\xff\xff', 'black': b'\x00\x00\x00\xff'}.get(fill, b'\0\0\0\0')
+
+
 @functools.lru_cache(None)
 def texture_xnb(w, h, fill):
-    pixel = {'white': b'\xff\xff\xff\xff', 'black': b'\x00\x00\x00\xff'}.get(fill, b'\0\0\0\0')
-    if fill.startswith('#'):
-        pixel = bytes.fromhex(fill[1:]) + b'\xff'
-    data = pixel * (w * h)
+    data = rgba(fill) * (w * h)
     return xnb('Microsoft.Xna.Framework.Content.Texture2DReader',
                struct.pack('<iIIi', 0, w, h, 1) + struct.pack('<I', len(data)) + data)
 
@@ -94,10 +98,10 @@ def sound_xnb(ms):
 
 
 # ---------------------------------------------------------------- PNG ------
-def png(w, h):
+def png(w, h, fill=''):
     def chunk(kind, data):
         return struct.pack('>I', len(data)) + kind + data + struct.pack('>I', zlib.crc32(kind + data))
-    raw = (b'\0' + b'\0' * (4 * w)) * h
+    raw = (b'\0' + rgba(fill) * w) * h
     return (b'\x89PNG\r\n\x1a\n' + chunk(b'IHDR', struct.pack('>IIBBBBB', w, h, 8, 6, 0, 0, 0)) +
             chunk(b'IDAT', zlib.compress(raw, 9)) + chunk(b'IEND', b''))
 

@@ -11,6 +11,9 @@ sys.path.insert(0, os.path.dirname(os.path.abspath(__file__)))
 from placeholders import png  # noqa: E402
 
 root = sys.argv[1]
+# Opaque boxes where play must be seen: GameManager.defaultColor1-3, which ColorSwapEffect draws in the current
+# palette's colours 1-3 over a level's background (colour 4), and white, drawn as it is (Content/placeholders.txt).
+COLOR1, COLOR2, COLOR3 = '#9bbc0f', '#8bac0f', '#306230'
 
 
 def put(path, text):
@@ -20,8 +23,9 @@ def put(path, text):
         f.write(text if isinstance(text, bytes) else text.encode())
 
 
-def animations(path, sheet, w, h, cols, anims):
-    """anims: [(state, frames[, ms a frame])]; frames laid out left to right, top to bottom, w x h each."""
+def animations(path, sheet, w, h, cols, anims, fill=''):
+    """anims: [(state, frames[, ms a frame])]; frames laid out left to right, top to bottom, w x h each; fill: the
+    PNG sheet's colour (placeholders.rgba), else transparent."""
     # <bitmapPath> sits beside <animations>: every child of <animations> is read as an animation.
     out, k = ['<spritesheet>', '  <bitmapPath>%s</bitmapPath>' % sheet, '  <animations>'], 0
     for state, n, *ms in anims:
@@ -36,7 +40,7 @@ def animations(path, sheet, w, h, cols, anims):
     out.append('</spritesheet>')
     put(path, '\n'.join(out) + '\n')
     if sheet.endswith('.png'):  # else a content texture (its size in Content/placeholders.txt)
-        put(sheet, png(cols * w, ((k + cols - 1) // cols) * h))
+        put(sheet, png(cols * w, ((k + cols - 1) // cols) * h, fill))
 
 
 PLAYER_STATES = ('none damage damage_8D damage_air idle duck dash_back dash_slide run fly jump_ascend jump_peak '
@@ -51,11 +55,15 @@ PLAYER_STATES = ('none damage damage_8D damage_air idle duck dash_back dash_slid
 animations('animations/titlesequenceanimations.xml', 'animations/titlesequence.png', 320, 180, 4,
            [('intro', 4, 1500), ('idle', 1), ('transition', 7)])
 # Rad: one 32x32 frame per animState (radNEW_SS.xnb is 256x256 = 8x8 frames).
-animations('animations/newradanimations.xml', 'animations/newrad.png', 32, 32, 8, [(s, 1) for s in PLAYER_STATES])
-for name in ('dialogue', 'artwork', 'pressup'):
-    animations('animations/%sanimations.xml' % name, 'animations/%s.png' % name, 16, 16, 2, [('idle', 2)])
+animations('animations/newradanimations.xml', 'animations/newrad.png', 32, 32, 8, [(s, 1) for s in PLAYER_STATES],
+           'white')
+# Prompts over Rad's head: a dialogue, and Up at a door (artwork viewer; shop, jukebox, bestiary), which the levels
+# show by these alone (entity tiles are not drawn).
+for name, fill in (('dialogue', ''), ('artwork', COLOR1), ('pressup', COLOR1)):
+    animations('animations/%sanimations.xml' % name, 'animations/%s.png' % name, 16, 16, 2, [('idle', 2)], fill)
+# Every enemy and boss draws this sheet; a hit draws it inverted (Utilities.InvertSpritesheet: colour 2 to 3).
 animations('animations/goombainfantryanimations.xml', 'animations/goombainfantry.png', 32, 32, 4,
-           [('idle', 1), ('walk', 2), ('dead', 1)])
+           [('idle', 1), ('walk', 2), ('dead', 1)], COLOR2)
 # Sheets loaded as content textures by GameManager.Initialize: 16 px frames, 8 a row.
 for name, sheet, states in (
         ('radshot', 'RadShotSpritesheet', 'idle powered'), ('radarcshot', 'RadArcShotSpritesheet', 'idle powered'),
@@ -127,7 +135,8 @@ FOLDERS = {'ground': 4, 'player': 40, 'enemies': 16, 'powerups': 14, 'particles'
            'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4}
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
-    put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8)))
+    put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8),
+                                                {'ground': COLOR3, 'powerups': COLOR1}.get(f, '')))
 
 # Maps (WASHINGTONDC and the rest, below): 32 x 9 cells of 80 px (ground on the bottom row, walls at both ends).
 W, H = 32, 9

@@ -239,7 +239,6 @@ namespace GameEngine
             JukeboxHandler.Init();
             ParticleHandler.Initialize(graphics);
             QuickPowerupsScreen.Initialize();
-            WorldMapHandler.Initialize(content);
             SteamHelper.Init();
             AchievementManager.Initialize(content);
             GameDataStorage.Initialize(playerIndex);
@@ -349,7 +348,8 @@ namespace GameEngine
         }
 
         /// <summary>
-        /// Progress as a new game starts it. Called before the first menu and by "START NEW GAME".
+        /// Progress as a new game starts it, and the world map as a first start shows it. Called
+        /// before the first menu and by "START NEW GAME".
         /// </summary>
         public static void CreateNewGame()
         {
@@ -381,6 +381,7 @@ namespace GameEngine
             PowerUpHandler.Reset();
             EnemyHandler.EnemiesKilled.Clear();
             DialogueHandler.ResetAllDialogues();
+            WorldMapHandler.Initialize(contentManager);
             if (player != null)
             {
                 player.Lives = PlayerLives;

@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using GameEngine;
+using GameEngine.SpecialEffects;
+using GameEngine.WorldMap;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -84,15 +87,24 @@ namespace Tests.GameEngine
         [Fact]
         public void NewGameDropsProgressAndStartsAtTheFirstPowerupLevels()
         {
+            // The world map as start-up builds it, then opened by a finished game.
+            GameManager.contentManager = new ProgressTests.BlankContent();
+            SpecialEffectHandler.AnimationHelpers["SpecialEffects"] = new AnimationHelper();
+            WorldMapHandler.Initialize(GameManager.contentManager);
             GameManager.PlayerFinishedChallenger = true;
             GameManager.PlayerLives = 9;
             GameManager.PowerupLevel_DashBattery = 0;
+            GameManager.RestoreWorldMap();
             Assert.True(GameManager.PlayerFinishedGame());
             GameManager.CreateNewGame();
             Assert.False(GameManager.PlayerFinishedGame());
             Assert.Equal(2, GameManager.PlayerLives);
             // The quick power-ups lesson waits for a dash-battery cell: a new game has room for one.
             Assert.Equal(1, GameManager.PowerupLevel_DashBattery);
+            // Its world map is a first start's: only Washington DC open, nothing complete.
+            var wayPoints = ProgressTests.WayPoints().Values;
+            Assert.Equal(new[] { "WASHINGTON DC" }, wayPoints.Where(w => w.Unlocked).Select(w => w.Name));
+            Assert.DoesNotContain(wayPoints, w => w.Completed);
         }
     }
 }

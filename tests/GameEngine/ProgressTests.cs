@@ -21,13 +21,13 @@ namespace Tests.GameEngine
         /// <summary>
         /// The world map only stores the textures it loads, so blank ones do here.
         /// </summary>
-        class BlankContent : ContentManager
+        internal class BlankContent : ContentManager
         {
             public BlankContent() : base(new GameServiceContainer()) { }
             public override T Load<T>(string assetName) { return default(T); }
         }
 
-        static Dictionary<string, WayPoint> WayPoints()
+        internal static Dictionary<string, WayPoint> WayPoints()
         {
             var list = (IEnumerable)typeof(WorldMapHandler).GetField("WayPoints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var byName = new Dictionary<string, WayPoint>();

@@ -105,7 +105,8 @@ namespace GameEngine
             BerlinWallActive = false;
             BerlinWallStarted = false;
             ShowBackground2Layer = false;
-            BatteriesCollectedThisLevel = 0;
+            if (!atCheckPoint)
+                BatteriesCollectedThisLevel = 0;
             LevelScrap = 0;
             LevelExtraLives = 0;
             DrainDeathCount = 0;

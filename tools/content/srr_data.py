@@ -165,9 +165,10 @@ entity.update({(4, H - 2): 'dialoguetext:1',    # dialogue
                (24, H - 2): 'enemies:1:' + gid('goomba2'),
                (27, H - 2): 'enemies:2:' + gid('maddonna')})       # boss: her defeat ends the level
 # Power-ups 2-14 (GameManager.PowerUpTiles: extra life, dashes, double jump, jet pack, arc shot and aim, upgrades,
-# backlight, env suit, health pack) in the free cells on the way to the boss, past the start.
+# backlight, env suit, health pack) in the free cells on the way to the boss, past the start; not the armour upgrade
+# (10): it sets the player's MaxHitPoints to Player.ArmorMaxHitPoints, which nothing sets (0).
 free = [x for x in range(5, 27) if (x, H - 2) not in entity]
-entity.update({(x, H - 2): 'powerups:%d:' % n + gid('powerup%d' % n) for x, n in zip(free, range(2, 15))})
+entity.update({(x, H - 2): 'powerups:%d:' % n + gid('powerup%d' % n) for x, n in zip(free, range(2, 15)) if n != 10})
 # WashingtonDC holds every entity; the other levels the world map and menus load: ground, start, exit. A level that
 # the code ends by its boss's death holds that boss instead of the exit; St Helens, PWS and Afghan keep the exit too,
 # as the end tile finishes them as well (Player.HandleEndOfLevel).

@@ -14,6 +14,7 @@ root = sys.argv[1]
 # Opaque boxes where play must be seen: GameManager.defaultColor1-3, which ColorSwapEffect draws in the current
 # palette's colours 1-3 over a level's background (colour 4), and white, drawn as it is (Content/placeholders.txt).
 COLOR1, COLOR2, COLOR3 = '#9bbc0f', '#8bac0f', '#306230'
+DOOR = '#8b5a2b'   # the doors' tiles: brown, apart from the greens and the white player
 
 
 def put(path, text):
@@ -136,7 +137,7 @@ FOLDERS = {'ground': 4, 'player': 40, 'enemies': 16, 'powerups': 14, 'particles'
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
     put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8),
-                                                {'ground': COLOR3, 'powerups': COLOR1}.get(f, '')))
+                                                {'ground': COLOR3, 'powerups': COLOR1, 'player': DOOR}.get(f, '')))
 
 # Maps (WASHINGTONDC and the rest, below): 32 x 9 cells of 80 px (ground on the bottom row, walls at both ends).
 W, H = 32, 9
@@ -198,13 +199,17 @@ def write_map(level, bgd, cls, ent, zone, w=W, h=H):
         put('maps/%s_%s.dat' % (level, suffix), text)
 
 
+# The doors (Up: artwork viewer, shop, jukebox, bestiary) are entity tiles, which are not drawn: the same tiles in
+# WashingtonDC's background show where they are.
+doors = dict(solid)
+doors.update({k: v for k, v in entity.items() if v in ('player:19', 'player:21', 'player:33', 'player:34')})
 for level in LEVELS:
     ent = entity if level == 'washingtondc' else dict(start_exit)
     if level in LEVEL_BOSS:
         ent[(27, H - 2)] = '%s:%s' % (TILE[LEVEL_BOSS[level]], gid(level + ' boss'))
         if level not in ('sthelens', 'pws', 'afghan'):
             del ent[(29, H - 2)]
-    write_map(level, solid, solid, ent, zones)
+    write_map(level, doors if level == 'washingtondc' else solid, solid, ent, zones)
 
 # BOSSRUSH: each boss's death destroys the cells its branch names (Enemy.OnDeath: StartDestroyTilesSequence), the
 # wall that leads on to the next boss; a "player:3$id$cells" tile above the ceiling, never on screen, makes those
@@ -268,10 +273,13 @@ put('bestiary/bestiary.xml', '<bestiary>\n' + ''.join(
 put('bestiary/goombainfantry.png', png(32, 32))
 put('bestiary/beastlocked.png', png(32, 32))
 
-# Particles: one image, one emitter ("particles:1").
+# Particles: one image, the map's emitter ("particles:1") and one burst (emits once, no palette pulse) for those the
+# code starts itself: the slot machine's prizes (100-102), bits spilled at a death (103), a detonated bomb (105).
 put('particles/images/index.txt', 'smoke.png\n')
 put('particles/images/smoke.png', png(8, 8))
-put('particles/emitters.xml', '<emitters>\n  <emitter tilename="particles:1" file="particles/smoke.xml" />\n</emitters>\n')
+put('particles/emitters.xml', '<emitters>\n  <emitter tilename="particles:1" file="particles/smoke.xml" />\n' +
+    ''.join('  <emitter tilename="particles:%d" file="particles/burst.xml" />\n' % n for n in (100, 101, 102, 103, 105)) +
+    '</emitters>\n')
 EMIT = {'trigger': 'none', 'playsound': 'none', 'pulsepalettecolor1': 'none', 'pulsepalettecolor2': 'none',
         'pulsepalettecolor3': 'none', 'pulsepalettecolor4': 'none', 'pulsetime': '0', 'repeatcount': '0',
         'offsetx': '0', 'offsety': '0', 'lifespan': '1000', 'lifespanvariance': '200', 'emitterrate': '1',
@@ -279,5 +287,8 @@ EMIT = {'trigger': 'none', 'playsound': 'none', 'pulsepalettecolor1': 'none', 'p
         'angularvelocity': '0', 'xvelocity': '0', 'yvelocity': '-1', 'tolerance': '5', 'randomizescale': 'false',
         'reverseorder': 'false', 'gravity': '0', 'minoffsetx': '0', 'maxoffsetx': '0', 'minoffsety': '0',
         'maxoffsety': '0'}
-put('particles/smoke.xml', '<emitter>\n  <textures><texture>images\\smoke.png</texture></textures>\n' +
-    ''.join('  <%s>%s</%s>\n' % (k, v, k) for k, v in EMIT.items()) + '</emitter>\n')
+BURST = dict(EMIT, repeatcount='1', pulsepalettecolor1='', pulsepalettecolor2='', pulsepalettecolor3='',
+             pulsepalettecolor4='')
+for name, emit in (('smoke', EMIT), ('burst', BURST)):
+    put('particles/%s.xml' % name, '<emitter>\n  <textures><texture>images\\smoke.png</texture></textures>\n' +
+        ''.join('  <%s>%s</%s>\n' % (k, v, k) for k, v in emit.items()) + '</emitter>\n')

@@ -14,7 +14,6 @@ root = sys.argv[1]
 # Opaque boxes where play must be seen: GameManager.defaultColor1-3, which ColorSwapEffect draws in the current
 # palette's colours 1-3 over a level's background (colour 4), and white, drawn as it is (Content/placeholders.txt).
 COLOR1, COLOR2, COLOR3 = '#9bbc0f', '#8bac0f', '#306230'
-DOOR = '#8b5a2b'   # the doors' tiles: brown, apart from the greens and the white player
 
 
 def put(path, text):
@@ -133,11 +132,11 @@ for enmy, name, hp, dmg, boss in ENEMIES + [('pop', '', 1, 0, 'false')]:
 
 # Tileset "washingtondc": 16 px tiles keyed <folder>:<n> (n from 1, row by row).
 FOLDERS = {'ground': 4, 'player': 40, 'enemies': 16, 'powerups': 14, 'particles': 4, 'dialoguetext': 8,
-           'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4}
+           'storytext': 4, 'artwork': 4, 'palettes': 4, 'static_tiles': 4, 'doors': 1}
 put('tilesets/washingtondc/index.txt', ''.join(f + '\n' for f in FOLDERS))
 for f, n in FOLDERS.items():
     put('tilesets/washingtondc/%s.png' % f, png(16 * min(n, 8), 16 * ((n + 7) // 8),
-                                                {'ground': COLOR3, 'powerups': COLOR1, 'player': DOOR}.get(f, '')))
+                                                {'ground': COLOR3, 'powerups': COLOR1, 'doors': '#8b5a2b'}.get(f, '')))
 
 # Maps (WASHINGTONDC and the rest, below): 32 x 9 cells of 80 px (ground on the bottom row, walls at both ends).
 W, H = 32, 9
@@ -199,10 +198,10 @@ def write_map(level, bgd, cls, ent, zone, w=W, h=H):
         put('maps/%s_%s.dat' % (level, suffix), text)
 
 
-# The doors (Up: artwork viewer, shop, jukebox, bestiary) are entity tiles, which are not drawn: the same tiles in
-# WashingtonDC's background show where they are.
+# The doors (Up: artwork viewer, shop, jukebox, bestiary) are entity tiles, which are not drawn: a brown "doors:1"
+# tile in WashingtonDC's background shows where each is.
 doors = dict(solid)
-doors.update({k: v for k, v in entity.items() if v in ('player:19', 'player:21', 'player:33', 'player:34')})
+doors.update({k: 'doors:1' for k, v in entity.items() if v in ('player:19', 'player:21', 'player:33', 'player:34')})
 for level in LEVELS:
     ent = entity if level == 'washingtondc' else dict(start_exit)
     if level in LEVEL_BOSS:

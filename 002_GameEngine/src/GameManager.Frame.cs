@@ -182,6 +182,12 @@ namespace GameEngine
                 player.Update(gameTime, previousKeyboard, currentKeyboard, previousGamePad, currentGamePad);
             if (player.IsDead)
             {
+                // In boss rush the run is lost: DialogueHandler shows dialogue 104 and starts it again.
+                if (InBossRush)
+                {
+                    DiedInBossRush = true;
+                    return;
+                }
                 // A life is lost: the level starts again at its last checkpoint. With none left,
                 // Lives -1 ends the game (the program shows its game-over menu).
                 PlayerLives = player.Lives - 1;

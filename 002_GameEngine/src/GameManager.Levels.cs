@@ -72,6 +72,7 @@ namespace GameEngine
             BossRushComplete = false;
             DiedInBossRush = false;
             KilledNavCoreInBossRush = false;
+            DefeatedBosses.Clear();
             ShowingWorldMap = false;
             LoadLevel(MapHandler.MapName);
         }

@@ -399,7 +399,7 @@ namespace GameEngine
             ClearShowing();
             ShowingCutscene = false;
             ConfirmationBox.IsActive = false;
-            InBossRush = InTimeAttack = BossClockStarted = false;
+            InBossRush = InTimeAttack = BossClockStarted = BossRushComplete = false;
             Scheduler.Tasks.Clear();
             ClearLevel();
             DialogueHandler.Reset();

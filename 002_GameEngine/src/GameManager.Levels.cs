@@ -73,6 +73,7 @@ namespace GameEngine
             DiedInBossRush = false;
             KilledNavCoreInBossRush = false;
             DefeatedBosses.Clear();
+            Dialogue.DialogueHandler.Reset();
             ShowingWorldMap = false;
             LoadLevel(MapHandler.MapName);
         }

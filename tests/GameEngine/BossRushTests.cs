@@ -3,15 +3,18 @@ using System.Linq;
 using GameEngine;
 using GameEngine.Dialogue;
 using GameEngine.Enemies;
+using GameEngine.Leaderboards;
 using GameEngine.Sounds;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace Tests.GameEngine
 {
     /// <summary>
     /// The boss rush through the program's data: a run started again (the leaderboard's RETRY) has
-    /// Mad Donna back, and a death shows dialogue 104 and starts the run again.
+    /// Mad Donna back, a death shows dialogue 104 and starts the run again, and each run's end
+    /// shows its time and the leaderboard.
     /// Needs a GraphicsDevice: run under Xvfb (DISPLAY=:99, ALSOFT_DRIVERS=null).
     /// </summary>
     [Collection("GameManager statics")]
@@ -23,14 +26,31 @@ namespace Tests.GameEngine
                 GameManager.UpdateGame(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(100)));
         }
 
-        // Mad Donna stands on the run's second screen: a camera there brings her to life.
-        static Enemy MadDonna()
+        // A camera on a boss's screen brings it to life: Mad Donna's is the run's second, Medved's the last.
+        static Enemy Boss(string name, float x, float y)
         {
-            GameManager.camera = new global::GameEngine.Camera(new Vector2(1200, 1440));
+            GameManager.camera = new global::GameEngine.Camera(new Vector2(x, y));
             Frames(100);
-            Enemy boss = EnemyHandler.OnScreenEnemies.Values.Single(e => e.IsBoss);
-            Assert.Equal("MAD DONNA", boss.Name);
-            return boss;
+            return EnemyHandler.OnScreenEnemies.Values.Single(e => e.IsBoss && e.Name == name);
+        }
+
+        static Enemy MadDonna() { return Boss("MAD DONNA", 1200, 1440); }
+
+        static void Kill(Enemy boss)
+        {
+            boss.Damage(-1, boss.HitPoints, 0, 0, false, false);
+            Frames(1000);
+        }
+
+        // Mad Donna's and Medved's deaths end the run: its dialogue (1051 without Steam) leads to the leaderboard.
+        static void FinishTheRun()
+        {
+            Kill(MadDonna());
+            Kill(Boss("MEDVED  ", 14400, 2160));
+            Assert.Equal("dialoguetext:1051", DialogueHandler.CurrentDialogue);
+            DialogueHandler.DialogueItems["dialoguetext:1051"].IsActive = false;
+            Frames(100);
+            Assert.True(GameManager.ShowingLeaderboard);
         }
 
         [Fact]
@@ -48,12 +68,12 @@ namespace Tests.GameEngine
                 GameManager.BackToTitleScreen();
                 MapHandler.MapName = "BOSSRUSH";
                 GameManager.LoadBossRush();
-                Enemy boss = MadDonna();
-                boss.Damage(-1, boss.HitPoints, 0, 0, false, false);
-                Frames(1000);
+                FinishTheRun();
 
-                // RETRY on the leaderboard starts a new run.
-                GameManager.LoadBossRush();
+                // RETRY (A, taken after 2 s on the leaderboard) starts a new run after its opening scene.
+                Frames(2000);
+                LeaderboardHandler.Update(new GameTime(TimeSpan.Zero, TimeSpan.FromMilliseconds(100)), new KeyboardState(), new KeyboardState(), new GamePadState(), new GamePadState(Vector2.Zero, Vector2.Zero, 0, 0, GameManager.GAMEPAD_JUMP));
+                Frames(1500);
                 MadDonna();
                 Assert.True(GameManager.BossClockStarted);
 
@@ -65,11 +85,15 @@ namespace Tests.GameEngine
                 Frames(1500);
                 Assert.False(GameManager.DiedInBossRush);
                 Assert.Equal(0, GameManager.BossRushTime);
-                MadDonna();
+                FinishTheRun();
             }
             finally
             {
                 game.Dispose();
+                // GameManager.Initialize loads the dialogue portraits once a program: the next test's loads them again.
+                DialogueHandler.Images.Clear();
+                global::GameEngine.Particles.ParticleHandler.ParticleTextures.Clear();
+                global::GameEngine.Particles.ParticleHandler.Roster.Clear();
                 Scheduler.Tasks.Clear();
                 SoundHandler.SoundEffects.Clear();
                 GameManager.soundBank = null;

@@ -72,6 +72,8 @@ namespace GameEngine
             BossRushComplete = false;
             DiedInBossRush = false;
             KilledNavCoreInBossRush = false;
+            DefeatedBosses.Clear();
+            Dialogue.DialogueHandler.Reset();
             ShowingWorldMap = false;
             LoadLevel(MapHandler.MapName);
         }

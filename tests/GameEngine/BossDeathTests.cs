@@ -3,7 +3,9 @@ using System.Collections;
 using System.Linq;
 using System.Reflection;
 using GameEngine;
+using GameEngine.Dialogue;
 using GameEngine.Enemies;
+using GameEngine.Particles;
 using GameEngine.Sounds;
 using GameEngine.WorldMap;
 using Microsoft.Xna.Framework;
@@ -28,18 +30,9 @@ namespace Tests.GameEngine
         [Fact]
         public void BossDeathClearsTheStageFinishesTheLevelAndUnlocksTheNext()
         {
-            // The sound device that a game disposed by another test took with it is made again; this
-            // game's sounds are let go at the end.
-            IO.IOGameFixture.FreshSettings();
-            Game game = new Game();
+            Game game = StartGame();
             try
             {
-                GraphicsDeviceManager manager = new GraphicsDeviceManager(game);
-                ((IGraphicsDeviceManager)manager).CreateDevice();
-                game.Content.RootDirectory = "Content";
-                GameManager.PreInitialize(manager.GraphicsDevice, game.Content, true, true);
-                GameManager.Initialize(manager.GraphicsDevice, game.Content, false);
-                GameManager.BackToTitleScreen();
                 MapHandler.MapName = "VOLCANO";
                 GameManager.LoadVolcano();
                 // The boss stands on the level's second screen: a camera there brings it to life.
@@ -63,11 +56,41 @@ namespace Tests.GameEngine
             }
             finally
             {
-                game.Dispose();
-                SoundHandler.SoundEffects.Clear();
-                GameManager.soundBank = null;
-                IO.IOGameFixture.FreshSettings();
+                StopGame(game);
             }
+        }
+
+        /// <summary>
+        /// The 2D game as the program starts it, at its title. The sound device that a game disposed
+        /// by another test took with it is made again.
+        /// </summary>
+        internal static Game StartGame()
+        {
+            IO.IOGameFixture.FreshSettings();
+            Game game = new Game();
+            GraphicsDeviceManager manager = new GraphicsDeviceManager(game);
+            ((IGraphicsDeviceManager)manager).CreateDevice();
+            game.Content.RootDirectory = "Content";
+            GameManager.PreInitialize(manager.GraphicsDevice, game.Content, true, true);
+            GameManager.Initialize(manager.GraphicsDevice, game.Content, false);
+            GameManager.BackToTitleScreen();
+            return game;
+        }
+
+        /// <summary>
+        /// Lets the game's sounds go, and what GameManager.Initialize loads once a program, so that
+        /// the next test's Initialize loads them again.
+        /// </summary>
+        internal static void StopGame(Game game)
+        {
+            game.Dispose();
+            DialogueHandler.Images.Clear();
+            ParticleHandler.ParticleTextures.Clear();
+            ParticleHandler.Roster.Clear();
+            Scheduler.Tasks.Clear();
+            SoundHandler.SoundEffects.Clear();
+            GameManager.soundBank = null;
+            IO.IOGameFixture.FreshSettings();
         }
     }
 }

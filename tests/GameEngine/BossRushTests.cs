@@ -4,7 +4,6 @@ using GameEngine;
 using GameEngine.Dialogue;
 using GameEngine.Enemies;
 using GameEngine.Leaderboards;
-using GameEngine.Sounds;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
@@ -56,16 +55,9 @@ namespace Tests.GameEngine
         [Fact]
         public void RetryAndDeathStartTheRunAgainWithItsBosses()
         {
-            IO.IOGameFixture.FreshSettings();
-            Game game = new Game();
+            Game game = BossDeathTests.StartGame();
             try
             {
-                GraphicsDeviceManager manager = new GraphicsDeviceManager(game);
-                ((IGraphicsDeviceManager)manager).CreateDevice();
-                game.Content.RootDirectory = "Content";
-                GameManager.PreInitialize(manager.GraphicsDevice, game.Content, true, true);
-                GameManager.Initialize(manager.GraphicsDevice, game.Content, false);
-                GameManager.BackToTitleScreen();
                 MapHandler.MapName = "BOSSRUSH";
                 GameManager.LoadBossRush();
                 FinishTheRun();
@@ -89,15 +81,7 @@ namespace Tests.GameEngine
             }
             finally
             {
-                game.Dispose();
-                // GameManager.Initialize loads the dialogue portraits once a program: the next test's loads them again.
-                DialogueHandler.Images.Clear();
-                global::GameEngine.Particles.ParticleHandler.ParticleTextures.Clear();
-                global::GameEngine.Particles.ParticleHandler.Roster.Clear();
-                Scheduler.Tasks.Clear();
-                SoundHandler.SoundEffects.Clear();
-                GameManager.soundBank = null;
-                IO.IOGameFixture.FreshSettings();
+                BossDeathTests.StopGame(game);
             }
         }
     }

@@ -1,5 +1,5 @@
 #!/bin/sh
-# Builds real SpriteFont .xnb files (characters 32-126 and the ∞ sign 003's HUD draws) from DejaVu Sans (apt: fonts-dejavu-core) with MonoGame's
+# Builds real SpriteFont .xnb files (characters 32-126, the ∞ sign 003's HUD draws and the • of 003's credits) from DejaVu Sans (apt: fonts-dejavu-core) with MonoGame's
 # content builder (dotnet tool dotnet-mgcb 3.8.3).
 # Usage: tools/content/make_fonts.sh <Content dir> name:size [name:size ...]
 # e.g.   tools/content/make_fonts.sh 001_SuperRadRaygun/Content fontVisitor:14 visitor:14 fontVisitorBig:24
@@ -27,6 +27,7 @@ for spec in "$@"; do
     <DefaultCharacter>*</DefaultCharacter>
     <CharacterRegions>
       <CharacterRegion><Start>&#32;</Start><End>&#126;</End></CharacterRegion>
+      <CharacterRegion><Start>&#8226;</Start><End>&#8226;</End></CharacterRegion>
       <CharacterRegion><Start>&#8734;</Start><End>&#8734;</End></CharacterRegion>
     </CharacterRegions>
   </Asset>

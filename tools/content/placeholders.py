@@ -5,6 +5,7 @@ Usage: tools/content/placeholders.py <spec file> <program dir>
 
 Spec lines (fields separated by TABs; '#' starts a comment):
   texture <name> <w> <h> [white|black|#rrggbb]  Content/<name>.xnb, Texture2D (Color), transparent or opaque
+                                         (several colours, comma-separated: equal bands, top to bottom)
   png     <path> <w> <h>                 <path> (relative to the program dir), transparent PNG
   sound   <name> <ms>                    Content/<name>.xnb, silent SoundEffect (22050 Hz mono 16 bit)
   effect  <name>                         Content/<name>.xnb, the four-colour swap effect (MGFX, GLSL)
@@ -78,7 +79,8 @@ def rgba(fill):
 
 @functools.lru_cache(None)
 def texture_xnb(w, h, fill):
-    data = rgba(fill) * (w * h)
+    bands = fill.split(',')
+    data = b''.join(rgba(bands[y * len(bands) // h]) * w for y in range(h))
     return xnb('Microsoft.Xna.Framework.Content.Texture2DReader',
                struct.pack('<iIIi', 0, w, h, 1) + struct.pack('<I', len(data)) + data)
 

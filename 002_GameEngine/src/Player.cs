@@ -2018,6 +2018,7 @@ namespace GameEngine
             BitsAdded = true;
 
             TotalScrap -= scrapCount;
+            DisplayScrap = TotalScrap;
             
             GameManager.TotalScrap = TotalScrap;
         }

@@ -6,19 +6,20 @@ using GameEngine.Sounds;
 using FarseerPhysics.Dynamics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace Tests.GameEngine
 {
     /// <summary>
     /// An enemy of 001's roster drops the scrap its .enmy names when it dies, and the player who
-    /// touches a piece gains its bits. Needs a GraphicsDevice (Xvfb).
+    /// touches a piece gains its bits, which the shop spends. Needs a GraphicsDevice (Xvfb).
     /// </summary>
     [Collection("GameManager statics")]
     public class DropsTests
     {
         [Fact]
-        public void KilledBossDropsScrapThatRaisesThePlayersCount()
+        public void KilledBossDropsScrapThatRaisesThePlayersCountAndTheShopLowersIt()
         {
             IO.IOGameFixture.FreshSettings();
             using (Game game = new Game())
@@ -60,6 +61,17 @@ namespace Tests.GameEngine
                 EnemyHandler.Update(frame);
                 Assert.True(GameManager.TotalScrap >= 8);
                 Assert.Equal(GameManager.TotalScrap, GameManager.player.TotalScrap);
+
+                // A buy in the shop: BLASTER's next level costs 200, and the counter the HUD and
+                // the shop show drops at once.
+                GameManager.player.TotalScrap = GameManager.TotalScrap = GameManager.player.DisplayScrap = 200;
+                GameManager.player.PowerupLevel_DamageBoost = 1;
+                GameManager.KEY_JUMP = Keys.Z;
+                UpgradeBuyScreen.Initialize(false);
+                UpgradeBuyScreen.Update(frame, new KeyboardState(), new KeyboardState(Keys.Z), new GamePadState(), new GamePadState(), true);
+                Assert.Equal(2, GameManager.player.PowerupLevel_DamageBoost);
+                Assert.Equal(0, GameManager.TotalScrap);
+                Assert.Equal(0, GameManager.player.DisplayScrap);
                 // The boss's death scheduled the end of its level: not for the tests that follow.
                 Scheduler.Tasks.Clear();
             }

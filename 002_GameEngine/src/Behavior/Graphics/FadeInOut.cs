@@ -69,6 +69,11 @@ namespace GameEngine.Behavior.Graphics
                 // Parabola that is 0 at both ends and reaches exactly 1 at phase 0.5.
                 entity.Alpha = 4 * (phase) * (1 - phase);
             }
+            else if (this.peak == FadePeak.End)
+            {
+                // mirror of the Beginning curve, peaking near the end
+                entity.Alpha = (1 - phase) * (phase) * (phase) * 6.7f;
+            }
 
             return NodeStatus.Running;
 

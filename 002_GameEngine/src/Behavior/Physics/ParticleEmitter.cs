@@ -46,9 +46,9 @@ namespace GameEngine.Behavior.Physics
                     newvelocity.Z += rand * (float)Math.Sin(ang);
                 }
 
-                // This test checks the same flag as the one above, so a vertical push happens only
-                // together with the horizontal one.
-                if ((Mode & EmitionMode.RandomHorizontal) == EmitionMode.RandomHorizontal)
+                // This test checks the vertical flag, so a vertical push happens independently
+                // of the horizontal one.
+                if ((Mode & EmitionMode.RandomVertical) == EmitionMode.RandomVertical)
                 {
                     float rand = RandomHelper.Between(MinEmitionStrength, MaxEmitionStrength);
                     newvelocity.Y += rand;

@@ -106,6 +106,7 @@ namespace GameEngine.Behavior.Tree
 
         public override void Reset()
         {
+            node.Reset();
             timeSinceStart = 0f;
         }
     }

@@ -182,17 +182,20 @@ int x, int y, int velocity, int yVelocity, ProjectileDirection direction, short 
                         X += Velocity;
                         Y -= Velocity;
                     }
+                    else
+                    {
+                        IsAlive = false;
+                    }
                 }
 
-                // Off-screen checks cover only some directions; for example, North and NorthEast
-                // shots are never culled here.
+                // Each direction is culled once the shot leaves the screen on its side of travel.
                 if (Direction == ProjectileDirection.West && X + OffsetX + Width < 0)
                     IsAlive = false;
                 else if (Direction == ProjectileDirection.East && X + OffsetX > SCREEN_WIDTH)
                     IsAlive = false;
-                else if (Direction == ProjectileDirection.South && Y + OffsetY > SCREEN_HEIGHT)
+                else if ((Direction == ProjectileDirection.South || Direction == ProjectileDirection.SouthEast || Direction == ProjectileDirection.SouthWest) && Y + OffsetY > SCREEN_HEIGHT)
                     IsAlive = false;
-                else if (Direction == ProjectileDirection.NorthWest && Y +OffsetY < 0)
+                else if ((Direction == ProjectileDirection.NorthWest || Direction == ProjectileDirection.North || Direction == ProjectileDirection.NorthEast) && Y +OffsetY < 0)
                     IsAlive = false;                
                 else if (Ricocheting && Direction == ProjectileDirection.West && X + OffsetX > SCREEN_WIDTH)
                     IsAlive = false;

@@ -152,6 +152,7 @@ namespace GameEngine
                         // Returns before the smoothing step so the pan does not snap back toward
                         // TargetPosition this frame.
                         AutoPanning = false;
+                        TargetPosition = Position;
                         return;
                     }
 
@@ -257,9 +258,9 @@ namespace GameEngine
                     }
                     else if (Position.X - 8 > TargetPosition.X)
                     {
-                        // This check is not the mirror of the rightward one: moving left,
-                        // LastSpawnX - Position.X stays below 40, so a spawn fires every frame.
-                        if (LastSpawnX - Position.X < 40)
+                        // This check mirrors the rightward one: moving left, a spawn fires at
+                        // most once per 40 pixels travelled.
+                        if (LastSpawnX - Position.X > 40)
                         {
                             GameManager.SpawnStuffLeft(gameTime);
 
@@ -281,7 +282,7 @@ namespace GameEngine
                     }
                     else if (Position.Y - 8 > TargetPosition.Y)
                     {
-                        if (LastSpawnY - Position.Y < 40)
+                        if (LastSpawnY - Position.Y > 40)
                         {
                             GameManager.SpawnStuffTop(gameTime);
 

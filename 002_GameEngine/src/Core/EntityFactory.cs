@@ -114,7 +114,7 @@ namespace GameEngine.Core
 				var typeAttrib = element.Attribute("Type");
 				var preload = element.Attribute("Preload");
 				//If XML element has a type
-				if (typeAttrib != null)
+				if (typeAttrib != null && name != null)
 				{
 					//Get the Type
 					Type type = Type.GetType(typeAttrib.Value);
@@ -393,12 +393,16 @@ namespace GameEngine.Core
 			// if so: query the pool for an unused instance.
 			if (template.instancePool != null)
 			{
-				// A pooled instance is returned as it is, and additionalInitialization is not
-				// applied to it.
+				// A pooled instance is returned with additionalInitialization applied to it, if
+				// given.
 				var pooledInstance = template.instancePool.Acquire();
 				// En unused instance was returned
 				if (pooledInstance != null)
 				{
+					if (additionalInitialization != null)
+					{
+						SetValues(pooledInstance, template.type, additionalInitialization);
+					}
 					return (Entity)pooledInstance;
 				}
 				else

@@ -45,6 +45,7 @@ namespace GameEngine.Core
         public ResourceIdentifier(T resource)
         {
             this.Resource = resource;
+            this.Resolved = resource != null;
             this._OnResolved = null;
         }
 

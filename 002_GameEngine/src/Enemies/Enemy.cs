@@ -1076,9 +1076,8 @@ namespace GameEngine.Enemies
             if (Modes[CurrentModeIndex].XReverseOnDamage) Direction *= -1;
             
             // Killing hits reset the opposite streak: bombs clear the bullet streak and bullets
-            // clear the bomb streak. Nothing checks isDying here, so a dying enemy hit again
-            // repeats the whole death path.
-            if (HitPoints <= 0)
+            // clear the bomb streak. A dying enemy hit again does not repeat the death path.
+            if (HitPoints <= 0 && !isDying)
             {
                 if (isRicochet)
                 {

@@ -147,6 +147,7 @@ namespace GameEngine.Enemies
 		public Rectangle radRect = new Rectangle();
 		int collisionTime = 0;
 		int collisionTimeTotal = 150;
+		bool lowHealthDialogueScheduled = false;
 		/// <summary>
 		/// Copies the configuration of this mode into a new instance. Runtime state (sinTime,
 		/// dpsTime, collisionTime, MoveToStart, MoveToTarget, touchingRad and the hit rectangles)
@@ -253,8 +254,9 @@ namespace GameEngine.Enemies
 		{
 			if (gameTime != null)
 			{
-				if(enemy.Name=="Deceivicon " && enemy.Counters["modestartlowhealthcount"]==5)
+				if(enemy.Name=="Deceivicon " && enemy.Counters["modestartlowhealthcount"]==5 && !lowHealthDialogueScheduled)
                 {
+					lowHealthDialogueScheduled = true;
 					Scheduler.Tasks.Add(new Task(15000, () => 
 					{
 						if (enemy.Modes[enemy.CurrentModeIndex].ID != "givesUp")
@@ -470,7 +472,7 @@ namespace GameEngine.Enemies
 								}
 							}
 							vRAD.X += ConvertUnits.ToSimUnits(this.XSpeed * enemy.Direction);
-							vRAD.Y += ConvertUnits.ToSimUnits(this.YSpeed);
+							vRAD.Y += ConvertUnits.ToSimUnits(this.YSpeed * enemy.YDirection);
 							GameManager.player.body.Position = vRAD;
 						}
 						if (XSinPeriod > 0 && XSinRadius > 0)

@@ -32,12 +32,12 @@ namespace GameEngine.Entities.Scene
             Matrix lightView;
             Matrix lightProjection;
 
-            // Widens the cone by 20%, so 0.8 becomes 0.96. It is capped at Pi because a field of
+            // Widens the cone by 20%, so 0.8 becomes 0.96. It is capped just below Pi because a field of
             // view must stay below 180 degrees.
             float newcone = spotLightState.ConeAngle * 1.2f;
-            if (newcone > MathHelper.Pi)
+            if (newcone >= MathHelper.Pi)
             {
-                newcone = MathHelper.Pi;
+                newcone = MathHelper.Pi - 0.01f;
             }
             // Square aspect, near plane at 8, far plane at the light radius.
             Matrix.CreatePerspectiveFieldOfView(newcone, 1, 8, spotLightState.Radius, out lightProjection);

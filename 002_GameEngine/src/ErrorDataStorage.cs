@@ -210,8 +210,8 @@ namespace GameEngine
                 _ErrorData = new ErrorData();
                 _ErrorData.Errors = new List<string>();
                 _ErrorData.Errors.Add(_CurrentError);
-                SaveToDevice();
                 container.Dispose();
+                SaveToDevice();
             }
             else
             {
@@ -244,7 +244,10 @@ namespace GameEngine
                 storageDevice = StorageDevice.EndShowSelector(result);
                 // Saves without loading first, so _ErrorData must already hold the full list or
                 // stored errors are overwritten.
-                SaveToDevice();
+                if (storageDevice != null)
+                {
+                    SaveToDevice();
+                }
             }
         }
 
@@ -257,7 +260,10 @@ namespace GameEngine
                 // return our created StorageDevice with its data from the chosen player
                 storageDevice = StorageDevice.EndShowSelector(result);
                 // Completes the deferred load-append-save started by Load or AddError.
-                LoadFromDevice();
+                if (storageDevice != null)
+                {
+                    LoadFromDevice();
+                }
             }
         }
         #endregion

@@ -307,13 +307,15 @@ namespace GameEngine.Forms
 
                 // Grid scrolls down a row when the new index lands on the first cell past the
                 // visible window (ControlShowStart + ControlsToShow) or on the last visible cell.
-                // ControlShowStart is capped at Count - ControlsToShow, which goes negative if
+                // ControlShowStart is capped at Count - ControlsToShow, and at no less than 0 when
                 // there are fewer controls than ControlsToShow.
                 if (ControlIndex == ControlShowStart + ControlsToShow || ControlIndex == ControlShowStart + ControlsToShow - 1)
                 {
                     ControlShowStart += 2;
                     if (ControlShowStart > Controls.Count-ControlsToShow)
                         ControlShowStart = Controls.Count - ControlsToShow;
+                    if (ControlShowStart < 0)
+                        ControlShowStart = 0;
                 }
                 if (ControlIndex > Controls.Count - 1)
                 {
@@ -373,13 +375,15 @@ namespace GameEngine.Forms
                     ControlShowStart += 2;
                     if (ControlShowStart > Controls.Count - ControlsToShow)
                         ControlShowStart = Controls.Count - ControlsToShow;
+                    if (ControlShowStart < 0)
+                        ControlShowStart = 0;
                 }
                 ControlIndex ++;
                 if (ControlIndex > Controls.Count - 1)
                 {
-                    // Going right past the last grid cell moves ControlShowStart to Count - 1 as
-                    // well as the index, unlike the down branch, which leaves the view alone.
-                    ControlShowStart = Controls.Count-1;
+                    // Going right past the last grid cell keeps the index on the last cell and
+                    // leaves the view within its usual range, as the down branch does.
+                    ControlShowStart = Math.Max(0, Math.Min(ControlShowStart, Controls.Count - ControlsToShow));
                     ControlIndex = Controls.Count - 1;
                 }
             }

@@ -30,7 +30,7 @@ namespace GameEngine
             {
                 return true;
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// how many attempt for gamble

@@ -337,7 +337,8 @@ namespace GameEngine
             if (result != null && result.IsCompleted)
             {
                 storageDevice = StorageDevice.EndShowSelector(result);
-                SaveToDevice();
+                if (storageDevice != null)
+                    SaveToDevice();
             }
         }
 
@@ -346,7 +347,8 @@ namespace GameEngine
             if (result != null && result.IsCompleted)
             {
                 storageDevice = StorageDevice.EndShowSelector(result);
-                LoadFromDevice();
+                if (storageDevice != null)
+                    LoadFromDevice();
             }
         }
 
@@ -358,7 +360,8 @@ namespace GameEngine
             if (result != null && result.IsCompleted)
             {
                 storageDevice = StorageDevice.EndShowSelector(result);
-                HasSaveFile = SaveFileExists();
+                if (storageDevice != null)
+                    HasSaveFile = SaveFileExists();
             }
         }
 

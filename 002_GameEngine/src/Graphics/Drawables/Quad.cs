@@ -118,8 +118,8 @@ namespace GameEngine.Graphics.Drawables {
 		public Quad(IGraphicsTools tools) : this(new Vector3(1, -1, 0), new Vector3(-1, -1, 0), new Vector3(-1, 1, 0), new Vector3(1, 1, 0), tools) { }
 
 		/// <summary>
-		/// These setters write slots 0 to 3 in top left, top right, bottom left, bottom right
-		/// order, which differs from the order the constructor uses.
+		/// These setters write the slots that SetTextureCoordinates fills: top left 0, top right
+		/// 1, bottom right 2, bottom left 3.
 		/// </summary>
 		public void SetTopLeftPosition(ref Vector3 pos) {
 			vertices[0].Position = pos;
@@ -128,10 +128,10 @@ namespace GameEngine.Graphics.Drawables {
 			vertices[1].Position = pos;
 		}
 		public void SetBottomLeftPosition(ref Vector3 pos) {
-			vertices[2].Position = pos;
+			vertices[3].Position = pos;
 		}
 		public void SetBottomRightPosition(ref Vector3 pos) {
-			vertices[3].Position = pos;
+			vertices[2].Position = pos;
 		}
 
 		public void Draw(GraphicsDevice device) {

@@ -306,6 +306,7 @@ namespace GameEngine.Graphics.Effects
             public override void SetParameterState()
             {
                 base.SetParameterState();
+                if (shadowingSpotLight.ShadowState.ShadowMap == null) return;
                 if (light.LightState.Intensity < 0.01f)
                 {
                     // A null shader leaves the pass with nothing to draw for a near-dark shadowing

@@ -54,6 +54,11 @@ namespace GameEngine.Graphics
         protected TextureIdentifier _DiffuseTexture;
 
         /// <summary>
+        /// The normal map texture associated with this mesh part.
+        /// </summary>
+        protected TextureIdentifier _NormalTexture;
+
+        /// <summary>
         /// A list of vertices representing the geometry
         /// </summary>
         protected Vector3[] _Positions;
@@ -90,9 +95,9 @@ namespace GameEngine.Graphics
 
         public TextureIdentifier NormalTexture
         {
-            // This reads and writes the diffuse texture field, so setting one changes the other.
-            get { return _DiffuseTexture; }
-            set { _DiffuseTexture = value; }
+            // This reads and writes its own field, separate from the diffuse texture.
+            get { return _NormalTexture; }
+            set { _NormalTexture = value; }
         }
 
         /// <summary>

@@ -86,9 +86,9 @@ namespace GameEngine.Graphics.RenderableManagers
 						};
 			pass.RenderState.SetAlphaBlendingState(true, Blend.SourceAlpha, Blend.InverseSourceAlpha, BlendFunction.Add);
 			pass.RenderState.DepthBufferWriteEnabled = true;
-			// Depth testing is off, so draw order alone decides overlap, which is why GetPasses
-			// sorts by depth first.
-			pass.RenderState.DepthBufferEnabled = false;
+			// Depth testing is on, so nearer scene geometry hides billboards; GetPasses sorts by
+			// depth first so blended billboards overlap in draw order.
+			pass.RenderState.DepthBufferEnabled = true;
 
 			pass.EffectIdentifiers.AddRange(effects);
 			pass.ShaderProperties.SetValue("Texture", texture);

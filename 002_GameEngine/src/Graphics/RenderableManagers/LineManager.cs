@@ -34,6 +34,8 @@ namespace GameEngine.Graphics.RenderableManagers
             {
                 Vector3 topLeft, topRight, bottomLeft, bottomRight;
                 Vector3 normal = lineQuadNormals[i];
+                if (Vector3.Cross(line.Line.Direction, normal).LengthSquared() == 0)
+                    continue;
                 GetPositions(ref line, ref normal, out topLeft, out topRight, out bottomLeft, out bottomRight);
                 Quad quad = new Quad(topLeft, topRight, bottomLeft, bottomRight);
                 batch.AddQuad(ref quad, line.Color);

@@ -80,7 +80,7 @@ namespace GameEngine.Graphics.RenderableManagers
                             TextureIdentifier diffuse = diffuseTexture.Resolved ? diffuseTexture : part.DiffuseTexture;                          
                             ShaderPassRenderable spr = new ShaderPassRenderable
                             {
-                                Shader = (normalTexture.Resolved ? boneTransformTextureNormalMapShader : boneTransformTextureShader),
+                                Shader = (normalTexture.Resolved && boneTransformTextureNormalMapShader != null ? boneTransformTextureNormalMapShader : boneTransformTextureShader),
                                 Geometry = part.Geometry,
 
                                 RenderTarget1 = tools.ColorBuffer,

@@ -198,9 +198,8 @@ namespace GameEngine.Graphics.RenderableManagers
                     Vector3 position3Base = new Vector3(center.X + width, center.Y + height, center.Z);
                     Vector3 position4Base = new Vector3(center.X, center.Y + height, center.Z);
 
-                    // Only rotation values above zero are applied; zero and negative values leave
-                    // the quad unrotated.
-                    if (rot > 0)
+                    // Only non-zero rotation values are applied; zero leaves the quad unrotated.
+                    if (rot != 0)
                     {
                         
                         Matrix m;

@@ -40,11 +40,11 @@ namespace GameEngine.Graphics.Resources
         #region IContentReader Members
 
         /// <summary>
-        /// This path sets only the texture, so Width and Height stay zero after reading content.
+        /// This path sets the texture and caches its size.
         /// </summary>
         public void Read(Microsoft.Xna.Framework.Content.ContentReader input)
         {
-            _Texture = input.ReadObject<XTexture2D>();
+            ResolveTexture(input.ReadObject<XTexture2D>());
         }
 
         public override bool LoadFromXNAResource(object resource)

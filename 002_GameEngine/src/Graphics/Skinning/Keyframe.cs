@@ -48,6 +48,7 @@ namespace GameEngine.Graphics.Skinning
                             return sampleIndex - 1; // We found our keyframe
                         }
                     }
+                    return count - 1;
                 }
             }
             else if (timeCompare == 1)
@@ -62,19 +63,17 @@ namespace GameEngine.Graphics.Skinning
                     sampleIndex = lastFrameIndex - 1;
                     for (; sampleIndex >= 0; sampleIndex--)
                     {
-                        // Stopping at the first frame earlier than the target and returning the
-                        // next one gives the earliest frame at or after the target, not the latest
-                        // at or before it.
-                        if (this[sampleIndex].Time < targetTime)
+                        // The first frame at or before the target is the current frame.
+                        if (this[sampleIndex].Time <= targetTime)
                         {
-                            return sampleIndex + 1; // We found our keyframe
+                            return sampleIndex; // We found our keyframe
                         }
                     }
+                    return 0;
                 }
             }
 
-            // Also reached when the forward scan hits the end or the backward scan hits index 0
-            // without a match.
+            // Reached when the target time equals the last frame's time.
             return lastFrameIndex; // Same keyframes as last time.
         }
 
@@ -101,9 +100,8 @@ namespace GameEngine.Graphics.Skinning
                 {
                     first = false;
 
-                    // Both comparisons are strict, so a target exactly equal to a keyframe time
-                    // matches nothing at that index.
-                    if (targetTime > this[sampleIndex].Time)
+                    // A target exactly equal to a keyframe time matches that index.
+                    if (targetTime >= this[sampleIndex].Time)
                     {
                         if (sampleIndex == count - 1 || targetTime < this[sampleIndex + 1].Time)
                         {
@@ -125,10 +123,10 @@ namespace GameEngine.Graphics.Skinning
                 {
                     first = false;
 
-                    if (targetTime < this[sampleIndex].Time)
+                    if (targetTime <= this[sampleIndex].Time)
                     {
-                        // Indices 0 and 1 both return as soon as the target is before their own
-                        // time.
+                        // Indices 0 and 1 both return as soon as the target is at or before their
+                        // own time.
                         if (sampleIndex <= 1 || targetTime > this[sampleIndex - 1].Time)
                         {
                             return sampleIndex;

@@ -249,6 +249,9 @@ namespace GameEngine.Graphics.Skinning
             if ((time < TimeSpan.Zero) || (time >= currentClipValue.Duration))
                 throw new ArgumentOutOfRangeException("time");
 
+            if (repeated)
+                ResetBoneKeyframes();
+
             currentTimeValue = time;
 
             Keyframes[] boneKeyframes = currentClipValue.BoneKeyframes;
@@ -377,6 +380,9 @@ namespace GameEngine.Graphics.Skinning
 
             if ((time < TimeSpan.Zero) || (time >= currentClipValue.Duration))
                 throw new ArgumentOutOfRangeException("time");
+
+            if (repeated)
+                ResetBoneKeyframes();
 
             CurrentTime = time;
 

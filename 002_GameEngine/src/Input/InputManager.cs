@@ -123,6 +123,10 @@ namespace GameEngine.Input {
 				latestKeyEvents.RemoveAt(0);
 
 			latestKeyEvents.Add(inputEvent);
+
+			InputEventHandler handler = inputActionHandlers;
+			if (handler != null)
+				handler(inputEvent);
 		}
 
 		/// <summary>

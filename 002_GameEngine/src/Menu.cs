@@ -433,6 +433,7 @@ namespace GameEngine
                                                                                     2,
                                                                                     SpriteEffects.None, 
                                                                                     0);
+                    iy += ItemSpacing;
                 }
 
                 // The position still advances for hidden items, so revealed items appear in their

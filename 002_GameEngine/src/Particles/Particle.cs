@@ -220,7 +220,7 @@ namespace GameEngine.Particles
             else
             {
                 spriteBatch.Draw(Texture, new Rectangle((int)Position.X - cameraX, (int)Position.Y - cameraY, Texture.Width * 4, Texture.Height * 4),
-                 mySourceRect, Color.White, renderAngle, origin, SpriteEffects.None, 0.0f);
+                 mySourceRect, _color, renderAngle, origin, SpriteEffects.None, 0.0f);
             }
         }
     }

@@ -228,7 +228,7 @@ namespace GameEngine.Particles
             {
                 nextPass = true;
 
-                if (Trigger.ToUpper() == "TOUCHING RAD")
+                if (string.IsNullOrEmpty(Trigger) == false && Trigger.ToUpper() == "TOUCHING RAD")
                 {
                     // Body positions are in simulation units, so they are scaled by 100 to build
                     // the player's box.
@@ -324,9 +324,10 @@ namespace GameEngine.Particles
         public void Reset()
         {
             flowCount = 0;
+            AddedParticle = false;
 
             // Decrementing after RemoveAt keeps the index at 0, so this removes every particle.
-            // FlowTime and AddedParticle are left as they are.
+            // FlowTime is left as it is.
             for (int particle = 0; particle < particles.Count; particle++)
             {
                 particles.RemoveAt(particle);

@@ -98,9 +98,9 @@ namespace GameEngine.Physics
         {
             get
             {
-                // Up cross Forward gives the right axis of this body's frame.
+                // Forward cross Up gives the right axis of this body's frame.
                 Vector3 up = this.Up, forward = this.Forward, right;
-                Vector3.Cross(ref up, ref forward, out right);
+                Vector3.Cross(ref forward, ref up, out right);
                 right.Normalize();
                                 
                 return right;

@@ -35,6 +35,7 @@ namespace GameEngine.Physics
             // Restores the parked state from the constructor so the body can be handed out again.
             body.IgnoreGravity = true;
             body.Position = new Vector2(-999, -999);
+            body.LinearVelocity = Vector2.Zero;
         }
 
         public bool OnBodyCollision(Fixture fix1, Fixture fix2, Contact contact)

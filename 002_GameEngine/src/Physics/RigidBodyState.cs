@@ -90,7 +90,7 @@ namespace GameEngine.Physics
             // The lever arm is taken into the body's local frame by inverse rotation, so the
             // angular change is in local space.
             Vector3 arm = origin - Position;
-            arm = Vector3.Transform(arm, -Rotation);
+            arm = Vector3.Transform(arm, Quaternion.Inverse(Rotation));
 
             LinearVelocity += impulse * InverseMass;
             AngularVelocity += InverseInertia * Vector3.Cross(arm, impulse);

@@ -2188,7 +2188,7 @@ namespace GameEngine
                 // A ground jump needs a fresh press, no down input, and must not come from jump,
                 // dash, duck, ladder or jetpack states.
                 if ((((!UsingGamepad && state.IsKeyUp(GameManager.KEY_DOWN) && oldState.IsKeyUp(GameManager.KEY_JUMP) && state.IsKeyDown(GameManager.KEY_JUMP)) || (UsingGamepad &&
-                    ((gamepad.ThumbSticks.Left.Y > -AnalogSensitivity || gamepad.DPad.Down == ButtonState.Pressed) && (previousGamepad.IsButtonUp(GameManager.GAMEPAD_JUMP) && gamepad.IsButtonDown(GameManager.GAMEPAD_JUMP))))) && 
+                    ((gamepad.ThumbSticks.Left.Y > -AnalogSensitivity && gamepad.DPad.Down == ButtonState.Released) && (previousGamepad.IsButtonUp(GameManager.GAMEPAD_JUMP) && gamepad.IsButtonDown(GameManager.GAMEPAD_JUMP))))) && 
                     (!UsingGamepad && !oldState.IsKeyDown(GameManager.KEY_JUMP) || UsingGamepad && previousGamepad.IsButtonUp(GameManager.GAMEPAD_JUMP)) && !(activity.ToString().StartsWith("jump"))
                     && !(activity.ToString().StartsWith("dash")) && (!onLadder && !(activity.ToString().StartsWith("duck"))) && !JetpackOn))
                 {

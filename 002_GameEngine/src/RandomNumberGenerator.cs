@@ -23,13 +23,12 @@ namespace GameEngine
         /// <returns>Random Matrix</returns>
         public int[,] GenerateRandomNumber(MatrixModel model)
         {
-            Random randomNumber= new Random();
             int[,] matrix = new int[model.Column,model.Row];
             for (int col = 0; col < model.Column; col++)
             {
                 for (int row = 0; row < model.Row; row++)
                 {
-                    matrix[col, row] = randomNumber.Next(1, 7);
+                    matrix[col, row] = NextSecure(1, 7);
                 }
             }
             return matrix;
@@ -101,13 +100,12 @@ namespace GameEngine
         /// <returns>Random Decorated Matrix</returns>
         public int[,] GenerateRandomDecoratedMatrix(MatrixModel model)
         {
-            Random randomNumber1 = new Random();
             int[,] matrix= new int[gameModel.Column,gameModel.Row];
             int[] row = new int[gameModel.Row];
 
             for (int colCount = 0; colCount < model.Column; colCount++)
             {
-                int index = randomNumber1.Next(0, 23);
+                int index = NextSecure(0, 23);
                 row = GetReelMatrix(colCount,index);
                 for (int rowCount = 0; rowCount < model.Row; rowCount++)
                 {
@@ -116,6 +114,23 @@ namespace GameEngine
 
             }
             return matrix;
+        }
+
+        private static int NextSecure(int minValue, int maxValue)
+        {
+            uint range = (uint)(maxValue - minValue);
+            uint limit = uint.MaxValue - (uint.MaxValue % range);
+            byte[] buffer = new byte[4];
+            uint value;
+            using (var rng = System.Security.Cryptography.RandomNumberGenerator.Create())
+            {
+                do
+                {
+                    rng.GetBytes(buffer);
+                    value = BitConverter.ToUInt32(buffer, 0);
+                } while (value >= limit);
+            }
+            return (int)(minValue + value % range);
         }
 
         private static int[] GetReelMatrix(int row, int index)

@@ -118,12 +118,13 @@ namespace GameEngine.Scene
         }
         /// <summary>
         /// This constructor resolves the mesh immediately and never subscribes to OnResolved, so
-        /// MeshResolved is not called through this path.
+        /// MeshResolved is called directly here.
         /// </summary>
         protected Actor(TMesh mesh)
             : base()
         {
             Mesh.Resolve(mesh);
+            MeshResolved(mesh);
         }
 
         protected virtual void MeshResolved(TMesh resource) { }

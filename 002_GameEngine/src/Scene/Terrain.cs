@@ -65,6 +65,6 @@ namespace GameEngine.Scene
 		{
 		}
 
-		public TexturedSplattedState TextureSplattingState { get; private set; }
+		public TexturedSplattedState TextureSplattingState { get; private set; } = new TexturedSplattedState();
 	}
 }

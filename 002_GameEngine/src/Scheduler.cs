@@ -24,7 +24,16 @@ namespace GameEngine
                 for (int i = 0; i < Tasks.Count; i++)
                 {
                     Task task = Tasks[i];
-                    task.Update(gameTime);
+                    try
+                    {
+                        task.Update(gameTime);
+                    }
+                    catch (System.Exception e)
+                    {
+                        System.Diagnostics.Debug.WriteLine(e);
+                        tasksToRemove.Add(task);
+                        continue;
+                    }
                     if (task.IsComplete)
                     {
                         tasksToRemove.Add(task);
@@ -37,8 +46,10 @@ namespace GameEngine
                 }
                 tasksToRemove.Clear();
             }
-            catch
-            { }
+            catch (System.Exception e)
+            {
+                System.Diagnostics.Debug.WriteLine(e);
+            }
         }
     }
 }

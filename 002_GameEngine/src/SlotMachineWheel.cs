@@ -132,7 +132,7 @@ namespace GameEngine
                         0,
                         faceWidth,
                         faceHeight + spinY),
-                    Color.Orange);
+                    Color.White);
 
                     spriteBatch.Draw(SlotMachine.WheelFaces,
                     new Rectangle(
@@ -145,7 +145,7 @@ namespace GameEngine
                         SlotMachine.WheelFaces.Height + spinY,
                         faceWidth,
                         spinY * -1),
-                    Color.Cyan);
+                    Color.White);
                 }
 
 

@@ -53,6 +53,8 @@ namespace GameEngine.States
         {
             input = Game.InputManager;
 
+            base.Initialize();
+
             isInitialized = true;
         }
 

@@ -256,11 +256,12 @@ namespace IO.Behaviours
             var bodyRotation = entity.Behavior.AccessBehavior<BodyRotation>();
             bodyRotation.spine.ClearTransformation();
             bodyRotation.pelvis.ClearTransformation();
-            // Always rotate to the currentRotation
+            // Always rotate by the currentRotation
             Matrix rotY;
             var rotYAxis = Vector3.Up;
             Matrix.CreateFromAxisAngle(ref rotYAxis, -bodyRotation.currentRotation, out rotY);
-            entity.BodyState.Rotation = Quaternion.CreateFromRotationMatrix(rotY);
+            entity.BodyState.Rotation = Quaternion.CreateFromRotationMatrix(rotY * entity.BodyState.Rotation.ToRotationMatrix());
+            bodyRotation.currentRotation = 0;
 
             return NodeStatus.Success;
         }

@@ -175,7 +175,7 @@ namespace IO.Behaviours
                     // The vertical part is dropped so recoil pushes the carrier only horizontally;
                     // a straight up or down aim leaves a zero vector, which cannot be normalized.
                     recoilImpulse.Y = 0;
-                    recoilImpulse.Normalize();
+                    if (recoilImpulse != Vector3.Zero) recoilImpulse.Normalize();
                     recoilImpulse *= -recoil;
                     state.ApplyWorldImpulse(ref recoilImpulse);
                 }

@@ -57,11 +57,13 @@ namespace IO.Behaviours
 
             //Tangent impulse
 
-            float staticFrictionForce = staticFriction * impulseNum;
+            float staticFrictionForce = staticFriction * Math.Abs(impulseNum);
 
-            // The tangent is the sliding part of the relative velocity, taken against its
-            // direction. When there is no sliding, Normalize works on a zero vector.
-            Vector3 tangent = -(relVel - relNormalVel * collisionData.Normal);
+            // The tangent is the direction of the sliding part of the relative velocity. When
+            // there is no sliding there is no tangent and no friction is applied.
+            Vector3 tangent = relVel - relNormalVel * collisionData.Normal;
+            if (tangent.LengthSquared() == 0f)
+                return;
             tangent.Normalize();
 
             float relTangentVel = Vector3.Dot(tangent, relVel);
@@ -71,13 +73,14 @@ namespace IO.Behaviours
             float tangentImpulseNum = relTangentVel / tangentImpluseDenom;
 
             // Friction is clamped so it never pushes the wrong way and never goes past the static
-            // limit. Below that limit the dynamic coefficient sets the amount.
+            // limit. Below that limit the dynamic coefficient sets the amount. Both limits take the
+            // size of the normal impulse, which is negative when the normal points into the terrain.
             if (tangentImpulseNum < 0)
                 tangentImpulseNum = 0;
             else if (tangentImpulseNum > staticFrictionForce)
                 tangentImpulseNum = staticFrictionForce;
             else
-                tangentImpulseNum = dynamicFriction * impulseNum;
+                tangentImpulseNum = dynamicFriction * Math.Abs(impulseNum);
 
             Vector3 tangentImpulse = tangent * tangentImpulseNum;
             grenade.BodyState.ApplyWorldImpulse(ref collisionData.Point1,

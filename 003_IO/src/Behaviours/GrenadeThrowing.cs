@@ -147,6 +147,9 @@ namespace IO.Behaviours
                 return;
             }
 
+            if (entity.ActiveWeapon == null)
+                return;
+
             // A grenade is used up as soon as the throw starts, even if it is never released.
             NumGrenades--;
 

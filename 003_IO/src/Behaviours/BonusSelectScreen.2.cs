@@ -390,14 +390,14 @@ namespace IO.Behaviours
         #region ITransparency Members
 
         /// <summary>
-        /// Getter reads the title's byte alpha (0–255) while the setter writes the background
-        /// alpha, so the two do not round-trip.
+        /// Getter reads the title's alpha scaled to 0 to 1, the units of the setter, which writes
+        /// the background alpha, so the two do not round-trip.
         /// </summary>
         public float Alpha
         {
             get
             {
-                return title.Color.A;
+                return title.Color.A / 255f;
             }
             set
             {

@@ -169,9 +169,8 @@ namespace IO.Behaviours
         {
             get
             {
-                // Returns the byte channel value from 0 to 255, while the setter takes 0 to 1, so
-                // the getter and setter use different units.
-                return scoreHeaderText.Color.A;
+                // Returns the byte channel value scaled to 0 to 1, the same units the setter takes.
+                return scoreHeaderText.Color.A / 255f;
             }
             set
             {

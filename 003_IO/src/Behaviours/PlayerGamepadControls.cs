@@ -35,8 +35,8 @@ namespace IO.Behaviours
         {
             this.player = player;
             this.index = (int)player.PlayerIndex;
-            // May be null when the player has no BodyRotation behaviour; Update checks for that,
-            // but AimRotate reads it without a check.
+            // May be null when the player has no BodyRotation behaviour; Update and AimRotate
+            // check for that.
             bodyRotation = (BodyRotation)player.Behavior.AccessBehavior<BodyRotation>();
             //Movement
             this.Add(new InputParameterEventReactor<VectorArgument>(new ThumbStickEvent(index, true), MovePlayerEvent));
@@ -150,6 +150,8 @@ namespace IO.Behaviours
             targetRotation = ang.SignedAngle(ref angle, ref ang);
             // Stick deflection in the range 0 to 1 sets how fast Update closes in on the target.
             rotationSpeed = positionOne.Length();
+            if (bodyRotation == null)
+                return NodeStatus.TaskSucceeded;
 
             float PI_DIVIDED_BY_TWO = (float)(Math.PI / 2);
 

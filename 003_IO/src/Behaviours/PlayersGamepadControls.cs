@@ -42,9 +42,9 @@ namespace IO.Behaviours
                 }
             }
 
-            // This loop runs even when setup has not yet happened, so a null player list throws
-            // here.
-            foreach (IOPlayer p in players)
+            // This loop runs even when setup has not yet happened, so a null player list is treated
+            // as empty here.
+            foreach (IOPlayer p in players ?? new List<IOPlayer>())
             {
                 if (p.Health <= 0)
                 {

@@ -96,7 +96,7 @@ namespace IO.Behaviours
                     tracingLength = Math.Min(distanceFromPrevious, maxLength);
                 }
 
-                tracingLine.Line = new Line(oldPosition - tracingLength * direction, oldPosition);
+                tracingLine.Line = new Line(lineEnd - tracingLength * direction, lineEnd);
             }
 
             if (collided && tracingLength <= 0.0f)

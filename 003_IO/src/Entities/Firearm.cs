@@ -349,8 +349,8 @@ namespace IO.Entities
         /// </summary>
         public void Reaquire()
         {
-            TotalAmmunition += InitialTotalAmmo;
-            AmmoInClip += InitialAmmoInClip;
+            TotalAmmunition = (int)Math.Min((long)TotalAmmunition + InitialTotalAmmo, int.MaxValue);
+            AmmoInClip = (int)Math.Min((long)AmmoInClip + InitialAmmoInClip, int.MaxValue);
         }
 
         #endregion

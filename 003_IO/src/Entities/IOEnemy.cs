@@ -35,7 +35,7 @@ namespace IO.Entities
         public IOEnemy(SkinnedMesh mesh)
             : base(mesh)
         {
-
+            BurnState = new BurnState();
         }
 
         protected IOEnemy()

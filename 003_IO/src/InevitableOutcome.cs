@@ -548,10 +548,11 @@ namespace IO
                 if (StorageDevice != null && StorageDevice.IsConnected)
                 {
                     FileStream fileStream = null;
+                    StorageContainer container = null;
 
                     try
                     {
-                        StorageContainer container = StorageDevice.OpenContainer("InevitableOutcome");
+                        container = StorageDevice.OpenContainer("InevitableOutcome");
 
                         DirectoryInfo containerInfo = new DirectoryInfo(container.Path);
                         if (!containerInfo.Exists)
@@ -581,6 +582,8 @@ namespace IO
                     {
                         if (fileStream != null)
                             fileStream.Close();
+                        if (container != null)
+                            container.Dispose();
                     }
                 }
             }
@@ -608,10 +611,11 @@ namespace IO
                 if (StorageDevice != null && StorageDevice.IsConnected && HighScores != null)
                 {
                     FileStream fileStream = null;
+                    StorageContainer container = null;
 
                     try
                     {
-                        StorageContainer container = StorageDevice.OpenContainer("InevitableOutcome");
+                        container = StorageDevice.OpenContainer("InevitableOutcome");
 
                         DirectoryInfo containerInfo = new DirectoryInfo(container.Path);
                         if (!containerInfo.Exists)
@@ -641,6 +645,8 @@ namespace IO
 
                         if (fileStream != null)
                             fileStream.Close();
+                        if (container != null)
+                            container.Dispose();
                     }
 
                 }

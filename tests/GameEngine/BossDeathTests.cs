@@ -41,7 +41,11 @@ namespace Tests.GameEngine
                 Enemy boss = EnemyHandler.OnScreenEnemies.Values.Single(e => e.IsBoss);
                 Assert.Equal("HERR METAL", boss.Name);
 
+                int kills = GameManager.PlayerBulletKillCount;
                 boss.Damage(-1, boss.HitPoints, 0, 0, false, false);
+                // A second shot in the same frame hits the dying boss: it does not die again.
+                boss.Damage(-1, 1, 0, 0, false, false);
+                Assert.Equal(kills + 1, GameManager.PlayerBulletKillCount);
                 Frames(5200);
                 Assert.True(GameManager.ShowingStageClear);
                 Assert.False(GameManager.PlayerFinishedVolcano);

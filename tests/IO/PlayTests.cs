@@ -173,6 +173,30 @@ namespace Tests.IO
         }
 
         [Fact]
+        public void AThrownGrenadeSlowsDownOnTheGround()
+        {
+            var game = fixture.Game;
+            var player = game.NewGame();
+            game.Frames(5);
+
+            game.EventManager.TriggerEventDirect("START_THROW", new ThrowArgs { EntityID = player.ID });
+            game.Frames(20);
+            game.EventManager.TriggerEventDirect("END_THROW", new ThrowArgs { EntityID = player.ID });
+            var grenades = new List<Grenade>();
+            game.Frames(5);
+            EntityFactory.Instance.GetEnabledEntities(grenades);
+            var body = grenades.Single(g => g.Enabled).BodyState;
+            Func<float> sliding = () => new Vector2(body.LinearVelocity.X, body.LinearVelocity.Z).Length();
+
+            // Up, down, and the bounce off the terrain.
+            game.Frames(150, () => body.LinearVelocity.Y < 0);
+            float inTheAir = sliding();
+            game.Frames(150, () => body.LinearVelocity.Y >= 0);
+            game.Frames(10);
+            Assert.True(sliding() < inTheAir);
+        }
+
+        [Fact]
         public void AMedicPackTouchedByThePlayerHealsHimAndIsGone()
         {
             var game = fixture.Game;

@@ -1,110 +1,79 @@
-using Microsoft.Xna.Framework.Graphics;
+using GameEngine.Achievements;
+using GameEngine.Enemies;
+using Steamworks;
 
 namespace GameEngine.Achievements
 {
-    public class MaterialGirl : IAchievement
+    /// <summary>
+    /// Store achievement; Earned both tests the condition and tries to unlock.
+    /// </summary>
+    public interface IAchievement
+    {
+        string ID { get; set; }
+        string Name { get; set; }
+        string Description { get; set; }
+        bool Earned();
+
+    }
+
+    public class SpriteFlicker : IAchievement
     {
         public string ID { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }
 
-
-        public MaterialGirl()
+        public SpriteFlicker()
         {
-            ID = AchievementManager.MaterialGirlID;
-            Name = "MATERIAL GIRL";
-            Description = "Defeated Mad Donna in Washington D.C.";
+            ID = AchievementManager.SpriteFlickerID;
+            Name = "WHERE'S THE SPRITE FLICKER?";
+            Description = "More than 20 sprites onscreen at once.";
         }
 
         /// <summary>
-        /// This returns true only if the game flag is set and the unlock call succeeds; while
-        /// UnlockAchievement returns false, it is always false.
+        /// Returns true only when the store unlock call itself succeeds, so a failed unlock reports
+        /// not earned and can be retried on a later check.
         /// </summary>
         public bool Earned()
         {
-            bool ret = false;
-            
-            if (GameManager.PlayerDefeatedMadDonna)
+            bool earned = false;
+            // Counts only on-screen enemies and needs strictly more than 20, so exactly 20 does
+            // not count.
+            if (EnemyHandler.OnScreenEnemies.Count > 20)
             {
-                // The unlock runs on every call where the flag is set, so a caller that polls this
-                // will try again each time.
-                if (SteamHelper.UnlockAchievement(ID))
+                if (SteamHelper.UnlockAchievement(this.ID))
                 {
-                    ret = true;
+                    earned = true;
                 }
-                
             }
-
-            return ret;
+            return earned;
         }
-
     }
 
-    public class NorvoRia : IAchievement
+    public class HighRoller : IAchievement
     {
         public string ID { get; set; }
         public string Name { get; set; }
         public string Description { get; set; }
 
-        public NorvoRia() 
+        public HighRoller()
         {
-            ID = AchievementManager.NorvoRiaID;
-            Name = "NorvoRia Global Fan Club";
-            Description = "Listened to the entire world map song.";
+            ID = AchievementManager.HighRollerID;
+            Name = "HIGH ROLLER";
+            Description = "Earned 3-UP in Bonus Chance";
         }
 
-        /// <summary>
-        /// This follows the same rule: true only when the flag is set and the unlock call reports
-        /// success.
-        /// </summary>
         public bool Earned()
         {
-             bool ret = false;
-
-            if (GameManager.PlayerListenedToEntireWorldMapSong)
+            bool earned = false;
+            if (GameManager.PlayerGot3Up)
             {
-                if (SteamHelper.UnlockAchievement(ID))
+                if (SteamHelper.UnlockAchievement(this.ID))
                 {
-                    ret = true;
+                    earned = true;
                 }
             }
-
-            return ret;
-        }
-
-    }
-
-    public class TouchedHerrMetal : IAchievement
-    {
-        public string ID { get; set; }
-        public string Name { get; set; }
-        public string Description { get; set; }
-
-
-        public TouchedHerrMetal()
-        {
-            ID = AchievementManager.TouchedHerrMetalID;
-            Name = "I RAN SO FAR AWAY!";
-            Description = "Touched Herr Metal while he's running away in Berlin.";
-        }
-
-        /// <summary>
-        /// This is true only when the flag is set and the unlock succeeds, so while the store layer
-        /// is stubbed it never is.
-        /// </summary>
-        public bool Earned()
-        {
-            bool ret = false;
-
-            if (GameManager.PlayerTouchedHerrMetalRunaway)
-            {
-                if (SteamHelper.UnlockAchievement(ID))
-                {
-                    ret = true;
-                }
-            }
-
-            return ret;
+            return earned;
         }
     }
+    
 }

@@ -1,208 +1,102 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
+using System.Collections.Generic;
+
+
+using GameEngine.Dialogue;
+
+
 namespace GameEngine.Powerups
 {
-    /// <summary>
-    /// Power-up that grants one extra life when the player's box overlaps its own; it is drawn and
-    /// updated only until collected.
-    /// </summary>
-    public class ExtraLife : IPowerUp
+    public static class PowerUpHandler
     {
-        private AnimationHelper animationHelper;
+        #region Members
 
+        public static Dictionary<string, IPowerUp> OnScreenPowerups = new Dictionary<string, IPowerUp>();
+        public static Dictionary<string, IPowerUp> NewOnScreenPowerups = new Dictionary<string, IPowerUp>();
 
-        public string ID { get; set; }
+        public static List<string> CollectedPowerupIDs = new List<string>();
 
-        public int X { get; set; }
+        public static Texture2D SpriteSheet;
+        public static AnimationHelper animationHelper;
 
-        public int Y { get; set; }
+        public static string PowerUpArcAim = "ARC AIM ACQUIRED!\nWhile holding Y, press Up\nand Down to aim the\nArc Shot.";
+        public static string PowerUpArcShot = "ARC SHOT ACQUIRED!\nPress Y to fire an Arc\nShot.";
+        public static string PowerUpAirBackDash = "AIR BACK DASH ACQUIRED!\nWhile jumping, press B\nto Air Back Slide.";
+        public static string PowerUpBackSlide = "BACK DASH ABILITY ACQUIRED!\nPress B to perform a\nBack Slide.";
+        public static string PowerUpSlide = "SLIDE ABILITY ACQUIRED!\nPress DOWN+A to perform a\nSlide.";
+        public static string PowerUpDoubleJump = "DOUBLE JUMP ACQUIRED!\nPress A twice to double jump.";
+        public static string PowerUpEnergyUnit = "EXTRA BATTERY!\nGo to the powerups menu to\nadd it to an ability now!\nOr save it for later...";
+        public static string PowerUpExtraLife = "EXTRA LIFE ACQUIRED!\nRad lives to see another day.";
+        public static string PowerUpJetpack = "JETPACK ACQUIRED!\nNow, Rad can fly!";
+        public static string PowerUpArmorUpgrade = "ARMOR UPGRADE ACQUIRED!\nRad can now take more\ndamage.";
+        public static string PowerUpDamageUpgrade = "DAMAGE UPGRADE ACQUIRED!\nIncreases the amount of\ndamage done by Rad's\nweapons.";
+        public static string PowerUpEnvironmentSuit = "PROTECTIVE CASE ACQUIRED!\nProtects Rad against water\nand other elements\nwhen upgraded.";
+        public static string PowerUpBacklight = "BACKLIGHT ACQUIRED!\nFinally, Rad is no longer\ncompletely useless in the\ndark.";
 
-        public int Height { get; set; }
+        #endregion
 
-        public int Width { get; set; }
+        #region Methods
 
-        public bool IsCollected { get; set; }
-
-        public int SpawnOffsetX { get; set; }
-
-        public int SpawnOffsetY { get; set; }
-
-
-
-        public ExtraLife()
+        /// <summary>
+        /// Each on-screen power-up is updated first, then collected or off-screen ones are dropped;
+        /// removal is done after the loop because a Dictionary can't change during enumeration.
+        /// </summary>
+        public static void Update(GameTime gameTime, ref Player player)
         {
-            SpawnOffsetX = 20;
-            SpawnOffsetY = 20;
+            // Power-ups spawned since the last frame join the on-screen ones.
+            foreach (KeyValuePair<string, IPowerUp> powerup in NewOnScreenPowerups)
+                OnScreenPowerups[powerup.Key] = powerup.Value;
+            NewOnScreenPowerups.Clear();
+
+            foreach (KeyValuePair<string, IPowerUp> powerup in OnScreenPowerups)
+            {
+                powerup.Value.Update(player, gameTime);
+            }
+            
+            // This list is shared between calls and cleared each time to avoid allocating per
+            // frame.
+            powerupsToRemove.Clear();
+
+            foreach (KeyValuePair<string, IPowerUp> powerup in OnScreenPowerups)
+            {
+                // If they have been collected
+                if (powerup.Value.IsCollected)
+                    powerupsToRemove.Add(powerup.Key);
+
+                // If they're off screen
+                if (powerup.Value.X + powerup.Value.Width < (int)GameManager.camera.Position.X - 80 || powerup.Value.X > (int)GameManager.camera.Position.X + 1360 || powerup.Value.Y + powerup.Value.Height < (int)GameManager.camera.Position.Y - 80|| powerup.Value.Y > (int)GameManager.camera.Position.Y + 720)
+                    powerupsToRemove.Add(powerup.Key);
+            }
+
+            foreach (string p in powerupsToRemove)
+            {
+                OnScreenPowerups.Remove(p);
+            }
+        }
+
+        public static void Draw(SpriteBatch spriteBatch)
+        {
+            foreach (KeyValuePair<string, IPowerUp> powerup in OnScreenPowerups)
+            {
+                powerup.Value.Draw(spriteBatch);
+            }
         }
 
         /// <summary>
-        /// The tile size arguments are ignored here; the pickup box is a fixed 40 by 60 pixels
-        /// starting at the spawn point.
+        /// Clears all power-up state, including the collected IDs.
         /// </summary>
-        public void Initialize(string id, int x, int y, int tileWidth, int tileHeight)
+        public static void Reset()
         {
-            ID = id;
-            X = x;
-            Y = y;
-            Height = 60;
-            Width = 40;
-
-            // AnimationHelper
-            animationHelper = PowerUpHandler.animationHelper.Clone();
-            // Each instance clones the shared helper so its frame timing runs on its own and is
-            // not advanced by other pickups.
-            animationHelper.SetState("OneUp");
+            OnScreenPowerups.Clear();
+            NewOnScreenPowerups.Clear();
+            CollectedPowerupIDs.Clear(); 
         }
+        #endregion
 
-        public void Draw(SpriteBatch spriteBatch)
-        {
-            if (!IsCollected)
-            {
-                AnimationFrame frame = animationHelper.GetCurrentFrame();
-                var effect = SpriteEffects.None;
-                int ox = frame.OffsetX;
-                float px = 0;
-                float py = 0;
-
-                // The frame offsets shift only the drawn sprite, and the extra 2 pixels move it
-                // down, so the picture can sit off from the collision box.
-                spriteBatch.Draw(PowerUpHandler.SpriteSheet, 
-                                 new Rectangle((X - (int)GameManager.camera.Position.X) + ox,
-                                               (Y - (int)GameManager.camera.Position.Y) + 2 + frame.OffsetY,
-                                               frame.SourceRect.Width,
-                                               frame.SourceRect.Height), 
-                                               frame.SourceRect, 
-                                               MapHandler.Hue, 
-                                               0, 
-                                               new Vector2(px, py), effect, 0);
-            }
-        }
-
-        public void Update(Player player, GameTime gameTime)
-        {
-            if (!IsCollected)
-            {
-                // The animation advances only while uncollected, so a collected pickup stays
-                // frozen on its last frame.
-                animationHelper.Update(gameTime);
-
-                // Check collision for powerup
-                Rectangle pRect = new Rectangle((int)player.Position.X - player.width/ 2 - (int)GameManager.camera.Position.X,
-                                                (int)player.Position.Y - (int)GameManager.camera.Position.Y - player.height / 2,
-                                                player.width, 
-                                                player.height);
-                // Both boxes subtract the same camera offset, so the intersection gives the same
-                // result as a world-space test.
-                Rectangle puRect = new Rectangle(X - (int)GameManager.camera.Position.X,
-                                                 Y - (int)GameManager.camera.Position.Y,
-                                                 Width,
-                                                 Height);
-                // IsCollected is set on the first overlap, so the life is added once and the ID is
-                // recorded once per instance.
-                if (pRect.Intersects(puRect))
-                {
-                    GameManager.player.AddExtraLife();
-                    IsCollected = true;
-                    PowerUpHandler.CollectedPowerupIDs.Add(ID);
-                }
-            }
-        }
-    }
-    
-
-    /// <summary>
-    /// Power-up that unlocks the air dash on touch; its pickup box is larger than the extra life's,
-    /// 100 by 100 pixels.
-    /// </summary>
-    public class DashAir : IPowerUp
-    {
-        private AnimationHelper animationHelper;
-
-        
-        public string ID { get; set; }
-
-        public int X { get; set; }
-
-        public int Y { get; set; }
-
-        public int Height { get; set; }
-
-        public int Width { get; set; }
-
-        public bool IsCollected { get; set; }
-
-        public int SpawnOffsetX { get; set; }
-
-        public int SpawnOffsetY { get; set; }
-
-
-
-        public DashAir()
-        {
-            SpawnOffsetX = -20;
-            SpawnOffsetY = -20;
-        }
-
-        public void Initialize(string id, int x, int y, int tileWidth, int tileHeight)
-        {
-            ID = id;
-            X = x;
-            Y = y;
-            Height = 100;
-            Width = 100;
-
-            // AnimationHelper
-            animationHelper = PowerUpHandler.animationHelper.Clone();
-            animationHelper.SetState("Dash_Air");
-        }
-
-        public void Draw(SpriteBatch spriteBatch)
-        {   
-            if (!IsCollected)
-            {
-                AnimationFrame frame = animationHelper.GetCurrentFrame();
-                var effect = SpriteEffects.None;
-                int ox = frame.OffsetX;
-                float px = 0;
-                float py = 0;
-                
-                spriteBatch.Draw(PowerUpHandler.SpriteSheet, new Rectangle((X - (int)GameManager.camera.Position.X) + ox,
-                                                                           (Y - (int)GameManager.camera.Position.Y) + 2 + frame.OffsetY,
-                                                                            frame.SourceRect.Width,
-                                                                            frame.SourceRect.Height), frame.SourceRect, MapHandler.Hue, 0, new Vector2(px, py), effect, 0);
-            }
-        }
-
-        public void Update(Player player, GameTime gameTime)
-        {
-            if (!IsCollected)
-            {
-                animationHelper.Update(gameTime);
-
-                // Check collision for powerup
-                Rectangle pRect = new Rectangle((int)player.Position.X - player.width/ 2 - (int)GameManager.camera.Position.X,
-                                                (int)player.Position.Y - (int)GameManager.camera.Position.Y - player.height / 2,
-                                                player.width, 
-                                                player.height);
-                Rectangle puRect = new Rectangle(X - (int)GameManager.camera.Position.X,
-                                                 Y - (int)GameManager.camera.Position.Y,
-                                                 Width,
-                                                 Height);
-                // The dash is enabled both in the global flag and on the player passed in, so both
-                // must be set together to keep them in step.
-                if (pRect.Intersects(puRect))
-                {
-                    GameEngine.Sounds.SoundHandler.SoundEffects["energyunit"].Play(GameManager.SoundVolume, 0f, 0f);
-                    GameManager.PlayerDashAirEnabled = true;
-                    player.DashAirEnabled = true;
-                    IsCollected = true;
-                    PowerUpHandler.CollectedPowerupIDs.Add(ID);
-                    // The info box is raised last, after the pickup is already marked collected,
-                    // so it cannot be shown twice by this pickup.
-                    GameManager.InitializeInfoBox(PowerUpHandler.PowerUpAirBackDash);
-                }
-            }
-        }
+        #region Helper Methods
+        private static List<string> powerupsToRemove = new List<string>();
+        #endregion
     }
 }

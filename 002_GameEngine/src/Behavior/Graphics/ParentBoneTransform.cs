@@ -8,72 +8,63 @@ using GameEngine.Graphics.RenderableManagers;
 namespace GameEngine.Behavior.Graphics
 {
     /// <summary>
-    /// Implements setting a model's transform to a parent bone via behaviors.
+    /// Implements setting a spatial entity's transform to a parent bone via behaviors.
     /// </summary>
-    public class ParentBoneTransform<TParent> : EntityBehavior<IHasParentBone<TParent>>
-        where TParent : class, ISkinnedMeshInstance, ISpatial
+    public class ParentBoneTransform : EntityBehavior<ISpatial>
     {
-        public ParentBoneTransform(IHasParentBone<TParent> entity)
+        bool subscribed, boneUpdated, bodyUpdated;
+        SkeletonBone parentBone;
+        ISkinnedMeshInstance parent;
+        public Vector3 OffsetPosition;
+        public bool CopyRotation = true;
+
+        public ParentBoneTransform(ISpatial entity, SkeletonBone bone, ISkinnedMeshInstance parent)
             : base(entity)
         {
-
+            parentBone = bone;
+            this.parent = parent;
+            // The entity's starting position becomes its offset from the bone, so position the
+            // entity before constructing this node.
+            OffsetPosition = entity.BodyState.Position;
         }
 
-        /// <summary>
-        /// bodyUpdated makes the first transform event after Reset get skipped.
-        /// </summary>
-        bool subscribed, boneUpdated, bodyUpdated;
         void BodyState_TransformUpdated(ref Matrix Transform)
         {
             if (!entity.Enabled) return;
-            // The first event after Reset is ignored. Only later events place the entity on the
-            // bone.
-            if (!bodyUpdated)
-            {
-                bodyUpdated = true;
-                return;
-            }
-
-            var bone = entity.ParentBone;
-            if (bone == null) return;
-
+            if (parentBone == null) return;
+            
             var body = entity.BodyState;
-            // In XNA's row-vector order, the bone's world transform comes first and the parent's
-            // transform second.
-            var modelMat = bone.GetWorldTransform() * Transform;
-            //Right now there is a bug somewhere that affects hierarchal transformations from the bone update to the body update
-            //to work around it we set the world transform and then refresh all the data to the body state
-            body.WorldTransform = modelMat;
-            body.RefreshData();
-            bodyUpdated = true;
-        }
-
-
-        /// <summary>
-        /// Unsubscribes from the parent so a reset node stops following it. The next Update
-        /// subscribes again.
-        /// </summary>
-        public override void Reset()
-        {
-            base.Reset();
-            bodyUpdated = false;
-            if (subscribed)
+            var translation = Matrix.CreateTranslation(OffsetPosition);
+            var modelMat = parentBone.GetWorldTransform() * Transform;
+            // With the translation on the left, the offset is applied in bone space. An offset of
+            // (0,0.5,0) stays 0.5 units along the bone's local Y axis.
+            Matrix.Multiply(ref translation, ref modelMat, out modelMat);
+            // Without rotation copying, only the position follows the bone and the body keeps its
+            // own rotation.
+            if (!CopyRotation)
             {
-                if (entity.Parent != null)
-                    entity.Parent.BodyState.TransformUpdated -= BodyState_TransformUpdated;
-                subscribed = false;
+                var position = modelMat.Translation;
+                body.Position = position;
+                body.RefreshWorldTransform();
             }
+            else
+            {
+                //Right now there is a bug somewhere that affects hierarchal transformations from the bone update to the body update
+                //to work around it we set the world transform and then refresh all the data to the body state
+                body.WorldTransform = modelMat;
+                body.RefreshData();
+            }
+            bodyUpdated = true;
         }
 
         public override NodeStatus Update(GameTime time)
         {
-            var bone = entity.ParentBone;
-            // Stays Running without subscribing until a bone exists, and never finishes by itself.
-            if (bone == null) return NodeStatus.Running;
+            // Subscribes once to the parent's transform event and stays Running from then on.
+            if (parentBone == null) return NodeStatus.Running;
             if (!subscribed)
             {
-                if (entity.Parent != null)
-                    entity.Parent.BodyState.TransformUpdated += BodyState_TransformUpdated;
+                if (parent != null)
+                    parent.BodyState.TransformUpdated += BodyState_TransformUpdated;
                 subscribed = true;
             }
             return NodeStatus.Running;

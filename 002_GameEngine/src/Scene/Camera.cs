@@ -154,11 +154,11 @@ namespace GameEngine.Scene
             _BodyState.Rotate(ref rotation);
         }
 
-        public void Rotate(ref Vector3 axis, float degree)
+        public void Rotate(ref Vector3 axis, float radians)
         {
             Matrix rotation;
             // The angle is passed to CreateFromAxisAngle, which expects radians.
-            Matrix.CreateFromAxisAngle(ref axis, degree, out rotation);
+            Matrix.CreateFromAxisAngle(ref axis, radians, out rotation);
 
             Rotate(ref rotation);
 

@@ -106,8 +106,8 @@ namespace GameEngine.Core
 				return;
 			}
 
-			// Each child of the root is one template. An element without a Type attribute, or
-			// whose type cannot be resolved, is skipped.
+			// Each child of the root is one template. An element without a Type or Name attribute,
+			// or whose type cannot be resolved, is skipped.
 			foreach (var element in doc.Root.Elements())
 			{
 				var name = element.Attribute("Name");

@@ -38,7 +38,6 @@ namespace GameEngine.Scene
 		public Terrain()
 		{
 			_Moveable = false;
-			TextureSplattingState = new TexturedSplattedState();
 		}
 
 		/// <summary>

@@ -75,8 +75,8 @@ namespace GameEngine.Graphics.RenderableManagers
             Vector3 direction = line.Line.Direction;
             float thickness = line.Thickness;
 
-            // A line parallel to normal gives a zero cross product, and normalizing it yields NaN
-            // corners.
+            // AddLine skips a normal parallel to the line, whose cross product is zero and has no
+            // direction.
             Vector3 lineSpacePerpendicularVector = Vector3.Cross(direction, normal);
             lineSpacePerpendicularVector.Normalize();
 

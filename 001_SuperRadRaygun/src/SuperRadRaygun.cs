@@ -41,6 +41,7 @@ namespace SuperRadRaygun
         private GameTime lastGameTime;
         private GraphicsDeviceManager graphics;
 		private SpriteBatch spriteBatch;
+		private RenderTarget2D sceneRenderTarget;
         private Texture2D thanksForPlaying01;
         private Texture2D thanksForPlaying02;
         private Texture2D thanksForPlaying03;
@@ -978,18 +979,21 @@ namespace SuperRadRaygun
 
 	    protected override void Draw(GameTime gameTime)
 	    {
-	        // Scaling path: runs when both width and height differ from the 1280x720 target. If
-	        // only one axis differs, the else branch draws straight to the back buffer with no
-	        // scaling.
-	        if (WindowResolution.X != GameResolution.X && WindowResolution.Y != GameResolution.Y)
+	        // Scaling path: runs when both width and height of the picture (GameResolution, 16:9 at
+	        // the window's width) differ from the 1280x720 target. If only one axis differs, the
+	        // else branch draws straight to the back buffer with no scaling.
+	        if (GameResolution.X != 1280 && GameResolution.Y != 720)
 	        {
 	            base.Draw(gameTime);
 
-	            spriteBatch = new SpriteBatch(GraphicsDevice);
 	            // The scene is always drawn at 1280x720 into this target and then stretched onto
-	            // the window. A new target is made every frame, so the frame size never follows
-	            // the window size.
-	            RenderTarget2D sceneRenderTarget = new RenderTarget2D(GraphicsDevice, 1280, 720);
+	            // the window. The target and its sprite batch are made on the first scaled frame
+	            // and kept, so the frame size never follows the window size.
+	            if (sceneRenderTarget == null)
+	            {
+	                spriteBatch = new SpriteBatch(GraphicsDevice);
+	                sceneRenderTarget = new RenderTarget2D(GraphicsDevice, 1280, 720);
+	            }
 	            GraphicsDevice.SetRenderTarget(sceneRenderTarget);
 
 	            SamplerState PointWrap = new SamplerState();

@@ -1239,6 +1239,7 @@ namespace GameEngine
             //with our render complete lets snag the rendertarget2d and convert it to a regular texture for drawing
             if (GameManager.RenderedLayers.ContainsKey(layerName))
             {
+                GameManager.RenderedLayers[layerName].Dispose();
                 GameManager.RenderedLayers[layerName] = (Texture2D)img;
             }
             else
@@ -1545,7 +1546,7 @@ namespace GameEngine
             //hit collision tiles
             for (int i = firstX; i < firstX + 16; i++)
             {
-                if (i < MapHandler.CurrentMap["Zones"].ColumnCount)
+                if (i < MapHandler.CurrentMap["Zones"].ColumnCount && firstY < MapHandler.CurrentMap["Zones"].RowCount)
                 {
                     try
                     {

@@ -1473,6 +1473,8 @@ namespace GameEngine.Enemies
                             tileNames.Add(new Vector2(109, 8));
                             tileNames.Add(new Vector2(110, 8));
                             tileNames.Add(new Vector2(111, 8));
+
+                            GameManager.StartDestroyTilesSequence("a43604ba-df7d-48da-8fab-c85d7df3169d", tileNames);
                         }
                     }
                     else if (IsBoss && this.Name.ToUpper() == "PRINCE VALDEZ" && MapHandler.MapName.ToUpper() == "PWS")

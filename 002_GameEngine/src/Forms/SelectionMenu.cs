@@ -146,7 +146,7 @@ namespace GameEngine.Forms
           (prevGamepad.IsButtonUp(GameManager.GAMEPAD_JUMP) &&
           gamepadState.IsButtonDown(GameManager.GAMEPAD_JUMP)))
         {
-          selectingValue = true;
+          selectingValue_Type = true;
           GameEngine.Sounds.SoundHandler.SoundEffects["menuChange"].Play
             (GameManager.SoundVolume, 0.0f, 0.0f);
         }
@@ -507,12 +507,13 @@ namespace GameEngine.Forms
     Texture2D helper;
 
     /// <summary>
-    /// Any assignment first saves the current mode and value as the revert backup; turning the grid
-    /// on also rebuilds the preview swatch for a colour value.
+    /// Reads whether the current value is a colour (else a string). Any assignment first saves the
+    /// current mode and value as the revert backup; turning the grid on also rebuilds the preview
+    /// swatch for a colour value.
     /// </summary>
     public bool selectingValue_Type
     {
-      get { return selectingValue; }
+      get { return selectedValues[currentIndex] is Vector3; }
       set
       {
         _backupSelectingValue = selectingValue;

@@ -101,5 +101,19 @@ namespace Tests.GameEngine
                 Assert.Equal(Color.Black, pixels[20 * width + 50]);
             }
         }
+
+        [Fact]
+        public void APassLeftAloneInASequenceNoLongerLeadsToTheOnesThatFollowedIt()
+        {
+            ShaderPassRenderable first = new ShaderPassRenderable(), second = new ShaderPassRenderable();
+            ShaderPassRenderableList passes = new ShaderPassRenderableList { first, second };
+            passes.ConstructSequence();
+            Assert.Same(second, first.Next);
+
+            // The next frame has only the first pass (as a sprite manager with one sprite left).
+            passes = new ShaderPassRenderableList { first };
+            passes.ConstructSequence();
+            Assert.Null(first.Next);
+        }
     }
 }

@@ -263,7 +263,14 @@ namespace GameEngine.Graphics
         {
             Device.Clear(Color.Black);
             if (ViewSource == null)
+            {
+                // What was added for this frame is dropped, as at the end of a drawn frame.
+                foreach (IRenderableManager renderableManager in renderableManagers)
+                    renderableManager.ClearRenderables();
+                Lights.Clear();
+                texts.Clear();
                 return;
+            }
 
             // A pass chain is kept only if every effect it names accepts every link in the chain.
             // Effect IDs that are not registered are ignored.

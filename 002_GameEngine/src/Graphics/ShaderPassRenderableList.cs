@@ -14,6 +14,7 @@ namespace GameEngine.Graphics
 
              if (count == 1)
              {
+                 this[0].Next = null;
                  return;
              }
              else if (count == 0)
@@ -26,7 +27,7 @@ namespace GameEngine.Graphics
                  this[i].Next = this[i + 1];
              }
              // The tail's Next is reset so that a stale link from an earlier sequence cannot
-             // extend the chain.
+             // extend the chain; a lone pass is the tail too.
              this[count-1].Next = null;
 
              ShaderPassRenderable temp = this[0];

@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using GameEngine.Behavior;
 using GameEngine.Behavior.Core;
 using GameEngine.Behavior.Game;
 using GameEngine.Behavior.Tree;
 using GameEngine.Core;
+using GameEngine.Physics;
 using GameEngine.Scene;
 using IO;
 using IO.Actors;
@@ -146,6 +148,32 @@ namespace Tests.IO
             Assert.DoesNotContain(enemy, game.ActiveEnemies);
             game.Frames((int)(game.EnemyCorpseTime * 50) + 10);
             Assert.False(enemy.Enabled);
+        }
+
+        [Fact]
+        public void DestroyedEntitiesLeaveTheSceneTheBehaviourTreesAndTheCollisionPairs()
+        {
+            var game = fixture.Game;
+            game.NewGame();
+            game.Frames(5);
+
+            // Made and destroyed before the next frame.
+            var weapon = EntityFactory.Instance.GetInstance<Firearm>("Handgun");
+            EntityFactory.Instance.DestroyInstance(weapon.ID);
+            game.Frames(2);
+
+            var scene = (SceneManager)typeof(InevitableOutcome).GetField("scene", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game);
+            Assert.DoesNotContain(weapon, scene.Members);
+            var behaving = (List<IHasBehavior>)typeof(Manager<IHasBehavior>).GetField("entities", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(game.BehaviorTreeManager);
+            Assert.DoesNotContain(weapon, behaving);
+
+            // The next round destroys this round's player: his collision pairs go with him.
+            var collisions = game.Components.OfType<CollisionManager>().Single();
+            var pairs = (CollisionPairs)typeof(CollisionManager).GetField("pairs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(collisions);
+            int pairCount = pairs.Count;
+            game.NewGame();
+            game.Frames(5);
+            Assert.Equal(pairCount, pairs.Count);
         }
 
         [Fact]

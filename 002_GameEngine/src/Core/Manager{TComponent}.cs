@@ -26,12 +26,12 @@ namespace GameEngine.Core {
 		}
 
 		public override void Update(GameTime gameTime) {
-			// Removals run before additions, so an entity destroyed and created in the same frame
-			// stays in the list.
-			foreach (TComponent comp in destroyedMembers)
-				entities.Remove(comp);
+			// Additions run before removals, so an entity created and destroyed in the same frame
+			// does not stay in the list.
 			foreach (TComponent comp in createdMembers)
 				entities.Add(comp);
+			foreach (TComponent comp in destroyedMembers)
+				entities.Remove(comp);
 			destroyedMembers.Clear();
 			createdMembers.Clear();
 			base.Update(gameTime);

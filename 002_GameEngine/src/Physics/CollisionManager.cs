@@ -73,6 +73,11 @@ namespace GameEngine.Physics
                 staticCollideables.Remove(c);
                 // Tried in both lists because whether the object was moveable is not recorded.
                 dynamicCollideables.Remove(c);
+                if (broadPhaseCollision != null)
+                    broadPhaseCollision.Remove(c);
+                foreach (PairID id in new List<PairID>(pairs.Keys))
+                    if (id.ID1 == c.ID || id.ID2 == c.ID)
+                        pairs.Remove(id);
             }
             destroyedEntites.Clear();
 

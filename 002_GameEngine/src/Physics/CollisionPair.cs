@@ -143,9 +143,6 @@ namespace GameEngine.Physics
             if (bs2 != null)
             {
                 Vector3 r = point2 - bs2.Position;
-                // Only body2's lever arm is rotated by its body rotation; body1's arm is used as
-                // it is.
-                Vector3.Transform(ref r, ref bs2.Rotation, out r);
 
                 Vector3 temp1 = bs2.InverseInertia * Vector3.Cross(r, dir);
 

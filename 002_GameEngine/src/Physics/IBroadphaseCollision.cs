@@ -14,5 +14,6 @@ namespace GameEngine.Physics
         void SortCollideables(Collideables collideables, bool dynamic);
         void DetectCollisionCandidates(List<PairID> candidates);
         void Clear();
+        void Remove(ICollideable collideable);
     }
 }

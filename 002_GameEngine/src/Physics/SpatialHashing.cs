@@ -136,6 +136,17 @@ namespace GameEngine.Physics
             }
         }
         /// <summary>
+        /// Takes the object out of every cell, static ones included.
+        /// </summary>
+        public void Remove(ICollideable collideable)
+        {
+            for (int i = 0; i < rows * columns; i++)
+            {
+                buckets[i].StaticCollideables.Remove(collideable);
+                buckets[i].DynamicCollideables.Remove(collideable);
+            }
+        }
+        /// <summary>
         /// Puts the object only into the cells under its four footprint corners, so an object wider
         /// than a cell misses the cells in between.
         /// </summary>

@@ -69,12 +69,12 @@ namespace GameEngine.Scene
 
         public override void Update(GameTime time)
         {
-            // Removals are applied before additions, so a member that is created and destroyed in
-            // the same frame stays in the list.
-            foreach (ISceneMember member in destroyedMembers)
-                members.Remove(member);
+            // Additions are applied before removals, so a member that is created and destroyed in
+            // the same frame does not stay in the list.
             foreach (ISceneMember member in createdMembers)
                 AddMember(member);
+            foreach (ISceneMember member in destroyedMembers)
+                members.Remove(member);
             foreach (ILightSource light in destroyedLightMembers)
                 lightMembers.Remove(light);
 

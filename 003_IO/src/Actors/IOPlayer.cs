@@ -22,13 +22,13 @@ namespace IO.Actors
     {
         #region Constructor
         /// <summary>
-        /// PlayerIndex is set before SetupBehaviors, so OnHitBehavior is still null when the setter
-        /// runs here.
+        /// SetupBehaviors runs before PlayerIndex is set, so the setter finds OnHitBehavior and
+        /// hands the index on to its rumble.
         /// </summary>
         public IOPlayer(PlayerIndex index, SkinnedMesh mesh) : base(mesh)
         {
-            PlayerIndex = index;
             SetupBehaviors();
+            PlayerIndex = index;
         }
 
         protected IOPlayer()

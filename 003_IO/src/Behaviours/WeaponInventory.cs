@@ -59,8 +59,8 @@ namespace IO.Behaviours
     public class WeaponInventory : EntityBehavior<IWeaponCarrier>
     {
         /// <summary>
-        /// Destroys every preloaded weapon, not just the carried ones, so a later pickup finds no
-        /// match; fails when the carrier has no WeaponInventory.
+        /// Destroys every preloaded weapon, not just the carried ones, and empties the preloaded
+        /// list, so a later pickup finds no match; fails when the carrier has no WeaponInventory.
         /// </summary>
         public static NodeStatus ClearInventory(IWeaponCarrier entity, GameTime time)
         {
@@ -74,6 +74,7 @@ namespace IO.Behaviours
                 referenceWeapon.Enabled = false;
                 EntityFactory.Instance.DestroyInstance(referenceWeapon.ID);
             }
+            inventory.PreloadedWeapons.Clear();
 
             weapons.Clear();
             entity.ActiveWeapon = null;
@@ -154,9 +155,9 @@ namespace IO.Behaviours
 
         /// <summary>
         /// Wraps around the list; a non-firearm resets the index to 0. If every firearm is empty
-        /// with skipEmpty set, this recurses without end.
+        /// with skipEmpty set, the search stops after one round of the list.
         /// </summary>
-        private void GetNextWeaponIndex(int offset, bool skipEmpty)
+        private void GetNextWeaponIndex(int offset, bool skipEmpty, int tried = 0)
         {
             var weapons = entity.Weapons;
             if (weapons.Count == 0)
@@ -173,8 +174,8 @@ namespace IO.Behaviours
                 return;
             }
 
-            if (skipEmpty && firearm.TotalAmmunition == 0 && firearm.AmmoInClip == 0)
-                GetNextWeaponIndex(offset, skipEmpty);
+            if (skipEmpty && firearm.TotalAmmunition == 0 && firearm.AmmoInClip == 0 && tried < weapons.Count)
+                GetNextWeaponIndex(offset, skipEmpty, tried + 1);
         }
 
         public void OnAquireWeapon(AquireWeaponArgs args)

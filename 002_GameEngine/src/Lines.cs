@@ -23,7 +23,8 @@ namespace GameEngine
             List<PayLineModel> payLines = GetPaylines(model, matrix);
             foreach (PayLineModel line in payLines)
             {
-                var firstProperty = line.Icons[0];
+                // The scatter line's icons hold the rows of its stars, so it pays as stars.
+                var firstProperty = line.Line == 99 ? (int)IconIdentification.Star : line.Icons[0];
                 var peice = line.Peice;
                 var resourceKey = "";
                 switch (firstProperty)
@@ -61,11 +62,13 @@ namespace GameEngine
         {
             var straightLines = StraightLine(model, matrix);
             var roofLines = RoofLine(model, matrix);
+            var zLines = Zline(model, matrix);
             var scatters = Scatter(model, matrix);
 
           
             var result=straightLines.Where(straightLine => straightLine.Peice!=0).ToList();
             result.AddRange(roofLines.Where(roofLine=>roofLine.Peice!=0));
+            result.AddRange(zLines.Where(zLine=>zLine.Peice!=0));
             result.AddRange(scatters.Where(scatter=>scatter.Peice!=0));
 
             return result;

@@ -1,6 +1,5 @@
 using OnlineCasinoModel;
 using System;
-using System.Security.Cryptography;
 
 namespace GameEngine
 {
@@ -10,7 +9,8 @@ namespace GameEngine
         {
             // The grid is indexed [column, row], and every cell gets a symbol from 1 to 6.
             int[,] matrix = new int[model.Column, model.Row];
-            using (RandomNumberGenerator rad = RandomNumberGenerator.Create())
+            using (System.Security.Cryptography.RandomNumberGenerator rad =
+                System.Security.Cryptography.RandomNumberGenerator.Create())
             {
                 for (int c = 0; c < model.Column; c++)
                 {
@@ -24,7 +24,7 @@ namespace GameEngine
             return matrix;
         }
 
-        private static int NextSymbol(RandomNumberGenerator rad)
+        private static int NextSymbol(System.Security.Cryptography.RandomNumberGenerator rad)
         {
             byte[] buffer = new byte[1];
             do

@@ -13,7 +13,8 @@ namespace Tests.GameEngine
     /// <summary>
     /// The pause menu's forms as GameManager.Initialize builds them: the POWERUPS list goes to its
     /// last row and back, and a key picker armed in OPTIONS keeps the form busy, so the back-dash
-    /// key that may be bound next does not close it. Needs OpenAL's null output (ALSOFT_DRIVERS=null).
+    /// key that may be bound next does not close it. A selection grid picks the entry under its
+    /// cursor. Needs OpenAL's null output (ALSOFT_DRIVERS=null).
     /// </summary>
     [Collection("GameManager statics")]
     public class PauseMenuTests
@@ -47,6 +48,22 @@ namespace Tests.GameEngine
             Assert.False(options.IsBusy());
             Press(options, Keys.Enter, 1);
             Assert.True(options.IsBusy());
+        }
+
+        [Fact]
+        public void ASelectionGridPicksTheEntryUnderItsCursorAndSkipsTheBlankCellsOfItsLastRow()
+        {
+            SoundHandler.SoundEffects["menuChange"] = new SoundEffect(new byte[100], 22050, AudioChannels.Mono);
+            SoundHandler.SoundEffects["menuSelect"] = new SoundEffect(new byte[100], 22050, AudioChannels.Mono);
+            GameManager.KEY_UP = Keys.Up; GameManager.KEY_DOWN = Keys.Down; GameManager.KEY_LEFT = Keys.Left;
+            GameManager.KEY_RIGHT = Keys.Right; GameManager.KEY_JUMP = Keys.Z; GameManager.KEY_BACKDASH = Keys.X;
+            // Ten entries: four columns, three rows, the last row holding I and J.
+            SelectionMenu menu = new SelectionMenu("LETTER", new System.Collections.Generic.List<string>
+                { "A", "B", "C", "D", "E", "F", "G", "H", "I", "J" }, true);
+            foreach (Keys key in new[] { Keys.Z, Keys.Down, Keys.Right, Keys.Right, Keys.Right, Keys.Down, Keys.Up, Keys.Z })
+                menu.HandleInput(new KeyboardState(), new KeyboardState(key), new GamePadState(), new GamePadState(), Frame);
+            // Down from H lands on a blank cell and wraps to D; up from D passes the blank cell to H.
+            Assert.Equal("H", menu.GetValue());
         }
     }
 }

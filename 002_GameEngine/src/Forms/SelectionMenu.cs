@@ -71,18 +71,18 @@ namespace GameEngine.Forms
       Label = label;
       Enabled = enabled;
       // Three columns only for 19 to 35 entries; otherwise four. For 10 entries: 4 columns,
-      // ceiling(10/4)=3 rows, buttonOffsetY = 10 - 3 = 7.
+      // ceiling(10/4)=3 rows. The first entry takes the first cell, so no cells are skipped.
       if (selectableValues.Count > 18 && (selectableValues.Count / 3) < 12)
       {
         numCols = 3;
         numRows = (int)Math.Ceiling(selectableValues.Count / 3.0f);
-        buttonOffsetY = 10 - numRows;
+        buttonOffsetY = 0;
       }
       else
       {
         numCols = 4;
         numRows = (int)Math.Ceiling(selectableValues.Count / 4.0f);
-        buttonOffsetY = 10 - numRows;
+        buttonOffsetY = 0;
       }
     }
 
@@ -106,6 +106,7 @@ namespace GameEngine.Forms
         // eighths.
         selectedValues.Add(v3);
       }
+      swatches = new Texture2D[selectableValues.Count];
       this.labelHL = label;
       pickIndexX = 0;
       pickIndexY = 0;
@@ -115,13 +116,13 @@ namespace GameEngine.Forms
       {
         numCols = 3;
         numRows = (int)Math.Ceiling(selectableValues.Count / 3.0f);
-        buttonOffsetY = 10 - numRows;
+        buttonOffsetY = 0;
       }
       else
       {
         numCols = 4;
         numRows = (int)Math.Ceiling(selectableValues.Count / 4.0f);
-        buttonOffsetY = 10 - numRows;
+        buttonOffsetY = 0;
       }
     }
 
@@ -158,7 +159,8 @@ namespace GameEngine.Forms
           (prevGamepad.DPad.Right == ButtonState.Released && gamepadState.DPad.Right == ButtonState.Pressed))
         {
           pickIndexX++;
-          if (pickIndexX > (numCols - 1))
+          if (pickIndexX > (numCols - 1) ||
+            (pickIndexX + (pickIndexY * numCols)) - buttonOffsetY >= selectableValues.Count)
             pickIndexX = 0;
         }
         else if ((prevKeyboard.IsKeyUp(GameManager.KEY_LEFT) && keyboard.IsKeyDown(GameManager.KEY_LEFT)) ||
@@ -166,8 +168,10 @@ namespace GameEngine.Forms
           (prevGamepad.DPad.Left == ButtonState.Released && gamepadState.DPad.Left == ButtonState.Pressed))
         {
           pickIndexX--;
+          // Wraps to the last column, or to the last entry on a last row that is not full.
           if (pickIndexX < 0)
-            pickIndexX = (numCols - 1);
+            pickIndexX = Math.Min(numCols - 1,
+              selectableValues.Count - 1 + buttonOffsetY - (pickIndexY * numCols));
         }
         else if ((prevKeyboard.IsKeyUp(GameManager.KEY_DOWN) && keyboard.IsKeyDown(GameManager.KEY_DOWN)) || (prevGamepad.ThumbSticks.Left.Y > -0.4f && gamepadState.ThumbSticks.Left.Y < -0.4f) || (prevGamepad.DPad.Down == ButtonState.Released && gamepadState.DPad.Down == ButtonState.Pressed))
         {
@@ -284,8 +288,9 @@ namespace GameEngine.Forms
     private void PickingScrollDown()
     {
       pickIndexY++;
-      // Wraps from the bottom row back to row 0.
-      if (pickIndexY > (numRows - 1))
+      // Wraps from the bottom row, or from a blank cell past the last entry, back to row 0.
+      if (pickIndexY > (numRows - 1) ||
+        (pickIndexX + (pickIndexY * numCols)) - buttonOffsetY >= selectableValues.Count)
         pickIndexY = 0;
       if (!selectingValue_Type)
       {
@@ -307,9 +312,11 @@ namespace GameEngine.Forms
     private void PickingScrollUp()
     {
       pickIndexY--;
-      // Wraps from row 0 to the bottom row.
+      // Wraps from row 0 to the bottom row, or to the row above it where that cell is blank.
       if (pickIndexY < 0)
         pickIndexY = (numRows - 1);
+      if ((pickIndexX + (pickIndexY * numCols)) - buttonOffsetY >= selectableValues.Count)
+        pickIndexY--;
       if (!selectingValue_Type)
       {
         selectedValues[currentIndex] = selectableValues[(pickIndexX +
@@ -395,9 +402,8 @@ namespace GameEngine.Forms
                 (float)Convert.ToInt32(s3d[1]) / 8,
                 (float)Convert.ToInt32(s3d[2]) / 8);
 
-              // A new swatch texture is built for each colour cell on every frame while the grid
-              // is open.
-              Texture2D helper = CreateSwatch(swatch);
+              // Each colour cell's swatch texture is built on its first draw and then kept.
+              Texture2D helper = swatches[i] ?? (swatches[i] = CreateSwatch(swatch));
               sb.Draw(helper,
                 new Rectangle((int)x + 70 + ((i % (numCols)) * 100) - 2,
                 (int)y + 17 + ((i + buttonOffsetY) / numCols * 34) - 20
@@ -441,7 +447,7 @@ namespace GameEngine.Forms
                   (float)Convert.ToInt32(s3d[1]) / 8,
                   (float)Convert.ToInt32(s3d[2]) / 8);
 
-                Texture2D helper = CreateSwatch(swatch);
+                Texture2D helper = swatches[i] ?? (swatches[i] = CreateSwatch(swatch));
                 Color tint = Color.Lerp(Color.Black, Color.Transparent, .5f);
                 sb.Draw(helper,
                   new Rectangle((int)x + 70 + ((i % (numCols)) * 100) - 2,
@@ -505,6 +511,7 @@ namespace GameEngine.Forms
 
     Vector3 swatch;
     Texture2D helper;
+    Texture2D[] swatches;
 
     /// <summary>
     /// Reads whether the current value is a colour (else a string). Any assignment first saves the

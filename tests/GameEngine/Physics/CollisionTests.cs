@@ -30,6 +30,9 @@ namespace Tests.GameEngine.Physics
             Assert.Equal(new Vector3(2, 0, 0), p1);
             Assert.Equal(new Vector3(1, 0, 0), p2);
             Assert.False(new SphereSphereCDA().Intersect(new Ball(0, 1), new Ball(3, 1), ref p1, ref p2, ref normal));
+            // Spheres spawned at one spot are parted along a finite normal.
+            Assert.True(new SphereSphereCDA().Intersect(new Ball(1, 1), new Ball(1, 1), ref p1, ref p2, ref normal));
+            Assert.Equal(Vector3.UnitX, normal);
         }
     }
 }

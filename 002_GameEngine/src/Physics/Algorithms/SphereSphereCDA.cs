@@ -23,9 +23,8 @@ namespace GameEngine.Physics.Algorithms
             // intersecting.
             if (distance > sphere1Radius + sphere2Radius) { return false; }
 
-            // When the centres coincide, distance is zero and the normal is not a finite unit
-            // vector.
-            normal = sub / distance;
+            // Centres that coincide give no direction, so the spheres are parted along the x axis.
+            normal = distance > 0 ? sub / distance : Vector3.UnitX;
             // The normal points from sphere1 towards sphere2, and each point is on its sphere's
             // surface facing the other. For example, centres at 0 and 3 on the x axis with radii 2
             // give normal (1,0,0), point1 at x = 2 and point2 at x = 1.
